@@ -1,0 +1,51 @@
+using Common.DAO;
+using Common.VO;
+using Data.DAO.Lists;
+using Data.VO.Lists;
+using Common.Enum;
+using Common.Utilities;
+using Common.BE;
+
+using Data.VO.Account;
+using Data.DAO.Account;
+
+
+namespace Business.Account
+{
+    public class BranchBE : AppBEBase
+    {
+        public void Persist(BranchVO branch)
+        {
+            BranchDAO branchDAO;
+            branchDAO = SessionHolder.Create<BranchDAO>(base.Session);
+
+            if (branch.State == VOState.New)
+            {
+                if (branchDAO.checkExistNumber(branch.BNo, true))
+                {
+                }
+            }
+            else if (branch.State != VOState.New || branch.State != VOState.Deleted)
+            {
+                if (branchDAO.checkExistNumber(branch.BNo, false))
+                {
+                }
+            }
+            this.Session.Clear();
+            branchDAO.Persist(branch);
+        }
+
+        public BranchVO GetNew()
+        {
+            BranchDAO branchDAO;
+            branchDAO = SessionHolder.Create<BranchDAO>(base.Session);
+
+            BranchVO branch;
+            branch = new BranchVO();
+
+            branch.BNo = branchDAO.GetLastNumber();
+
+            return branch;
+        }
+    }
+}

@@ -1,0 +1,52 @@
+using Common.DAO;
+using Common.VO;
+using Data.DAO.Lists;
+using Data.VO.Lists;
+using Common.Enum;
+using Common.BE;
+
+using Data.VO.Trip;
+using Data.DAO.Trip;
+
+namespace Business.Lists
+{
+    public class CostCenterBE : AppBEBase
+    {
+        public void Persist(tblCostsVO cost)
+        {
+            tblCostsDAO tblMatsDAO;
+            tblMatsDAO = SessionHolder.Create<tblCostsDAO>(base.Session);
+            this.Session.Transaction.Begin();
+            if (cost.State == VOState.New)
+            {
+                if (tblMatsDAO.CheckNumber(cost.CONo, true))
+                {
+                    throw new BEException("Cost Number is Exist ! Please input another Number");
+                }
+            }
+            else if (cost.State != VOState.New || cost.State != VOState.Deleted)
+            {
+                if (tblMatsDAO.CheckNumber(cost.CONo, false))
+                {
+                    throw new BEException("Cost Number is Exist ! Please input another Number");
+                }
+            }
+            this.Session.Clear();
+            tblMatsDAO.Persist(cost);
+            this.Session.Transaction.Commit();
+        }
+
+        public tblCostsVO GetNew(tblCostsVO.Kinds kind)
+        {
+            tblCostsDAO tblCostsDAO;
+            tblCostsDAO = SessionHolder.Create<tblCostsDAO>(base.Session);
+
+            tblCostsVO tblCosts;
+            tblCosts = new tblCostsVO();
+            tblCosts.IsCost = kind;
+            tblCosts.CONo = tblCostsDAO.GetLastNumber(tblCosts.IsCost);
+
+            return tblCosts;
+        }
+    }
+}

@@ -1,0 +1,51 @@
+using Common.DAO;
+using Common.VO;
+using Data.DAO.Lists;
+using Data.VO.Lists;
+using Common.Enum;
+using Common.BE;
+using Data.VO;
+using Data.DAO;
+
+namespace Business
+{
+    public class UserBE : AppBEBase
+    {
+        public void Persist(UserVO user)
+        {
+            UserDAO userDAO;
+            userDAO = SessionHolder.Create<UserDAO>(base.Session);
+
+            this.Session.Transaction.Begin();
+            if (user.State == VOState.Deleted && user.IsMain == 1)
+            {
+                throw new BEException("you can't delete Admin");
+            }
+            if (user.State == VOState.New)
+            {
+                if (userDAO.CheckNumber(user.Code, true))
+                    throw new BEException("user Number is Exist ! Please input another Number");
+            }
+            else if (user.State != VOState.Deleted && user.State != VOState.New)
+            {
+                if (userDAO.CheckNumber(user.Code, false))
+                    throw new BEException("user Number is Exist ! Please input another Number");
+            }
+            this.Session.Clear();
+            userDAO.Persist(user);
+            this.Session.Transaction.Commit();
+        }
+
+        public UserVO GetNew()
+        {
+            UserDAO UserDAO;
+            UserDAO = SessionHolder.Create<UserDAO>(base.Session);
+
+            UserVO user;
+            user = new UserVO();
+            user.Code = UserDAO.GetLastNumber();
+
+            return user;
+        }
+    }
+}

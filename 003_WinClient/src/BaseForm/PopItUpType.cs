@@ -1,0 +1,9 @@
+namespace WinClient.BaseForm
+{
+    public enum PopItUpType
+    {
+        Reminder,
+        Error,
+        Info
+    }
+}

@@ -1,0 +1,57 @@
+using System;
+using System.Collections.Generic;
+using Common.BaseFormMang;
+using NHibernate;
+using Common.VO;
+using System.Reflection;
+using System.Web.Security;
+using System.Web.Configuration;
+using Common;
+using Common.Reflector;
+
+namespace Hospital
+{
+    public class HospitalAppServer : Common.AppServer
+    {
+        #region IAppServer Members
+
+        public override T GetConfigValue<T>(string key)
+        {
+            return (T)Convert.ChangeType(WebConfigurationManager.AppSettings[key], typeof(T));
+        }
+        public override void SetConfigValue<T>(string key, T value)
+        {
+            WebConfigurationManager.AppSettings[key] = value.ToString();
+
+        }
+        public override void UpdateStatistics(List<BaseVO> updates, List<BaseVO> insertions, List<BaseVO> deletions)
+        {
+        }
+
+        private string GetComments(object vo)
+        {
+            var comments = "";
+
+            comments += Reflector2.GetProperty(vo, "Code") != null ?
+                        string.Format("Code: {0} ", Reflector2.GetProperty(vo, "Code")) : "";
+
+            comments += Reflector2.GetProperty(vo, "Name") != null ?
+                    string.Format("Name: {0} ", Reflector2.GetProperty(vo, "Name")) : "";
+
+            comments += Reflector2.GetProperty(vo, "Number") != null ?
+                    string.Format("Code: {0} ", Reflector2.GetProperty(vo, "Number")) : "";
+
+            comments += Reflector2.GetProperty(vo, "Id") != null ?
+                    string.Format("Id: {0} ", Reflector2.GetProperty(vo, "Id")) : "";
+
+            return comments;
+        }
+
+        public ISessionFactory BuildSessionFactoryNhibernate()
+        {
+            return NhiberanteCfg.BuildSessionFactory();
+        }
+
+        #endregion
+    }
+}

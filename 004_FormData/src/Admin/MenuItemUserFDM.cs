@@ -1,0 +1,12 @@
+using Business;
+using Common.DAO;
+using Data.DAO;
+using Data.VO;
+
+
+namespace FormData.Admin
+{
+    public class MenuItemUserFDM : AppFDMBase
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace FormData
+{
+    public class PrintingOptionFDM : AppFDMBase
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using Common.FDM;
+
+namespace FormData.Trip
+{
+    public class SaleInvoiceFDM : AppFDMBase
+    {
+    }
+}

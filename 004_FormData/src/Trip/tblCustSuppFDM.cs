@@ -1,0 +1,6 @@
+namespace FormData.Trip
+{
+    public class tblCustSuppFDM:AppFDMBase
+    {
+    }
+}

@@ -1,0 +1,5 @@
+namespace VisualNetCalendar
+{
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public delegate void __AccCalendar_ChangedEventHandler();
+}

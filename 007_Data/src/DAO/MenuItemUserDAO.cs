@@ -1,0 +1,14 @@
+using Data.VO;
+using Common.DAO;
+
+namespace Data.DAO
+{
+    public class MenuItemUserDAO : BaseDAO<MenuItemUserVO>
+    {
+
+
+        public MenuItemUserDAO()
+            : base()
+        { }
+    }
+}

@@ -1,0 +1,31 @@
+using System;
+
+using Common.VO;
+using NHibernate.Mapping.Attributes;
+using Validation;
+using Common;
+using Data.Util;
+using System.Reflection;
+
+namespace Data.VO
+{
+    public class AppBaseVO:BaseVO, ICustomPropertyEntity
+    {
+        public static string GetClassName(BaseVO entity)
+        {
+            ClassNameAttribute[] c = entity.GetType().GetCustomAttributes(typeof(ClassNameAttribute), true) as ClassNameAttribute[];
+            if (c.Length > 0)
+            {
+                return c[0].Name;
+            }
+            return null;
+        }
+        private string _customPropertyXml;
+        [Property(Type = "StringClob", Length = 10000)]
+        public virtual string CustomPropertyXml
+        {
+            get { return _customPropertyXml; }
+            set { _customPropertyXml = value; }
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Data.VO
+{
+    public enum MovementTypes
+    {
+        Credit,
+        Debit
+    }
+}

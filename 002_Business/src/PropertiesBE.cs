@@ -2,7 +2,6 @@ using Common.DAO;
 using Data.DAO;
 using Data;
 using Data.VO;
-using Data.DAO.Lists;
 
 namespace Business
 {

@@ -19,7 +19,6 @@ using System.Globalization;
 using WinClient.BaseForm;
 using Hospital;
 using WinClient.Trips;
-using FormData.DefaultValue;
 using System.Collections;
 using WinClient.AppCode;
 using WinClient.frmProperties;

@@ -9,9 +9,6 @@ using Data.VO.Account;
 using Data.VO.Employee;
 using Data.VO.Trip;
 using Data.VO;
-using Transport.AppCode.PrintServices;
-using Transport.AppCode;
-using Transport.AppCode.Helper;
 
 namespace WinClient
 {

@@ -1,8 +1,5 @@
 using Common.DAO;
 using Common.VO;
-using Data.DAO.Lists;
-using Data.VO.Lists;
-using Common.Enum;
 using Common.BE;
 
 using Data.VO.Employee;

@@ -1,10 +1,6 @@
 using Common.BE;
 using Data.VO.Employee;
 using Data.DAO.Employee;
-using Data.VO.EmployeeAccounts;
-using Data.DAO.EmployeeAccounts;
-using Data.VO.Properties;
-using Data.DAO.Properties;
 using Common.VO;
 using Common.BE;
 using Common;

@@ -1,6 +1,5 @@
 using Common.DAO;
 using Common.VO;
-using Common.Enum;
 using Common.BE;
 
 using Data.VO.Trip;
@@ -32,7 +31,7 @@ namespace Business.Lists
                 }
             }
             this.Session.Clear();
-            matCategory.IsCat = tblMatCategoryVO.Kinds.Materials;
+            matCategory.IsCat = tblMatCategoryVO.Kinds.Sub;
             tblMatCategoryDAO.Persist(matCategory);
             this.Session.Transaction.Commit();
         }

@@ -1,5 +1,3 @@
-using Data.VO.Lists;
-using Data.DAO.Lists;
 using Common.DAO;
 using Data.VO.Trip;
 using Data.VO.Projects;

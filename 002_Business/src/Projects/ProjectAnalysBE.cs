@@ -1,8 +1,6 @@
 using Common.BE;
 using Data.VO.Projects;
 using Data.DAO.Projects;
-using Data.VO.Properties;
-using Data.DAO.Properties;
 using Common.VO;
 using Common.DAO;
 

@@ -1,12 +1,9 @@
 using Common.DAO;
 using Data;
 using Data.VO;
-using Data.DAO.Lists;
 using Common.BE;
 using Data.DAO.Projects;
-using Data.VO.Schedual;
 using NHibernate.Transform;
-using NHibernate.Expression;
 using Data.DAO.Trip;
 using Data.VO.Projects;
 

@@ -3,8 +3,6 @@ using Data.VO.Employee;
 using Data.DAO.Employee;
 using Data.VO.Account;
 using Data.DAO.Account;
-using Data.VO.Properties;
-using Data.DAO.Properties;
 using Common.VO;
 using Common;
 using Common.DAO;

@@ -59,7 +59,7 @@ namespace Business.Trip
                 foreach (TripInvoiceDetailsVO _TripInvoiceDetails in tripInvoice.TripInvoiceDetails)
                 {
                     _TripInvoiceDetails.SetState(VOState.Delete);
-                    _TripInvoiceDetails.Trip.IsPosted = TripVO.InvoicePostStatuses.notPosted;
+                    _TripInvoiceDetails.Trip.IsPosted = TripVO.InvoicePostStatuses.InvoiceUNPosted;
                     _TripInvoiceDetails.Trip.InvoiceNumber = "";
                     _Trips.Add(_TripInvoiceDetails.Trip);
                 }
@@ -102,7 +102,7 @@ namespace Business.Trip
                 saleInvoice.Guid = Guid.NewGuid();
                 saleInvoice.IDate = tripInvoice.InvoiceDate;
                 saleInvoice.IDoc = "Sale";
-                saleInvoice.HowBill = SaleInvoiceVO.HowBills.Normal;
+                saleInvoice.HowBill = SaleInvoiceVO.HowBills.OnCredit;
                 saleInvoice.AIDdebt = tripInvoice.Customer.AID.Id;
                 saleInvoice.AIDcredit = propInvoice.AIDsale;
                 saleInvoice.AIDdis = propInvoice.AIDdis;
@@ -141,7 +141,7 @@ namespace Business.Trip
                 foreach (TripInvoiceDetailsVO tripInvoiceDetails in tripInvoice.TripInvoiceDetails)
                 {
 
-                    tripInvoiceDetails.Trip.IsPosted = TripVO.InvoicePostStatuses.Posted;
+                    tripInvoiceDetails.Trip.IsPosted = TripVO.InvoicePostStatuses.InvoicePosted;
                     tripInvoiceDetails.Trip.InvoiceNumber = saleInvoice.INum;
                     _Trips.Add(tripInvoiceDetails.Trip);
                     matMove = new MatmovesVO();

@@ -3,7 +3,6 @@ using WinClient.AppCode;
 using Common.VO;
 using Data.VO;
 using Common;
-using Common.Attributes;
 
 namespace WinClient.AppCode
 {

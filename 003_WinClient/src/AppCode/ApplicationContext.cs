@@ -3,8 +3,6 @@
  */
 using NHibernate;
 using FormData;
-using Data.Constants;
-using Common.Errors.SystemErrors;
 
 namespace WinClient.AppCode
 {

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using Data.VO;
 using FormData.Admin;
 using Common;
-using WinClient.frmArrears.frmHelp;
 
 namespace WinClient.BaseForm
 {

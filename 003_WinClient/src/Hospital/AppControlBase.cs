@@ -1,7 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using Hospital.Permission;
-using Hospital.ServiceContracts;
 using log4net;
 
 namespace Hospital

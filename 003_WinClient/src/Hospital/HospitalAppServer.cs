@@ -1,13 +1,11 @@
 using System;
 using System.Collections.Generic;
-using Common.BaseFormMang;
 using NHibernate;
 using Common.VO;
 using System.Reflection;
 using System.Web.Security;
 using System.Web.Configuration;
 using Common;
-using Common.Reflector;
 
 namespace Hospital
 {

@@ -4,7 +4,6 @@ using Data.VO;
 using WinClient.AppCode;
 using WinClient.Reports;
 using FormData.Admin;
-using Common.Enums;
 using FormData;
 using WinClient.BaseForm;
 

@@ -3,16 +3,11 @@ using System.Collections.Generic;
 using Business;
 using Common.DAO;
 using Common.VO;
-using Common.Helper;
 using System.Collections;
 using Data.VO;
-using Data.VO.Admin;
 using Data.DAO;
 using Data.VO.Trip;
-using Data.DAO.Lists;
-using Data.DAO.Admin;
 using Data.DAO.Account;
-using Common.Extentions;
 
 namespace FormData.Admin
 {

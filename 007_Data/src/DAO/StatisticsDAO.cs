@@ -18,7 +18,6 @@ namespace Data.DAO
         {
             IQuery query = CreateQuery(@"
 	FROM StatisticsVO as s
-	LEFT JOIN FETCH s.Building
 	LEFT JOIN FETCH s.User
 	WHERE s.OwnerId = :ownerId
 	ORDER BY s.StatDate DESC")
@@ -38,7 +37,6 @@ namespace Data.DAO
         {
             IQuery query = CreateQuery(@"
 	FROM StatisticsVO as s
-	LEFT JOIN FETCH s.Building
 	LEFT JOIN FETCH s.User
 	WHERE (s.User = :userId OR 1=:userNull)
 		AND (s.OwnerId = :ownerId OR 1=:ownerNull)
@@ -65,7 +63,6 @@ namespace Data.DAO
         {
             IQuery query = CreateQuery(@"
 	FROM StatisticsVO as s
-	LEFT JOIN FETCH s.Building
 	LEFT JOIN FETCH s.User
 	WHERE (s.User = :userId OR 1=:userNull)
 		AND (s.OwnerId = :ownerId OR 1=:ownerNull)

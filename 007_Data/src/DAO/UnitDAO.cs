@@ -78,6 +78,7 @@ namespace Data.DAO
                 , new object[] { })
                 .SetMaxResults(1);
             UnitVO c = q.UniqueResult<UnitVO>();
+            if (c == null) return "1";
             try
             {
                 int num = Convert.ToInt32(c.UNo);

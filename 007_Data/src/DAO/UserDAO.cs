@@ -97,6 +97,7 @@ namespace Data.DAO
 	")      
                 .SetMaxResults(1);
             UserVO user = qry.UniqueResult<UserVO>();
+            if (user == null) return "1";
             try
             {
                 int number = Convert.ToInt32(user.Code);

@@ -4,7 +4,6 @@ using Common.VO;
 using NHibernate.Mapping.Attributes;
 using Validation;
 using Common;
-using Data.Util;
 using System.Reflection;
 
 namespace Data.VO

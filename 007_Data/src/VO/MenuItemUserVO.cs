@@ -1,7 +1,5 @@
 using System;
 using Common.VO;
-using Common.Collections;
-using Validation.Attributes;
 
 namespace Data.VO
 

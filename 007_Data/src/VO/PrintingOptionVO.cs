@@ -1,6 +1,5 @@
 using System;
 using Common.VO;
-using Validation.Attributes;
 
 namespace Data.VO
 {

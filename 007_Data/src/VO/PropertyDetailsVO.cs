@@ -1,7 +1,6 @@
 using System;
 using Data.VO.Account;
 using Common.VO;
-using Validation.Attributes;
 
 namespace Data.VO
 {

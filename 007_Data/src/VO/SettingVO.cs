@@ -1,6 +1,5 @@
 using System;
 using Common.VO;
-using Common.Attributes;
 
 namespace Data.VO
 {

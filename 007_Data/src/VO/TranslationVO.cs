@@ -1,7 +1,6 @@
 namespace Data.VO
 {
 	using System;
-	using Common.Enterprise.VO;
 	using NHibernate.Mapping.Attributes;
 	using Validation;
 	using Common.Enterprise.Statistics;

@@ -2,7 +2,6 @@ using System;
 using Data.DAO;
 using Validation;
 using Common.VO;
-using Array = Common.DAO.Array;
 using NHibernate.Mapping.Attributes;
 using Common;
 using System.ComponentModel;

@@ -4,7 +4,6 @@ using Data.VO;
 using Data.VO.Account;
 using Data.VO.Employee;
 using NHibernate;
-using NHibernate.Expression;
 using Common.DAO;
 
 namespace Data.DAO.Account

@@ -75,6 +75,7 @@ namespace Data.DAO.Account
 		;query.SetMaxResults(1);
 
             BranchVO branch = query.UniqueResult<BranchVO>();           
+            if (branch == null) return "1";
 
             try
             {

@@ -23,7 +23,7 @@ namespace Data.DAO.Employee
 	AND m.Ord = :ord
 	")
 			.SetParameter("EmpId", EmpId)			
-			.SetParameter("kind", EmployeeMonAddDelVO.eMonAddDelKind.Main)
+			.SetParameter("kind", 1)
 			.SetParameter("ord", 1)
 			.SetMaxResults(1);
 

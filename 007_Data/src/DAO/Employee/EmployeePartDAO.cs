@@ -57,6 +57,7 @@ namespace Data.DAO.Employee
                 , new object[] { })
                 .SetMaxResults(1);
             Data.VO.Employee.tblEmpPartsVO c = q.UniqueResult<Data.VO.Employee.tblEmpPartsVO>();
+            if (c == null) return "1";
             try
             {
                 int num = Convert.ToInt32(c.Num);

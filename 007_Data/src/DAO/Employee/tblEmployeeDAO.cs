@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Common.DAO;
 using Data.VO.Employee;
 using NHibernate;
-using NHibernate.Expression;
 
 namespace Data.DAO.Employee
 {
@@ -121,6 +120,7 @@ namespace Data.DAO.Employee
                 .SetMaxResults(1);
 
             tblEmployeeVO list = query.UniqueResult<tblEmployeeVO>();
+            if (list == null) return "1";
 
             try
             {

@@ -67,7 +67,7 @@ namespace Data.DAO.Projects
 	AND pro.AnalysCost.Id = :analysCost
 	")
 		    .SetParameter("project", project.Id)
-                .SetParameter("costCenter", analysCost.CostCenter)
+                .SetParameter("costCenter", analysCost.CostCenter.Id)
                 .SetParameter("analysCost", analysCost.Id)
 		    ;
             return query.List<ProjectCostMaterialVO>();

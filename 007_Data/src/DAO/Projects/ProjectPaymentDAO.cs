@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Data.VO.Projects;
 using Data.VO.Employee;
 using NHibernate;
-using NHibernate.Expression;
 using Data.VO.Trip;
 
 namespace Data.DAO.Projects

@@ -22,7 +22,7 @@ namespace Data.DAO.Trip
 		{
 			IQuery query = this.CreateQuery(@"
 	FROM TripInvoiceDetailsVO as tr 
-	order by tr.Number DESC
+	order by tr.Trip.Number DESC
 	");
 
 			IList<TripVO> list = query.List<TripVO>();
@@ -34,7 +34,7 @@ namespace Data.DAO.Trip
 		{
 			IQuery query = this.CreateQuery(@"
 	FROM TripInvoiceDetailsVO as tr 
-	order by tr.Number DESC
+	order by tr.Trip.Number DESC
 	");
 
 			query.UniqueResult<TripInvoiceDetailsVO>();

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using NHibernate;
 using Common.DAO;
 using Common.VO;
-using Data.DAO.COB;
 using Data.VO.Trip;
 using Common.VO.Attributes;
 
@@ -84,6 +83,7 @@ namespace Data.DAO.Trip
                 .SetParameter("kind", kind)
                 .SetMaxResults(1);
             tblCostsVO tblCostss = query.UniqueResult<tblCostsVO>();
+            if (tblCostss == null) return "1";
             try
             {
                 Int32 lastCid = Convert.ToInt32(tblCostss.CONo);

@@ -5,7 +5,6 @@ using Data.VO.Trip;
 using NHibernate.Criterion;
 using Data.VO;
 using NHibernate;
-using Data.VO.Accouting;
 
 namespace Data.DAO.Trip
 {

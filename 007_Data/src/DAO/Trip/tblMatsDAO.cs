@@ -100,6 +100,7 @@ namespace Data.DAO.Trip
 	").SetMaxResults(1);
 
 			tblMatsVO branch = query.UniqueResult<tblMatsVO>();
+			if (branch == null) return "1";
 			try
 			{
 				int last = Convert.ToInt32(branch.MNo);

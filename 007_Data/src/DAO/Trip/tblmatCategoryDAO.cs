@@ -106,6 +106,7 @@ namespace Data.DAO.Trip
 	").SetMaxResults(1).SetParameter("kind", kind);
 
 			tblMatCategoryVO branch = query.UniqueResult<tblMatCategoryVO>();
+			if (branch == null) return "1";
 			try
 			{
 				int last = Convert.ToInt32(branch.CATNum);

@@ -1,7 +1,6 @@
 namespace Data.VO.Account
 {
     using System;
-    using Common.Validation;
     using Common.VO;
     using Data.VO;
     using Data.VO.Employee;

@@ -5,7 +5,6 @@ namespace Data.VO.Employee
 	using Data.VO;
 	using NHibernate.Mapping.Attributes;
 	using Validation;
-	using Data.VO.Inventory;
 	
 	
 	[Serializable()]

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Array = Common.DAO.Array;
 using NHibernate.Mapping.Attributes;
 using Validation;
 namespace Data.VO.Projects

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using Common.VO;
 using Data.VO.Employee;
 using Data.VO.Account;
-using Data.VO.Appointment;
 using NHibernate.Mapping.Attributes;
 using Validation;
 using Common;

@@ -1,5 +1,4 @@
 using System;
-using Array = Common.DAO.Array;
 using NHibernate.Mapping.Attributes;
 using System.ComponentModel;
 using Validation;

@@ -1,0 +1,58 @@
+#!/usr/bin/env bash
+# Installs what the program needs (Debian packages, NuGet), starts MariaDB with its database and user,
+# builds, then runs the tests (./run.sh test, the default) or the program (./run.sh start).
+set -eo pipefail
+cd "$(dirname "$0")"
+
+install_packages() {
+  if ! command -v mono >/dev/null || ! command -v mysqld >/dev/null || ! command -v xvfb-run >/dev/null \
+     || [ ! -e /usr/lib/mono/4.5/System.Windows.Forms.dll ] || [ ! -e /usr/lib/mono/4.5/System.Data.DataSetExtensions.dll ]; then
+    apt-get update -qq
+    DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-devel libmono-system-windows-forms4.0-cil \
+      libmono-system-web4.0-cil libmono-system-data4.0-cil libmono-system-design4.0-cil \
+      libmono-system-data-datasetextensions4.0-cil mariadb-server xvfb xauth >/dev/null
+  fi
+}
+
+# Starts MariaDB if it isn't running and makes the database $1 and its user trips/trips on 127.0.0.1.
+database() {
+  if ! mysqladmin ping >/dev/null 2>&1; then
+    service mariadb start >/dev/null 2>&1 || (mysqld_safe >/dev/null 2>&1 &)
+    for _ in $(seq 60); do mysqladmin ping >/dev/null 2>&1 && break; sleep 1; done
+  fi
+  mysql -uroot -e "CREATE DATABASE IF NOT EXISTS \`$1\` CHARACTER SET utf8mb4;
+    CREATE USER IF NOT EXISTS 'trips'@'127.0.0.1' IDENTIFIED BY 'trips';
+    CREATE USER IF NOT EXISTS 'trips'@'localhost' IDENTIFIED BY 'trips';
+    GRANT ALL ON \`$1\`.* TO 'trips'@'127.0.0.1'; GRANT ALL ON \`$1\`.* TO 'trips'@'localhost';"
+}
+
+build() {
+  dotnet build Trips.slnx -nologo -v q
+}
+
+case "${1:-test}" in
+  test)
+    install_packages
+    build
+    database trips_test
+    mysql -uroot -e "DROP DATABASE trips_test; CREATE DATABASE trips_test CHARACTER SET utf8mb4;"
+    packages=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')
+    runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+    set +e
+    MONO_IOMAP=all xvfb-run -a mono "$runner" bin/Tests.dll -noshadow -parallel none 2>&1 | tee bin/tests.log
+    rc=${PIPESTATUS[0]}
+    set -e
+    summary=$(grep -E "Tests +Total:" bin/tests.log | tail -1)
+    [ -n "$summary" ] || { echo "0 passed, 1 failed"; exit 1; }
+    total=$(echo "$summary" | sed -E 's/.*Total: ([0-9]+).*/\1/')
+    failed=$(echo "$summary" | sed -E 's/.*Failed: ([0-9]+).*/\1/')
+    errors=$(echo "$summary" | sed -E 's/.*Errors: ([0-9]+).*/\1/')
+    skipped=$(echo "$summary" | sed -E 's/.*Skipped: ([0-9]+).*/\1/')
+    echo "$((total - failed - errors - skipped)) passed, $((failed + errors)) failed"
+    exit $rc
+    ;;
+  *)
+    echo "usage: $0 [test]" >&2
+    exit 2
+    ;;
+esac

@@ -21,6 +21,13 @@ namespace Tests
             server.DoSchemaUpdate();
         }
 
+        /// <summary>The row as the database holds it, read through a session of its own.</summary>
+        public static T Fresh<T>(int id)
+        {
+            using (var session = AppServer.Current.OpenNewSession())
+                return session.Get<T>(id);
+        }
+
         /// <summary>Empties a mapped table through HQL.</summary>
         public static void Clear(string entity)
         {

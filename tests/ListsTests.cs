@@ -2,6 +2,9 @@ using System.Linq;
 using Common.BE;
 using Common.VO;
 using Data.VO;
+using Data.VO.Account;
+using FormData.Account;
+using FormData.Admin;
 using FormData;
 using FormData.Trip;
 using Xunit;
@@ -41,6 +44,48 @@ namespace Tests
             second.ENa = "dup-b"; second.UNo = "7100";
             Assert.Equal(VOState.New, second.State);
             Assert.Throws<BEException>(() => _units.Persist(second));
+        }
+
+        [Fact]
+        public void UserIsSavedFoundEditedAndDeleted()
+        {
+            var users = new UserFDM();
+            UserVO user = users.GetNew();
+            user.ENa = "clerk-1"; user.Password = "pw";
+            users.Persist(user);
+
+            Assert.Equal(user.Id, users.GetUserBy("clerk-1", "pw").Id);
+            UserVO found = users.GetBy(new TripFDM.Search { Code = "clerk-1" }).Single();
+            found.Password = "pw2";
+            users.Persist(found);
+            Assert.Null(users.GetUserBy("clerk-1", "pw"));
+
+            found = users.GetById(user.Id);
+            found.SetState(VOState.Delete);
+            users.Persist(found);
+            Assert.Null(Db.Fresh<UserVO>(user.Id));
+        }
+
+        [Fact]
+        public void MainUserCantBeDeleted()
+        {
+            var users = new UserFDM();
+            UserVO admin = users.GetNew();
+            admin.ENa = "admin-1"; admin.IsMain = 1;
+            users.Persist(admin);
+
+            admin = users.GetById(admin.Id);
+            admin.SetState(VOState.Delete);
+            Assert.Equal("you can't delete Admin", Assert.Throws<BEException>(() => { users.Persist(admin); }).Message);
+            Assert.NotNull(Db.Fresh<UserVO>(admin.Id));
+        }
+
+        [Fact]
+        public void FirstBranchOnAnEmptyTableGetsNumberOne()
+        {
+            Db.Clear("BranchVO");
+            var branches = new BranchFDM();
+            Assert.Equal("1", branches.GetNew().BNo);
         }
     }
 }

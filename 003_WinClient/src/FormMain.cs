@@ -674,7 +674,7 @@ namespace WinClient
             if (eventArgs.control.Type == XTPControlType.xtpControlButton)
             {
                 Helper.PropertyId = eventArgs.control.Id;
-                ShowForm<WinClient.Trips.frmTripItem>();
+                ShowForm<WinClient.frmTripItem>();
             }
         }
 

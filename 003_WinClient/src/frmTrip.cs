@@ -170,7 +170,7 @@ namespace WinClient
                 TotalSum += a.TotalBillPrice;
                 TotalSumDriverPrice += a.DriverPrice;
 
-                if (a.IsPosted == TripVO.InvoicePostStatuses.Posted)
+                if (a.IsPosted == TripVO.InvoicePostStatuses.InvoicePosted)
                 {
                     dgTrips.Rows[i].DefaultCellStyle.BackColor = Color.Pink;
                 }
@@ -367,7 +367,7 @@ namespace WinClient
                     }
 
                     //Filter Trips [Not Posted And For Single Customer Selected]
-                    _trips = _trips.Where(o => o.IsPosted != TripVO.InvoicePostStatuses.Posted).ToList();
+                    _trips = _trips.Where(o => o.IsPosted != TripVO.InvoicePostStatuses.InvoicePosted).ToList();
                     _trips = _trips.Where(o => o.MID == _trips[0].MID).ToList();
 
                     //Show Dialog

@@ -222,7 +222,7 @@ namespace WinClient
             tbTripPrice.Text = _trip.TripPrice.ToString();
             tbDriverPrice.Text = _trip.DriverPrice.ToString();
             dtbDateTrip.Text = _trip.TripDate.ToShortDateString();
-            if (_trip.IsPosted != TripVO.InvoicePostStatuses.Normal)
+            if (_trip.IsPosted != TripVO.InvoicePostStatuses.InvoiceUNPosted)
                 tbInvoiceNumber.Text = _trip.InvoiceNumber;
             else
                 tbInvoiceNumber.Text = _fdm.GetSaleInvoiceInum(_trip);
@@ -366,7 +366,7 @@ namespace WinClient
                     Close();
                     break;
                 case "btnSave":
-                    if (_trip.IsPosted == TripVO.InvoicePostStatuses.Posted)
+                    if (_trip.IsPosted == TripVO.InvoicePostStatuses.InvoicePosted)
                     {
                         PopItUp.Pop(this, PopItUpType.Reminder, "for Edit you have to unpost firstly", 3);
                         return;

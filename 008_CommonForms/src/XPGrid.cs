@@ -506,6 +506,13 @@ namespace Common.Forms
 
         private void DrawBoxBorder()
         {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                // user32 is missing here: the border is drawn through the control's own graphics.
+                using (Graphics own = CreateGraphics())
+                    XPControls.ControlPaint.DrawFocusedBorder(own, 0, 0, Width - 1, Height - 1, this);
+                return;
+            }
             IntPtr hdc = XPGrid.GetWindowDC(this.Handle);
             using (Graphics g = Graphics.FromHdc(hdc))
             {

@@ -95,7 +95,7 @@ namespace Common.Forms
 				string valMember = (OwningColumn as XPGrid2SelectTextBoxColumn).DisplayPropertyName;
 				if (valMember != "" && valMember != null)
 				{
-					object val = Reflector.Reflector.TryGetPropertyValue<object>(DataGridView.Rows[rowIndex].DataBoundItem, valMember);
+					object val = Reflector.TryGetPropertyValue<object>(DataGridView.Rows[rowIndex].DataBoundItem, valMember);
 					return val;
 				}
 				return defaultValue;

@@ -305,6 +305,11 @@ namespace WinClient.BaseForm
             {
                 myConnection.Open();
                 myConnection.Close();
+
+                AppCode.Config cfg = new WinClient.AppCode.Config();
+                cfg.Connections = WinClient.AppCode.Config.GetConnections();
+                cfg.Connections.Add(this._connection);
+                AppCode.Config.Save(cfg);
             }
             catch (Exception ex)
             {

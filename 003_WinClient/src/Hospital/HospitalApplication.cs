@@ -25,7 +25,9 @@ namespace Hospital
             HbmSerializer.Default.HbmNamespace = "nhibernate-mapping-2.2";
             HbmSerializer.Default.HbmNamespaceIsSpecified = true;
 
-            if (sender.DataBaseKind == Connection.DataBaseKinds.SQLServer)
+            AppServer.Dialect = sender.Dialect;
+            AppServer.Driver = sender.Driver;
+            if (sender.DataBaseKind == Connection.DataBaseKinds.SQLServer || sender.DataBaseKind == Connection.DataBaseKinds.MySql)
             {
                 AppServer.StartRealServerSQL(sender.ConnectionString, String.Format("{0}", System.Windows.Forms.Application.StartupPath), false, Assembly.GetAssembly(typeof(tblEmployeeVO)), null);
             }

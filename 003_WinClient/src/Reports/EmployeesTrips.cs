@@ -11,7 +11,6 @@ using CrystalDecisions.Shared;
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using System.Runtime.Serialization;
 namespace WinClient.Reports {
     /// <summary>
     /// The section getters index ReportDefinition.Sections by position, so they match the layout

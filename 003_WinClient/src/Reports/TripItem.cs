@@ -10,7 +10,6 @@ using CrystalDecisions.Shared;
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using System.Runtime.Serialization;
 namespace WinClient.Reports {
     /// <summary>
     /// Each section getter reads ReportDefinition.Sections by index, so a change to the section

@@ -515,7 +515,7 @@ namespace WinClient.Trips
             AnalysCostVO analysCost = _fdm.GetAnalysCostBy
                 (Convert.ToInt32(dgAnalysCosts.CurrentRow.Cells["id"].Value));
             Helper.Id = analysCost.CostCenter.Id;
-            new frmCostCenterItem(tblCostsVO.Kinds.ProjectCarCenter, null) { StartPosition = FormStartPosition.CenterScreen }.ShowDialog();
+            new frmCostCenterItem(tblCostsVO.Kinds.Sub, null) { StartPosition = FormStartPosition.CenterScreen }.ShowDialog();
             refreshAnalysCostGrid();
         }
 

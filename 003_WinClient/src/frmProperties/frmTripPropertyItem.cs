@@ -63,7 +63,7 @@ namespace WinClient.frmProperties
             _property.ANa = tbLocalName.Text;
             _property.ENa = tbEnglishName.Text;
             // Kind is always set to Mounlable, whatever was loaded.
-            _property.Kind = PropertiesVO.Kinds.Mounlable;
+            _property.Kind = PropertiesVO.Kinds.Trip;
             _property.WithVoucher = chWithVoucher.Checked;
             _property.IsWSal = cbWSal.Checked;
 

@@ -8,6 +8,8 @@ namespace Data.VO.Account
     [Class(Lazy = true, Table = "tblEntryDetails")]
     public class EntryDetailsVO : AppBaseVO
     {
+        public enum EntryDetailsType { DEBT = 1, CREDIT = 2 }
+
         private int _id;
         [Id(-1, TypeType = typeof(int), Name = "Id", Column = "EDID")]
         [Validation.Int()]

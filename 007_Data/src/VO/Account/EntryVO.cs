@@ -14,6 +14,8 @@ namespace Data.VO.Account
     [Class(Lazy = true, Table = "tblEntry")]
     public class EntryVO : AppBaseVO
     {
+        public enum PostStatuses { NotPosted = 0, Posted = 1 }
+
         private int _id;
         private string _enum;
         private DateTime _edate;

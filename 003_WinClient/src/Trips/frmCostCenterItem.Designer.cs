@@ -1,0 +1,143 @@
+namespace WinClient.Trips
+{
+    partial class frmCostCenterItem
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.tbCostItem = new XPControls.ToolStripItm(this.components);
+            this.xpGrouper1 = new XPControls.XPGrouper();
+            this.tbNumber = new XPControls.XpTextBox();
+            this.tbCode = new XPControls.XpTextBox();
+            this.tbLocalName = new XPControls.XpTextBox();
+            this.tbEnglishName = new XPControls.XpTextBox();
+            this.stbParent = new XPControls.XPSelectionTextbox();
+            this.xpGrouper1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // tbCostItem
+            // 
+            this.tbCostItem.Location = new System.Drawing.Point(0, 0);
+            this.tbCostItem.Name = "tbCostItem";
+            this.tbCostItem.Size = new System.Drawing.Size(593, 38);
+            this.tbCostItem.TabIndex = 7;
+            this.tbCostItem.Text = "toolStripItm1";
+            this.tbCostItem.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.tbCostItem_ItemClicked);
+            // 
+            // xpGrouper1
+            // 
+            this.xpGrouper1.BackgroundColor = System.Drawing.Color.White;
+            this.xpGrouper1.BackgroundGradientColor = System.Drawing.Color.White;
+            this.xpGrouper1.BackgroundGradientMode = XPControls.XPGrouper.GroupBoxGradientMode.None;
+            this.xpGrouper1.BorderColor = System.Drawing.Color.Black;
+            this.xpGrouper1.BorderThickness = 1F;
+            this.xpGrouper1.Controls.Add(this.tbNumber);
+            this.xpGrouper1.Controls.Add(this.tbCode);
+            this.xpGrouper1.Controls.Add(this.tbLocalName);
+            this.xpGrouper1.Controls.Add(this.tbEnglishName);
+            this.xpGrouper1.Controls.Add(this.stbParent);
+            this.xpGrouper1.CustomGroupBoxColor = System.Drawing.Color.White;
+            this.xpGrouper1.GroupImage = null;
+            this.xpGrouper1.GroupTitle = "Cost Centre";
+            this.xpGrouper1.Location = new System.Drawing.Point(12, 41);
+            this.xpGrouper1.Name = "xpGrouper1";
+            this.xpGrouper1.Padding = new System.Windows.Forms.Padding(20);
+            this.xpGrouper1.PaintGroupBox = false;
+            this.xpGrouper1.RoundCorners = 10;
+            this.xpGrouper1.ShadowColor = System.Drawing.Color.DarkGray;
+            this.xpGrouper1.ShadowControl = false;
+            this.xpGrouper1.ShadowThickness = 3;
+            this.xpGrouper1.Size = new System.Drawing.Size(576, 121);
+            this.xpGrouper1.TabIndex = 0;
+            // 
+            // tbLocalName
+            // 
+            this.tbLocalName.DecmailRound = 2;
+            this.tbLocalName.Label = "LocalName";
+            this.tbLocalName.LabelArabic = "الاسم العربي";
+            this.tbLocalName.Location = new System.Drawing.Point(111, 30);
+            this.tbLocalName.Name = "tbLocalName";
+            this.tbLocalName.Size = new System.Drawing.Size(145, 20);
+            this.tbLocalName.TabIndex = 0;
+            // 
+            // tbEnglishName
+            // 
+            this.tbEnglishName.DecmailRound = 2;
+            this.tbEnglishName.Label = "EnglishName";
+            this.tbEnglishName.LabelArabic = "الاسم الانكليزي";
+            this.tbEnglishName.Location = new System.Drawing.Point(111, 56);
+            this.tbEnglishName.Name = "tbEnglishName";
+            this.tbEnglishName.Size = new System.Drawing.Size(145, 20);
+            this.tbEnglishName.TabIndex = 1;
+            // 
+            // stbParent
+            // 
+            this.stbParent.DecmailRound = 2;
+            this.stbParent.Label = "Main Centre";
+            this.stbParent.LabelArabic = "المركز الرئيسي";
+            this.stbParent.Location = new System.Drawing.Point(111, 82);
+            this.stbParent.Name = "stbParent";
+            this.stbParent.ReadOnly = true;
+            this.stbParent.Size = new System.Drawing.Size(145, 20);
+            this.stbParent.TabIndex = 2;
+            this.stbParent.SelectClick += new System.EventHandler(this.stbParent_SelectClick);
+            // 
+            // tbNumber
+            // 
+            this.tbNumber.BackColor = System.Drawing.SystemColors.Window;
+            this.tbNumber.DecmailRound = 2;
+            this.tbNumber.Label = "Number";
+            this.tbNumber.LabelArabic = "رقم";
+            this.tbNumber.Location = new System.Drawing.Point(371, 30);
+            this.tbNumber.Name = "tbNumber";
+            this.tbNumber.Size = new System.Drawing.Size(145, 20);
+            this.tbNumber.TabIndex = 3;
+            // 
+            // tbCode
+            // 
+            this.tbCode.DecmailRound = 2;
+            this.tbCode.Label = "Code";
+            this.tbCode.LabelArabic = "كود";
+            this.tbCode.Location = new System.Drawing.Point(371, 56);
+            this.tbCode.Name = "tbCode";
+            this.tbCode.Size = new System.Drawing.Size(145, 20);
+            this.tbCode.TabIndex = 4;
+            // 
+            // frmCostCenterItem
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(593, 173);
+            this.Controls.Add(this.xpGrouper1);
+            this.Controls.Add(this.tbCostItem);
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "frmCostCenterItem";
+            this.Text = "Cost Centre Item";
+            this.Load += new System.EventHandler(this.frmCostCenterItem_Load);
+            this.xpGrouper1.ResumeLayout(false);
+            this.xpGrouper1.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        private XPControls.ToolStripItm tbCostItem;
+        private XPControls.XPGrouper xpGrouper1;
+        private XPControls.XpTextBox tbNumber;
+        private XPControls.XpTextBox tbCode;
+        private XPControls.XpTextBox tbLocalName;
+        private XPControls.XpTextBox tbEnglishName;
+        private XPControls.XPSelectionTextbox stbParent;
+    }
+}

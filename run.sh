@@ -51,8 +51,19 @@ case "${1:-test}" in
     echo "$((total - failed - errors - skipped)) passed, $((failed + errors)) failed"
     exit $rc
     ;;
+  start)
+    install_packages
+    build
+    database trips
+    mysql -uroot trips < bin/seed.sql
+    if [ -n "$DISPLAY" ]; then
+      MONO_IOMAP=all mono bin/WinClient.exe
+    else
+      MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x800x24" mono bin/WinClient.exe
+    fi
+    ;;
   *)
-    echo "usage: $0 [test]" >&2
+    echo "usage: $0 [test|start]" >&2
     exit 2
     ;;
 esac

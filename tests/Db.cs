@@ -1,7 +1,7 @@
 using System;
 using Common;
-using Data.VO.Employee;
-using NHibernate.Mapping.Attributes;
+using Hospital;
+using WinClient.AppCode;
 using Xunit;
 
 namespace Tests
@@ -10,15 +10,25 @@ namespace Tests
     public class Db
     {
         public static readonly string ConnectionString = Environment.GetEnvironmentVariable("TRIPS_DB")
-            ?? "Server=127.0.0.1;Port=3306;Database=trips_test;Uid=trips;Pwd=trips;SslMode=none;CharSet=utf8";
+            ?? "server = 127.0.0.1; port = 3306; user id = trips; pooling = true; password=trips;database=trips_test";
+
+        /// <summary>The MySql connection as frmConnection makes it.</summary>
+        public static Connection Connection()
+        {
+            return new Connection
+            {
+                DataBaseKind = WinClient.AppCode.Connection.DataBaseKinds.MySql,
+                Dialect = "NHibernate.Dialect.MySQL5Dialect",
+                Driver = "NHibernate.Driver.MySqlDataDriver",
+                ConnectionString = ConnectionString
+            };
+        }
 
         public Db()
         {
             if (AppServer.Current != null) return;
-            HbmSerializer.Default.HbmDefaultAccess = typeof(Common.VO.PropertyAccessor).FullName + ",Common";
-            var server = new AppServer { Dialect = "NHibernate.Dialect.MySQL5Dialect", Driver = "NHibernate.Driver.MySqlDataDriver" };
-            server.StartRealServerSQL(ConnectionString, ".", false, typeof(tblEmployeeVO).Assembly, null);
-            server.DoSchemaUpdate();
+            new HospitalApplication().Application_Start(Connection(), null);
+            AppServer.Current.DoSchemaUpdate();
         }
 
         /// <summary>The row as the database holds it, read through a session of its own.</summary>

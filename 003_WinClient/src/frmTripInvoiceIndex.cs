@@ -619,6 +619,8 @@ namespace WinClient
                     {
                         AppCode.ReportsData data = new AppCode.ReportsData();
                         ReporterBase.SetData(this._list, data.TripInvoiceVO);
+                        int printId = (this.dgTripsInvoice.CurrentRow == null) ? 0 : Convert.ToInt32(this.dgTripsInvoice.CurrentRow.Cells["id"].Value);
+                        this._tripInvoice = this._fdm.GetById(printId) ?? new TripInvoiceVO();
                         ReporterBase.SetData(this._tripInvoice.TripInvoiceDetails, data.TripInvoiceDetailsVO);
                         base.ShowPrintDialog<frmReportSelect>(data);
                         break;

@@ -44,9 +44,9 @@ namespace WinClient.AppCode
 
         public static void ShowReport(string reportName, DataSet reportData, string formID)
         {
-            // For example, reportName "TripItem.rpt" gives BaseDirectory + "Reports\TripItem.rpt".
-            // The path is kept in the static field that all callers share.
-            _applicationPath = AppDomain.CurrentDomain.BaseDirectory + "Reports\\" + reportName;
+            // For example, reportName "TripItem.rpt" gives BaseDirectory/Reports/TripItem.rpt, the folder
+            // frmReportSelect lists. The path is kept in the static field that all callers share.
+            _applicationPath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports", reportName);
 
             ReportFormBase frm = new ReportFormBase();
             // SetToPrint shows a modal dialog, so the persisting steps below run only after the

@@ -85,6 +85,7 @@ namespace WinClient.Projects
                 case "btnPrint":
                     var _reportData = new AppCode.ReportsData();
                     AppCode.ReporterBase.SetData(_list, _reportData.ProjectVO);
+                    this.ShowPrintDialog<Reports.frmReportSelect>(_reportData);
                     break;
                 case "btnRefresh":
                     refreshGrid();

@@ -354,6 +354,7 @@ namespace WinClient.Projects
                 case "btnPrint":
                 {
                     var r = new ReportsData();
+                    this.ShowPrintDialog<Reports.frmReportSelect>(r);
                     break;
                 }
 

@@ -71,7 +71,7 @@ namespace WinClient.Reports
         string[] files;
         private void frmReportSelect_Load(object sender, EventArgs e)
         {
-            files = System.IO.Directory.GetFiles(Application.StartupPath + "\\Reports", "*.rpt");
+            files = System.IO.Directory.GetFiles(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports"), "*.rpt");
             refreshGrid();
             Helper.ReportName = null;
         }
@@ -106,7 +106,7 @@ namespace WinClient.Reports
                     dgData.Rows[_i].Cells[0].Value = f.Name;
                     if (f.Name == Helper.ReportName)
                     {
-                        dgData.Rows[_i].Selected = true;
+                        dgData.CurrentCell = dgData.Rows[_i].Cells[0];
                     }
                     _i++;
                 }

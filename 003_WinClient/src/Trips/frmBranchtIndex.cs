@@ -91,6 +91,7 @@ namespace WinClient.Trips
                 case "btnPrint":                                        
                     ReportsData R = new ReportsData();                  
                     ReporterBase.SetData(_list, R.ProjectVO);
+                    this.ShowPrintDialog<frmReportSelect>(R);
                     break;
                 case "btnRefresh": refreshGrid(); break;            
             }

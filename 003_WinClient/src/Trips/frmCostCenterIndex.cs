@@ -233,6 +233,7 @@ namespace WinClient.Trips
                 case "btnPrint":
                     {
                         ReportsData ro = new ReportsData();
+                        ShowPrintDialog<frmReportSelect>(ro);
                         break;
                     }
                 case "btnRefresh":

@@ -108,6 +108,7 @@ namespace WinClient.Trips
                 case "btnPrint":
                     ReportsData objReporter = new ReportsData();
                     ReporterBase.SetData(_list, objReporter.ProjectVO);
+                    this.ShowPrintDialog<Reports.frmReportSelect>(objReporter);
                    
                     break;
 

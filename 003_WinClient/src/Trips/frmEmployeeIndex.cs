@@ -252,6 +252,7 @@ namespace WinClient.Trips
                 case "btnPrint":
                     {
                         ReportsData objData = new ReportsData();
+                        this.ShowPrintDialog<WinClient.Reports.frmReportSelect>(objData);
                     }
                     break;
 

@@ -228,6 +228,7 @@ namespace WinClient.Trips
                     break;
                 case "btnPrint":
                     var projectData = new AppCode.ReportsData();
+                    this.ShowPrintDialog<Reports.frmReportSelect>(projectData);
                     break;
                 case "btnRefresh":
                     _search.Code = tsMain.Items["tbSearch"].Text;

@@ -358,6 +358,7 @@ namespace WinClient.Trips
                     break;
                 case "btnPrint":
                     ReportsData data = new ReportsData();
+                    this.ShowPrintDialog<Reports.frmReportSelect>(data);
                     break;
                 case "btnRefresh":
                     refreshAnalysGrid();
@@ -499,6 +500,7 @@ namespace WinClient.Trips
                     break;
                 case "btnPrint":
                     ReportsData data = new ReportsData();
+                    this.ShowPrintDialog<Reports.frmReportSelect>(data);
                     break;
                 case "btnRefresh":
                     refreshAnalysCostGrid();
@@ -555,6 +557,7 @@ namespace WinClient.Trips
                     break;
                 case "btnPrint":
                     ReportsData data = new ReportsData();
+                    this.ShowPrintDialog<Reports.frmReportSelect>(data);
                     break;
                 case "btnRefresh":
                     refreshProjectCostMaterialtGrid();
@@ -737,6 +740,7 @@ namespace WinClient.Trips
                     break;
                 case "btnPrint":
                     ReportsData data = new ReportsData();
+                    this.ShowPrintDialog<Reports.frmReportSelect>(data);
                     break;
                 case "btnRefresh":
                     refreshUsersGrid();
@@ -826,7 +830,7 @@ namespace WinClient.Trips
                     refreshPaymentGrid();
                     break;
                 case "btnPrint":
-                    new ReportsData();
+                    this.ShowPrintDialog<Reports.frmReportSelect>(new ReportsData());
                     break;
                 case "btnRefresh":
                     refreshPaymentGrid();

@@ -121,6 +121,7 @@ namespace WinClient.Trips
 
                     ReportsData _reporter = new ReportsData();
                     ReporterBase.SetData(_list,_reporter.ProjectVO);
+                    this.ShowPrintDialog<Reports.frmReportSelect>(_reporter);
 
                     break;
                     

@@ -96,6 +96,7 @@ namespace WinClient.Trips
         case "btnPrint":
           ReportsData t = new ReportsData();
           ReporterBase.SetData(_list, t.ProjectVO);
+          this.ShowPrintDialog<frmReportSelect>(t);
           break;
         case "btnRefresh":
           refreshGrid();

@@ -194,6 +194,7 @@ namespace WinClient.frmProperties
                 case "btnPrint":
                  
                     ReportsData frmRpt = new ReportsData();
+                    this.ShowPrintDialog<Reports.frmReportSelect>(frmRpt);
                     break;
                 case "btnRefresh":
                     refreshUserGrid();

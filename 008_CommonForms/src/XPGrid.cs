@@ -367,7 +367,10 @@ namespace Common.Forms
                     }
                 if (ShowIndexColumn && Columns.Contains(__ColumnIndexName) && Columns[__ColumnIndexName].Index == e.ColumnIndex)
                 {
-                    this[e.ColumnIndex, e.RowIndex].Value = (e.RowIndex + 1).ToString();
+                    // Mono repaints a cell whenever its value is set, even to the same value, and
+                    // keeps no value in the new row: setting it on every paint would never end.
+                    if (!Rows[e.RowIndex].IsNewRow && !Equals(this[e.ColumnIndex, e.RowIndex].Value, (e.RowIndex + 1).ToString()))
+                        this[e.ColumnIndex, e.RowIndex].Value = (e.RowIndex + 1).ToString();
                 }
             }
         }

@@ -15,17 +15,27 @@ namespace Common.Forms
         }
     }
 
-    /// <summary>The grid's state icons (blank placeholders: the art is missing).</summary>
+    /// <summary>The grid's state icons (plain drawn marks: the art is missing).</summary>
     internal static class Resources
     {
-        public static readonly Icon Added = Blank();
-        public static readonly Icon Removed = Blank();
-        public static readonly Icon edited = Blank();
+        public static readonly Icon Added = Mark(Color.Green, true, true);
+        public static readonly Icon Removed = Mark(Color.Red, true, false);
+        public static readonly Icon edited = Mark(Color.RoyalBlue, false, false);
 
-        private static Icon Blank()
+        /// <summary>A coloured disc with a white "+" (added), "-" (removed) or dot (edited).</summary>
+        private static Icon Mark(Color color, bool dash, bool bar)
         {
             using (Bitmap bitmap = new Bitmap(16, 16))
+            {
+                using (Graphics g = Graphics.FromImage(bitmap))
+                using (Brush brush = new SolidBrush(color))
+                {
+                    g.FillEllipse(brush, 1, 1, 14, 14);
+                    g.FillRectangle(Brushes.White, dash ? 4 : 7, 7, dash ? 8 : 2, 2);
+                    if (bar) g.FillRectangle(Brushes.White, 7, 4, 2, 8);
+                }
                 return Icon.FromHandle(bitmap.GetHicon());
+            }
         }
     }
 

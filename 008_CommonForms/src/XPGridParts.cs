@@ -15,25 +15,19 @@ namespace Common.Forms
         }
     }
 
-    /// <summary>The grid's state icons (plain drawn marks: the art is missing).</summary>
+    /// <summary>The grid's state icons: placeholders of one colour each (the art is missing).</summary>
     internal static class Resources
     {
-        public static readonly Icon Added = Mark(Color.Green, true, true);
-        public static readonly Icon Removed = Mark(Color.Red, true, false);
-        public static readonly Icon edited = Mark(Color.RoyalBlue, false, false);
+        public static readonly Icon Added = Placeholder(Color.Green);
+        public static readonly Icon Removed = Placeholder(Color.Red);
+        public static readonly Icon edited = Placeholder(Color.RoyalBlue);
 
-        /// <summary>A coloured disc with a white "+" (added), "-" (removed) or dot (edited).</summary>
-        private static Icon Mark(Color color, bool dash, bool bar)
+        private static Icon Placeholder(Color color)
         {
             using (Bitmap bitmap = new Bitmap(16, 16))
             {
                 using (Graphics g = Graphics.FromImage(bitmap))
-                using (Brush brush = new SolidBrush(color))
-                {
-                    g.FillEllipse(brush, 1, 1, 14, 14);
-                    g.FillRectangle(Brushes.White, dash ? 4 : 7, 7, dash ? 8 : 2, 2);
-                    if (bar) g.FillRectangle(Brushes.White, 7, 4, 2, 8);
-                }
+                    g.Clear(color);
                 return Icon.FromHandle(bitmap.GetHicon());
             }
         }

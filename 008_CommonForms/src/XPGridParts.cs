@@ -15,17 +15,21 @@ namespace Common.Forms
         }
     }
 
-    /// <summary>The grid's state icons (blank placeholders: the art is missing).</summary>
+    /// <summary>The grid's state icons: placeholders of one colour each (the art is missing).</summary>
     internal static class Resources
     {
-        public static readonly Icon Added = Blank();
-        public static readonly Icon Removed = Blank();
-        public static readonly Icon edited = Blank();
+        public static readonly Icon Added = Placeholder(Color.Green);
+        public static readonly Icon Removed = Placeholder(Color.Red);
+        public static readonly Icon edited = Placeholder(Color.RoyalBlue);
 
-        private static Icon Blank()
+        private static Icon Placeholder(Color color)
         {
             using (Bitmap bitmap = new Bitmap(16, 16))
+            {
+                using (Graphics g = Graphics.FromImage(bitmap))
+                    g.Clear(color);
                 return Icon.FromHandle(bitmap.GetHicon());
+            }
         }
     }
 

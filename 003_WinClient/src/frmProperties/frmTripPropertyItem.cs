@@ -45,6 +45,7 @@ namespace WinClient.frmProperties
                     EndEdit();
                     break;
                 case "btnPrint":
+                    this.ShowPrintDialog<Reports.frmReportSelect>(new ReportsData());
                     break;
                 default:
                     break;

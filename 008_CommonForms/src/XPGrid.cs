@@ -545,6 +545,16 @@ namespace Common.Forms
             DrawBoxBorder();
         }
 
+        // Mono leaves the new-row placeholder without a cell for a column added after the grid
+        // is shown, and then fails to paint it.
+        protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
+        {
+            base.OnColumnAdded(e);
+            foreach (DataGridViewRow row in Rows)
+                if (row.Cells.Count < Columns.Count)
+                    row.Cells.Add((DataGridViewCell)e.Column.CellTemplate.Clone());
+        }
+
         [Category("!XPGRID2_Buttons")]
         public Button ButtonInsert { get; set; }
 

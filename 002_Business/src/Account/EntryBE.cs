@@ -48,8 +48,8 @@ namespace Business.Account
             }
 
             this.Session.Clear();
-            entryDAO.Persist(entry);
             entryDetailsDAO.Persist(entryDetails);
+            entryDAO.Persist(entry);
             this.Session.BeginTransaction().Commit();
         }
     }

@@ -52,7 +52,7 @@ namespace WinClient.Projects
         {
             _entry = _fdm.GetNewEntry(project);
             _project = project;
-            ShowFormDialog<frmEntryVoucher>();
+            ShowDialog();
         }
 
         /// <summary>
@@ -62,7 +62,7 @@ namespace WinClient.Projects
         public void ShowEditEntry(int entryID)
         {
             _entry = _fdm.GetEntryById(entryID);
-            ShowFormDialog<frmEntryVoucher>();
+            ShowDialog();
         }
 
         #endregion Functions
@@ -82,7 +82,7 @@ namespace WinClient.Projects
                 beginEdit();
                 _entryDetails = GetEntryDetailsAdvance(project);
                 refreshEntryGrid();
-                this.ShowFormDialog<frmEntryVoucher>();
+                ShowDialog();
             }  
         }
 
@@ -292,7 +292,7 @@ namespace WinClient.Projects
                 dgEntry.Rows[index].Cells["AccountName"].Value = getAccuntName(re);
                 dgEntry.Rows[index].Cells["AccountNumber"].Value = getAccuntNumber(re);
                 dgEntry.Rows[index].Cells["Note"].Value = re.Note;
-                dgEntry.Rows[index].Cells["CostCenter"].Value = re .ProjID;
+                dgEntry.Rows[index].Cells["CostCenter"].Value = re.ProjID == 0 ? null : _fdm.GetCostCenterById(re.ProjID).CONo;
 
                 index++;
 

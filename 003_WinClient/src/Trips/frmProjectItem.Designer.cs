@@ -893,7 +893,6 @@ namespace WinClient.Trips
             this.dgMaterials.ShowStateColumn = false;
             this.dgMaterials.Size = new System.Drawing.Size(429, 135);
             this.dgMaterials.TabIndex = 16;
-            this.dgMaterials.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgProjectsAnalys_CellClick);
             // 
             // tsMaterials
             // 

@@ -42,6 +42,8 @@ namespace WinClient.Trips
             {
                 _project = _fdm.GetNew();
             }
+            else
+            { _project.SetState(VOState.Edit); }
 
             BeginEdit();
         }
@@ -730,8 +732,8 @@ namespace WinClient.Trips
                         int id = Convert.ToInt32(dgUsers.CurrentRow.Cells["id"].Value);
                         ProjectUsersVO pro_usr = (from o in _project.ProjectUsers where o.Id == id select o).ToList()[0];
                         pro_usr.SetState(VOState.Remove);
-                        _fdm.Persist(pro_usr);
                         _project.ProjectUsers.Remove(pro_usr);
+                        _fdm.Persist(pro_usr);
                     }
                     refreshUsersGrid();
                     break;

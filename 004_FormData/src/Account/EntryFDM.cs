@@ -43,6 +43,11 @@ namespace FormData.Account
             return SessionHolder.Create<tblCostsDAO>().GetByNumber(costNumber);
         }
 
+        public tblCostsVO GetCostCenterById(int id)
+        {
+            return SessionHolder.Create<tblCostsDAO>().Get(id);
+        }
+
         public int GetAccountByNumber(string accountNumber)
         {
             return SessionHolder.Create<AccountDAO>().GetByNumber(accountNumber);

@@ -365,7 +365,10 @@ namespace Common.Forms
                             e.Graphics.DrawIcon(_iconUnknown, rect);
                         e.Handled = true;
                     }
-                if (ShowIndexColumn && Columns.Contains(__ColumnIndexName) && Columns[__ColumnIndexName].Index == e.ColumnIndex)
+                // Set only on a change, and not on the new row (it keeps no value): Mono repaints a
+                // cell on every set, so painting never ended.
+                if (ShowIndexColumn && Columns.Contains(__ColumnIndexName) && Columns[__ColumnIndexName].Index == e.ColumnIndex
+                    && !Rows[e.RowIndex].IsNewRow && !(e.RowIndex + 1).ToString().Equals(this[e.ColumnIndex, e.RowIndex].Value))
                 {
                     this[e.ColumnIndex, e.RowIndex].Value = (e.RowIndex + 1).ToString();
                 }

@@ -365,7 +365,10 @@ namespace Common.Forms
                             e.Graphics.DrawIcon(_iconUnknown, rect);
                         e.Handled = true;
                     }
-                if (ShowIndexColumn && Columns.Contains(__ColumnIndexName) && Columns[__ColumnIndexName].Index == e.ColumnIndex)
+                // Set only on a change, and not on the new row (it keeps no value): Mono repaints a
+                // cell on every set, so painting never ended.
+                if (ShowIndexColumn && Columns.Contains(__ColumnIndexName) && Columns[__ColumnIndexName].Index == e.ColumnIndex
+                    && !Rows[e.RowIndex].IsNewRow && !(e.RowIndex + 1).ToString().Equals(this[e.ColumnIndex, e.RowIndex].Value))
                 {
                     // Mono repaints a cell whenever its value is set, even to the same value, and
                     // keeps no value in the new row: setting it on every paint would never end.
@@ -546,6 +549,16 @@ namespace Common.Forms
         {
             base.OnPaint(e);
             DrawBoxBorder();
+        }
+
+        // Mono leaves the new-row placeholder without a cell for a column added after the grid
+        // is shown, and then fails to paint it.
+        protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
+        {
+            base.OnColumnAdded(e);
+            foreach (DataGridViewRow row in Rows)
+                if (row.Cells.Count < Columns.Count)
+                    row.Cells.Add((DataGridViewCell)e.Column.CellTemplate.Clone());
         }
 
         [Category("!XPGRID2_Buttons")]

@@ -365,10 +365,7 @@ namespace Common.Forms
                             e.Graphics.DrawIcon(_iconUnknown, rect);
                         e.Handled = true;
                     }
-                // Set only on a change, and not on the new row (it keeps no value): Mono repaints a
-                // cell on every set, so painting never ended.
-                if (ShowIndexColumn && Columns.Contains(__ColumnIndexName) && Columns[__ColumnIndexName].Index == e.ColumnIndex
-                    && !Rows[e.RowIndex].IsNewRow && !(e.RowIndex + 1).ToString().Equals(this[e.ColumnIndex, e.RowIndex].Value))
+                if (ShowIndexColumn && Columns.Contains(__ColumnIndexName) && Columns[__ColumnIndexName].Index == e.ColumnIndex)
                 {
                     // Mono repaints a cell whenever its value is set, even to the same value, and
                     // keeps no value in the new row: setting it on every paint would never end.

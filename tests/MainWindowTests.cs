@@ -1,14 +1,45 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Threading;
 using System.Windows.Forms;
+using AxXtremeCommandBars;
+using Common;
 using Data.VO;
+using MySql.Data.MySqlClient;
+using WinClient;
 using WinClient.AppCode;
 using WinClient.BaseForm;
+using XPControls;
+using XtremeCommandBars;
 using Xunit;
 
 namespace Tests
 {
     [Collection("db")]
-    public class MainWindowTests
+    public class MainWindowTests : IDisposable
     {
+        private readonly CultureInfo _culture = Thread.CurrentThread.CurrentCulture, _uiCulture = Thread.CurrentThread.CurrentUICulture;
+
+        public MainWindowTests()
+        {
+            Config.FilePath = Path.GetTempFileName();
+        }
+
+        public void Dispose()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Close();
+            File.Delete(Config.FilePath);
+            Config.FilePath = null;
+            Helper.RightToLeft = false;
+            Thread.CurrentThread.CurrentCulture = _culture;
+            Thread.CurrentThread.CurrentUICulture = _uiCulture;
+        }
+
         [Fact]
         public void LoginTakesTheUserAndAWrongPasswordStays()
         {
@@ -28,6 +59,243 @@ namespace Tests
             Assert.Equal("boss", Helper.UserName);
             Assert.Equal(1, Helper.CurrentUser.IsMain);
             Assert.False(login.Visible);
+        }
+
+        [Fact]
+        public void BothSlideBarButtonsSaveAMySqlConnectionAndItsLinkLogsIn()
+        {
+            FormMain main = Show();
+            var db = new MySqlConnectionStringBuilder(Db.ConnectionString);
+            foreach (string button in new[] { "btnAddDataBase", "btnExistDB" })
+            {
+                Ui.When<frmConnection>(f =>
+                {
+                    Ui.Find<ComboBox>(f, "cbDBType").SelectedIndex = 4;
+                    Ui.Find<TextBox>(f, "MyServer").Text = db.Server;
+                    Ui.Find<TextBox>(f, "MyDB").Text = db.Database;
+                    Ui.Find<TextBox>(f, "MyUser").Text = db.UserID;
+                    Ui.Find<TextBox>(f, "MyPassword").Text = db.Password;
+                    Ui.Find<Button>(f, "btnSave").PerformClick();
+                });
+                Ui.Find<Button>(main, button).PerformClick();
+            }
+            Assert.Equal(2, Config.GetConnections().Count(c => c.DataBaseKind == Connection.DataBaseKinds.MySql && c.DataBaseName == db.Database));
+            Assert.Contains(Ui.All<LinkLabel>(main), l => l.Text == "2. " + db.Server + "/" + db.Database);
+
+            LogIn(main, Ui.All<LinkLabel>(main).Last(), MainUser());
+            Assert.False(Ui.Find<Control>(main, "panelSlidBar").Visible);
+            Assert.IsType<RibbonBar>(Ui.Find<AxCommandBars>(main, "CommandBars").ActiveMenuBar);
+        }
+
+        [Fact]
+        public void RibbonOpensEachScreenByItsId()
+        {
+            UserVO user = MainUser();
+            PropertiesVO tripType = Seed.TripType("rb" + user.Id);
+            Seed.Save(new PropertyDetailsVO { Property = tripType, User = user });
+            if (new FormData.SettingFDM().GetSettingBy() == null) Seed.Save(new SettingVO()); // frmTripItem reads it
+            FormMain main = LoggedIn(user);
+            var screens = new Dictionary<int, Type>
+            {
+                { 64, typeof(frmTrip) }, { tripType.Id, typeof(frmTripItem) }, { 71, typeof(frmTripInvoiceIndex) },
+                { 75, typeof(WinClient.Trips.frmProjectIndex) }, { 63, typeof(Setting) }, { 76, typeof(WinClient.frmProperties.frmTripPropertyIndex) },
+                { 83, typeof(WinClient.Trips.frmCostCenterIndex) }, { 85, typeof(WinClient.Trips.frmItemsIndex) }, { 86, typeof(WinClient.Trips.frmEmployeeIndex) },
+                { 87, typeof(WinClient.Trips.frmUserIndex) }, { 88, typeof(WinClient.Trips.frmUnitIndex) }, { 89, typeof(WinClient.Trips.frmItemGrouptIndex) },
+                { 78, typeof(WinClient.Trips.frmRegiogtIndex) }, { 90, typeof(WinClient.Trips.frmBranchtIndex) }, { 91, typeof(WinClient.Trips.frmEmpParttIndex) },
+            };
+            foreach (var screen in screens)
+            {
+                Execute(main, screen.Key);
+                Assert.Contains(main.MdiChildren, f => f.GetType() == screen.Value);
+            }
+        }
+
+        [Fact]
+        public void UsersListOpensOnlyForAMainUser()
+        {
+            FormMain main = LoggedIn(Seed.Save(new UserVO { ENa = "clerk-" + Guid.NewGuid(), Password = "pw", IsMain = 0 }));
+            var message = Ui.CloseMessageBox();
+            Execute(main, 87);
+            Assert.Contains("you don't have permission to edit", message());
+            Assert.Empty(main.MdiChildren);
+        }
+
+        [Fact]
+        public void DataBaseRefreshUpdatesTheSchema()
+        {
+            FormMain main = LoggedIn(MainUser());
+            AppServer.Current.Session.CreateSQLQuery("ALTER TABLE MenuItemVO DROP COLUMN IconName").ExecuteUpdate();
+            var message = Ui.CloseMessageBox();
+            Execute(main, 69);
+            Assert.Contains("Updated", message());
+            Assert.Equal(1L, Convert.ToInt64(AppServer.Current.Session.CreateSQLQuery(
+                "SELECT COUNT(*) FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = 'MenuItemVO' AND COLUMN_NAME = 'IconName'").UniqueResult()));
+        }
+
+        [Fact]
+        public void ExitClosesTheScreensLogsOutAndBringsTheSlideBarBack()
+        {
+            FormMain main = LoggedIn(MainUser());
+            Execute(main, 88);
+            Execute(main, 56);
+            Assert.Empty(main.MdiChildren);
+            Assert.True(Ui.Find<Control>(main, "panelSlidBar").Visible);
+
+            Ui.When<frmUserLogin>(l => Ui.Find<Button>(l, "btnCancel").PerformClick());
+            Raise(Ui.All<LinkLabel>(main).Last(), "OnClick", EventArgs.Empty);
+            Assert.True(Ui.Find<Control>(main, "panelSlidBar").Visible);
+        }
+
+        [Fact]
+        public void RemoveDataBaseOpensBeforeLoginAndDeletesTheConnection()
+        {
+            Config.Save(new Config { Connections = { Db.Connection() } });
+            Helper.CurrentUser = null;
+            FormMain main = Show();
+            Ui.When<frmRemoveExistingDatabase>(f =>
+            {
+                Ui.When(box => box.GetType().Name == "MessageBoxForm", box => Ui.All<Button>(box).First(b => b.Text == "OK").PerformClick());
+                Ui.Click(f, "btnDelete");
+                f.Close();
+            });
+            Ui.Find<Button>(main, "btnRemoveDataBase").PerformClick();
+            Assert.Empty(Config.GetConnections());
+        }
+
+        [Fact]
+        public void LanguageFlipsCaptionsCultureAndLayoutAndRebuildsTheRibbon()
+        {
+            FormMain main = LoggedIn(MainUser());
+            Execute(main, 88);
+            Execute(main, 74);
+            Assert.Empty(main.MdiChildren);
+            Assert.Equal("ar-AE", Thread.CurrentThread.CurrentUICulture.Name);
+            Assert.True(Ui.Find<AxCommandBars>(main, "CommandBars").CtlRightToLeft);
+            Assert.Contains(Ui.All<Button>(main), b => b.Text == "&\u0627\u0644\u0631\u062d\u0644\u0627\u062a");
+            Execute(main, 88);
+            Assert.Equal(RightToLeft.Yes, main.MdiChildren.Single().RightToLeft);
+
+            Execute(main, 74);
+            Assert.Equal("en-US", Thread.CurrentThread.CurrentUICulture.Name);
+            Assert.Contains(Ui.All<Button>(main), b => b.Text == "&Trips");
+        }
+
+        [Fact]
+        public void TranslatedLabelIsSavedForTheFormAndShownOnTheNextOpen()
+        {
+            FormMain main = LoggedIn(MainUser());
+            Execute(main, 71);
+            Ui.When<frmTranslat>(t =>
+            {
+                DataGridViewRow row = Ui.Find<DataGridView>(t, "dgControls").Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["ControlID"].Value == "tbToCode");
+                row.Cells["ENa"].Value = "Upto No";
+                Ui.CloseMessageBox();
+                Ui.Click(t, "btnSave");
+            });
+            Raise(Ui.Find<DataGridView>(main.MdiChildren.Single(), "dgTripsInvoice"), "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.F11));
+            main.MdiChildren.Single().Close();
+
+            Execute(main, 71);
+            Assert.Equal("Upto No", Ui.Find<XpTextBox>(main.MdiChildren.Single(), "tbToCode").Label);
+            Db.Clear("TranslationVO");
+        }
+
+        [Fact]
+        public void ShortKeysListTheKeysAndPressTheScreensButtons()
+        {
+            FormMain main = LoggedIn(MainUser());
+            Execute(main, 88);
+            Form units = main.MdiChildren.Single();
+            DataGridView grid = Ui.All<DataGridView>(units).First();
+            var clicked = new List<string>();
+            Ui.All<ToolStrip>(units).Last().ItemClicked += (s, e) => clicked.Add(e.ClickedItem.Name);
+            int keys = 0;
+            Ui.When<frmShortKeys>(k => { keys = Ui.Find<ListView>(k, "lvKeys").Items.Count; k.Close(); });
+            Raise(grid, "OnKeyDown", new KeyEventArgs(Keys.F2));
+            Raise(grid, "OnKeyDown", new KeyEventArgs(Keys.F6));
+            Assert.Equal(9, keys);
+            Assert.Equal(new[] { "btnRefresh" }, clicked);
+
+            Raise(grid, "OnKeyDown", new KeyEventArgs(Keys.Escape));
+            Assert.True(units.IsDisposed);
+        }
+
+        [Fact]
+        public void NoticePopsUpWithItsTextAndGoesAwayByItself()
+        {
+            string shown = null;
+            Ui.When<frmPopup>(p => shown = p.label1.Text);
+            PopItUp.Pop(null, PopItUpType.Info, "Saved", 0);
+            Assert.Equal("Saved", shown);
+            Assert.Empty(Application.OpenForms.OfType<frmPopup>());
+        }
+
+        private static UserVO MainUser()
+        {
+            return Seed.Save(new UserVO { ENa = "main-" + Guid.NewGuid(), Password = "pw", IsMain = 1 });
+        }
+
+        private static FormMain Show()
+        {
+            var main = new FormMain();
+            main.Show();
+            Activate(main);
+            Ui.Pump();
+            return main;
+        }
+
+        /// <summary>
+        /// Marks the window active on the root window as a window manager does (xvfb-run has none, and Mono's
+        /// Form.ActiveForm reads it), so that ShowForm opens the screens as MDI children of the main window.
+        /// </summary>
+        private static void Activate(Form form)
+        {
+            IntPtr display = XOpenDisplay(IntPtr.Zero), window = form.Handle;
+            XChangeProperty(display, XDefaultRootWindow(display), XInternAtom(display, "_NET_ACTIVE_WINDOW", false),
+                XInternAtom(display, "WINDOW", false), 32, 0, ref window, 1);
+            XCloseDisplay(display);
+        }
+
+        [DllImport("libX11.so.6")] private static extern IntPtr XOpenDisplay(IntPtr name);
+        [DllImport("libX11.so.6")] private static extern IntPtr XDefaultRootWindow(IntPtr display);
+        [DllImport("libX11.so.6")] private static extern IntPtr XInternAtom(IntPtr display, string name, bool onlyIfExists);
+        [DllImport("libX11.so.6")] private static extern int XChangeProperty(IntPtr display, IntPtr window, IntPtr property, IntPtr type, int format, int mode, ref IntPtr data, int count);
+        [DllImport("libX11.so.6")] private static extern int XCloseDisplay(IntPtr display);
+
+        /// <summary>The main window logged in as the user through its link to the test database.</summary>
+        private static FormMain LoggedIn(UserVO user)
+        {
+            Config.Save(new Config { Connections = { Db.Connection() } });
+            FormMain main = Show();
+            LogIn(main, Ui.All<LinkLabel>(main).Single(), user);
+            return main;
+        }
+
+        private static void LogIn(FormMain main, LinkLabel link, UserVO user)
+        {
+            Ui.When<frmUserLogin>(l =>
+            {
+                Ui.Find<TextBox>(l, "tbUserName").Text = user.ENa;
+                Ui.Find<TextBox>(l, "tbPassword").Text = user.Password;
+                Ui.Find<Button>(l, "btnLogin").PerformClick();
+            });
+            Raise(link, "OnClick", EventArgs.Empty);
+            Ui.Pump();
+        }
+
+        /// <summary>What the ribbon does for a click on the button with this Id.</summary>
+        private static void Execute(FormMain main, int id)
+        {
+            var button = (CommandBarControl)Activator.CreateInstance(typeof(CommandBarControl), BindingFlags.Instance | BindingFlags.NonPublic,
+                null, new object[] { null, XTPControlType.xtpControlButton, id, "" }, null);
+            typeof(FormMain).GetMethod("CommandBars_Execute", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(main, new object[] { null, new _DCommandBarsEvents_ExecuteEvent(button) });
+            Ui.Pump();
+        }
+
+        private static void Raise(Control control, string method, EventArgs args)
+        {
+            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { args });
         }
     }
 }

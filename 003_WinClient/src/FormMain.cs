@@ -681,7 +681,8 @@ namespace WinClient
 
 
         /// <summary>
-        /// Forms are closed before the session closes. Then the ribbon is hidden and emptied, and
+        /// Forms are closed before the session closes, and the user is logged out (a Cancel on the
+        /// next login keeps the slide bar). Then the ribbon is hidden and emptied, and
         /// the slide bar is shown again, placed below the command bars so that another connection
         /// can be chosen.
         /// </summary>
@@ -691,6 +692,7 @@ namespace WinClient
 
             //unregister nhibernate sessions
              Common.AppServer.Current.CloseSession();
+            Helper.UserName = null;
 
             
             

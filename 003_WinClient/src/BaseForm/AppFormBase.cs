@@ -167,7 +167,7 @@ namespace WinClient.BaseForm
 
                 if (item is ToolStrip)
                 {
-                    if ((AppCode.Helper.CurrentUser.IsMain == 0) && ((item as ToolStrip).Items["btnTranslation"] != null))
+                    if ((AppCode.Helper.CurrentUser == null || AppCode.Helper.CurrentUser.IsMain == 0) && ((item as ToolStrip).Items["btnTranslation"] != null))
                     {
                         (item as ToolStrip).Items["btnTranslation"].Visible = false;
                     }

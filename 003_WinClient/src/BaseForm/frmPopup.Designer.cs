@@ -32,7 +32,7 @@ namespace WinClient.BaseForm
             // 
             // timer2
             // 
-            this.timer2.Enabled = true;
+            this.timer2.Enabled = false;
             this.timer2.Interval = 10;
             this.timer2.Tick += new System.EventHandler(this.timer2_Tick);
             // 

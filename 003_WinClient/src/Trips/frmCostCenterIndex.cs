@@ -185,7 +185,7 @@ namespace WinClient.Trips
 
         private void dgParent_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgParent.CurrentRow == null || dgParent.CurrentRow.Cells["id"].Value == null)
+            if (dgParent.CurrentRow == null || !dgParent.Columns.Contains("id") || dgParent.CurrentRow.Cells["id"].Value == null)
                 return;
 
             refreshGrid(Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value));

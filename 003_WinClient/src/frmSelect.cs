@@ -45,7 +45,8 @@ namespace WinClient
             CostParent,
             MatCategory,
             Branch,
-            AccountsMain
+            AccountsMain,
+            EmpPart
 
         };
 
@@ -223,6 +224,10 @@ namespace WinClient
                 case Kinds.Branch:
                     IList<Data.VO.Account.BranchVO> _brances = _fdm.GetBranches(tbSearch.Text);
                     dgData.DataSource = _brances;
+                    break;
+                case Kinds.EmpPart:
+                    IList<Data.VO.Employee.tblEmpPartsVO> _parts = _fdm.GetEmpParts(tbSearch.Text);
+                    dgData.DataSource = _parts;
                     break;
                 default:
                     break;

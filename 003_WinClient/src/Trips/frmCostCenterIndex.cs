@@ -185,7 +185,7 @@ namespace WinClient.Trips
 
         private void dgParent_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgParent.CurrentRow == null || dgParent.CurrentRow.Cells["id"].Value == null)
+            if (dgParent.CurrentRow == null || !dgParent.Columns.Contains("id") || dgParent.CurrentRow.Cells["id"].Value == null)
                 return;
 
             refreshGrid(Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value));
@@ -209,18 +209,21 @@ namespace WinClient.Trips
                     }
                 case "btnEdit":
                     {
-                        CostEdit();
+                        if (dgParent.CurrentRow == null || dgParent.CurrentRow.Cells["id"].Value == null) break;
+                        Helper.Id = Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value);
+                        new frmCostCenterItem(tblCostsVO.Kinds.Main, null) { StartPosition = FormStartPosition.CenterScreen }.ShowDialog();
+                        refreshParentGrid();
                         break;
                     }
                 case "btnDelete":
                     {
 
-                        if (dgCosts.CurrentRow == null || dgCosts.CurrentRow.Cells["id"].Value == null) break;
+                        if (dgParent.CurrentRow == null || dgParent.CurrentRow.Cells["id"].Value == null) break;
 
                         if (DialogResult.No == MessageBox.Show("هل انت متاكد من حذف الرحلة", "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation))
                             break;
 
-                        int id = Convert.ToInt32(dgCosts.CurrentRow.Cells["id"].Value);
+                        int id = Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value);
                         _cost = _fdm.GetById(id);
 
                         if (_cost == null) break;

@@ -92,7 +92,7 @@ namespace WinClient.Trips
         {
             AppCode.Helper.Code = stbParent.Text;
 
-            frmSelect frmSelect = new frmSelect(frmSelect.Kinds.MatCategory);
+            frmSelect frmSelect = new frmSelect(frmSelect.Kinds.EmpPart);
 
             frmSelect.ShowDialog();
             _employee.Part = AppCode.Helper.Obj as Data.VO.Employee.tblEmpPartsVO;

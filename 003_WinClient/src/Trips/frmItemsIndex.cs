@@ -95,7 +95,7 @@ namespace WinClient.Trips
                     };
                     costItemsList.ShowDialog();
 
-                    refreshGrid(_mat.Id);
+                    refreshGrid(Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value));
                     break;
                 case "btnEdit":
                     CostEdit();

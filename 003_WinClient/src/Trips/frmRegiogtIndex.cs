@@ -222,6 +222,7 @@ namespace WinClient.Trips
 
             Helper.Id = Convert.ToInt32(this.dgProjects.CurrentRow.Cells["id"].Value);
             this.ShowFormDialog<frmRegionItem>();
+            this.refreshGrid();
         }
 
         private void frmProjectIndex_Load(object sender, EventArgs e)

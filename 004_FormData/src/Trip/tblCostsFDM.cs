@@ -95,6 +95,11 @@ namespace FormData.Trip
             return SessionHolder.Create<BranchDAO>().GetBy(code);
         }
 
+        public IList<tblEmpPartsVO> GetEmpParts(string code)
+        {
+            return SessionHolder.Create<EmployeePartDAO>().GetBy(code);
+        }
+
         public IList<AccountVO> GetAccountsMain(string code)
         {
             return SessionHolder.Create<AccountDAO>().GetAccountsMain(code);

@@ -76,11 +76,8 @@ namespace Data.DAO.Trip
             IQuery query = CreateQuery(@"
 	FROM tblCostsVO as s
 	LEFT JOIN FETCH s.COPID	
-	WHERE
-	s.IsCost = :kind
 	Order BY s.Id DESC
 	")
-                .SetParameter("kind", kind)
                 .SetMaxResults(1);
             tblCostsVO tblCostss = query.UniqueResult<tblCostsVO>();
             if (tblCostss == null) return "1";

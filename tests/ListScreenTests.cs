@@ -150,7 +150,7 @@ namespace Tests
         }
 
         [Fact]
-        public void TakenNumberIsRefusedWithTheBEsMessageAndTheCorrectedOneSaves()
+        public void TakenNumberIsRefusedWithTheBEsMessageLeavingNothingPendingAndTheCorrectedOneSaves()
         {
             string taken = Seed.Save(new tblCostsVO { ENa = "scr-taken", CONo = "taken-7" }).CONo;
             var form = new frmCostCenterItem(tblCostsVO.Kinds.Main, null);
@@ -162,6 +162,11 @@ namespace Tests
             Ui.Click(form, "btnSave");
             Assert.Contains("Cost Number is Exist", message());
             Assert.True(form.Visible);
+            // Meanwhile a save that opens no transaction of its own (a branch) is in the database at once.
+            var branches = new FormData.Account.BranchFDM();
+            Data.VO.Account.BranchVO branch = branches.GetNew();
+            branches.Persist(branch);
+            Assert.NotNull(Db.Fresh<Data.VO.Account.BranchVO>(branch.Id));
 
             Ui.Find<TextBox>(form, "tbNumber").Text = offered;
             Ui.Click(form, "btnSave");

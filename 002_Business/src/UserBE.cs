@@ -16,17 +16,24 @@ namespace Business
             this.Session.Transaction.Begin();
             if (user.State == VOState.Deleted && user.IsMain == 1)
             {
+                this.Session.Transaction.Rollback();
                 throw new BEException("you can't delete Admin");
             }
             if (user.State == VOState.New)
             {
                 if (userDAO.CheckNumber(user.Code, true))
+                {
+                    this.Session.Transaction.Rollback();
                     throw new BEException("user Number is Exist ! Please input another Number");
+                }
             }
             else if (user.State != VOState.Deleted && user.State != VOState.New)
             {
                 if (userDAO.CheckNumber(user.Code, false))
+                {
+                    this.Session.Transaction.Rollback();
                     throw new BEException("user Number is Exist ! Please input another Number");
+                }
             }
             this.Session.Clear();
             userDAO.Persist(user);

@@ -14,6 +14,9 @@ namespace WinClient
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // As .NET's own dialog does, a refusal from a handler (a BEException) is shown and the program goes on;
+            // Mono would end the open window's loop instead.
+            Application.ThreadException += (s, e) => MessageBox.Show(e.Exception.Message);
             DialogResult dr;
             do
             {

@@ -18,6 +18,7 @@ namespace Business.Lists
             {
                 if (tblMatsDAO.CheckNumber(cost.CONo, true))
                 {
+                    this.Session.Transaction.Rollback();
                     throw new BEException("Cost Number is Exist ! Please input another Number");
                 }
             }
@@ -25,6 +26,7 @@ namespace Business.Lists
             {
                 if (tblMatsDAO.CheckNumber(cost.CONo, false))
                 {
+                    this.Session.Transaction.Rollback();
                     throw new BEException("Cost Number is Exist ! Please input another Number");
                 }
             }

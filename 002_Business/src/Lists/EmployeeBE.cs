@@ -31,6 +31,7 @@ namespace Business.Lists
             {
                 if (tblEmployeeDAO.CheckNumber(employee.Num, true))
                 {
+                    this.Session.Transaction.Rollback();
                     throw new BEException("mat Number is Exist ! Please input another Number");
                 }
             }
@@ -38,6 +39,7 @@ namespace Business.Lists
             {
                 if (tblEmployeeDAO.CheckNumber(employee.Num, false))
                 {
+                    this.Session.Transaction.Rollback();
                     throw new BEException("mat Number is Exist ! Please input another Number");
                 }
             }

@@ -24,6 +24,7 @@ namespace Business.Lists
             {
                 if (_EmployeePartDAO.CheckNumber(part.Num, true))
                 {
+                    Session.Transaction.Rollback();
                     throw new BEException("mat Number is Exist ! Please input another Number");
                 }
 
@@ -34,6 +35,7 @@ namespace Business.Lists
 
                 if (_EmployeePartDAO.CheckNumber(part.Num, false))
                 {
+                    Session.Transaction.Rollback();
                     throw new BEException("mat Number is Exist ! Please input another Number");
                 }
 

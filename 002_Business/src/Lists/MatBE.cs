@@ -18,6 +18,7 @@ namespace Business.Lists
             {
                 if (tblMatsDAO.CheckNumber(mat.MNo, true))
                 {
+                    this.Session.Transaction.Rollback();
                     throw new BEException("mat Number is Exist ! Please input another Number");
                 }
             }
@@ -25,6 +26,7 @@ namespace Business.Lists
             {
                 if (tblMatsDAO.CheckNumber(mat.MNo, false))
                 {
+                    this.Session.Transaction.Rollback();
                     throw new BEException("mat Number is Exist ! Please input another Number");
                 }
             }

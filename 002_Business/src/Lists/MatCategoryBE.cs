@@ -20,6 +20,7 @@ namespace Business.Lists
             {
                 if (tblMatCategoryDAO.CheckNumber(matCategory.CATNum, true))
                 {
+                    this.Session.Transaction.Rollback();
                     throw new BEException("matCategory Number is Exist ! Please input another Number");
                 }
             }
@@ -27,6 +28,7 @@ namespace Business.Lists
             {
                 if (tblMatCategoryDAO.CheckNumber(matCategory.CATNum, false))
                 {
+                    this.Session.Transaction.Rollback();
                     throw new BEException("matCategory Number is Exist ! Please input another Number");
                 }
             }

@@ -23,6 +23,7 @@ namespace Business.Lists
             {
                 if (_UnitDAO.CheckNumber(unit.UNo, true))
                 {
+                    Session.Transaction.Rollback();
                     throw new BEException("unit Number is Exist ! Please input another Number");
                 }
 
@@ -33,6 +34,7 @@ namespace Business.Lists
 
                 if (_UnitDAO.CheckNumber(unit.UNo, false))
                 {
+                    Session.Transaction.Rollback();
                     throw new BEException("unit Number is Exist ! Please input another Number");
                 }
 

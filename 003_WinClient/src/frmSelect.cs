@@ -118,8 +118,10 @@ namespace WinClient
         {
             InitializeComponent();
 
-            // Clears any earlier pick, so closing without choosing leaves Helper.Obj null.
+            // Clears any earlier pick, so closing without choosing leaves Helper.Obj and
+            // frmTripItem._object null.
             Helper.Obj = null;
+            frmTripItem._object = null;
             _kind = kind;
         }
 
@@ -257,11 +259,6 @@ namespace WinClient
 
         private void dgData_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            // The hidden first column holds the id copied to frmTripItem._id; only this
-            // double-click path sets _id, while the Enter paths set only the objects.
-            int _id = Convert.ToInt32(dgData.CurrentRow.Cells[0].Value);
-
-            frmTripItem._id = _id;
             frmTripItem._object = dgData.CurrentRow.DataBoundItem;
 
 

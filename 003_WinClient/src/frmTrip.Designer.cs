@@ -58,6 +58,7 @@ namespace WinClient
             // 
             // dgTrips
             // 
+            this.dgTrips.AllowUserToAddRows = false;
             this.dgTrips.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.dgTrips.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.DisplayedCells;
             this.dgTrips.ButtonDelete = null;

@@ -181,6 +181,7 @@ namespace WinClient
                     cbWithVoucher.Checked = false;
             }
             _oldDriverPrice = _trip.DriverPrice;
+            _oldIsWS = _trip.IsWSal;
             if (_trip.COID != null)
             {
                 tbCar.Text = _trip.COID.Name.ToString();

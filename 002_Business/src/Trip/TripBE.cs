@@ -195,9 +195,6 @@ namespace Business.Trip
 
 
 
-                _EntryTrip.SetState(VOState.Delete);
-                _EntryDAO.Persist(_EntryTrip);
-
                 IList<EntryDetailsVO> _EntryDetailss = _EntryDetailsDAO.GetTripEntryDetails(_EntryTrip);
                 foreach (EntryDetailsVO _EntryDetails1 in _EntryDetailss)
                 {
@@ -205,6 +202,8 @@ namespace Business.Trip
                     _EntryDetailsDAO.Persist(_EntryDetails1);
                     _EntryDetails1.EID.SetState(VOState.Delete);
                 }
+                _EntryTrip.SetState(VOState.Delete);
+                _EntryDAO.Persist(_EntryTrip);
                 Session.BeginTransaction().Commit();
                 return;
             }

@@ -108,7 +108,7 @@ namespace Data.DAO.Trip
 	
 	")
          .SetMaxResults(200).SetParameter("user", user.Id)
-         .SetParameter("code", "%" + code + "%");
+         .SetParameter("code", "%" + code + "%", NHibernateUtil.String);
 
             IList<ProjectVO> voCol = qry.List<ProjectVO>();
             return voCol;
@@ -131,7 +131,7 @@ namespace Data.DAO.Trip
 	OR pro.Phone LIKE :code
 	")
          .SetMaxResults(200)
-         .SetParameter("code", "%" + code + "%");
+         .SetParameter("code", "%" + code + "%", NHibernateUtil.String);
 
             IList<ProjectVO> voCol = qry.List<ProjectVO>();
             return voCol;

@@ -94,7 +94,7 @@ namespace Data.DAO.Trip
 	AND (tr.Entry.IsPost = :isAccountPosted OR 1=:AllaccounPosted)
 	order by tr.Number DESC
 	")
-			.SetParameter("code","%"+code+"%")
+			.SetParameter("code","%"+code+"%", NHibernateUtil.String)
 			.SetParameter("customer",customer==null?0:customer.Id)
 			.SetParameter("AllCustomers", customer == null ? 1 : 0)
 			.SetParameter("car", car == null ? 0 : car.Id)

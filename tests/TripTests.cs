@@ -13,6 +13,7 @@ using FormData.Trip;
 using WinClient;
 using WinClient.AppCode;
 using WinClient.BaseForm;
+using WinClient.frmProperties;
 using Xunit;
 
 namespace Tests
@@ -74,7 +75,7 @@ namespace Tests
             Assert.Equal(new[] { w.Wages.Id, 0 }, new[] { lines.Single(d => d.EDtype == 1).AIDDebt, lines.Single(d => d.EDtype == 2).AIDDebt });
             Assert.Equal(w.Driver.Account.Id, lines.Single(d => d.EDtype == 2).AIDCredit);
             Assert.Equal(30m, Db.Fresh<tblEmployeeVO>(w.Driver.Id).WSal);
-            Assert.Equal("2", Ui.Find<TextBox>(form, "tbCode").Text);
+            Assert.Equal("0", Ui.Find<TextBox>(form, "tbNumber").Text);
             Ui.When<frmSelect>(f => f.Close());
             Dots(form, "tbCar");
             Assert.Equal("", Ui.Find<TextBox>(form, "tbCar").Text);
@@ -157,6 +158,109 @@ namespace Tests
             Ui.When<frmSelect>(f => f.Close());
             new frmSelect(frmSelect.Kinds.Car).ShowDialog();
             Assert.Null(Helper.Obj);
+        }
+
+        [Fact]
+        public void TripTypeIsAddedWithAccountBookAndUserOpensFromTheRibbonAndIsEditedAndDeleted()
+        {
+            var w = new World("P");
+            var index = new frmTripPropertyIndex();
+            index.Show();
+            Ui.Pump();
+            Ui.When<frmTripPropertyItem>(item =>
+            {
+                Ui.Find<TextBox>(item, "tbCode").Text = "typeP2";
+                Ui.Find<TextBox>(item, "tbLocalName").Text = Ui.Find<TextBox>(item, "tbEnglishName").Text = "hauling P";
+                Lookup(item, "stbAccountDebit", w.Wages.ENa);
+                Lookup(item, "stbPropEntry", w.Type.PropertyEntry.ENa);
+                Ui.When<frmSelect>(f => Pick(f, w.User.ENa));
+                Ui.Find<ToolStrip>(item, "tsUsers").Items["btnAdd"].PerformClick();
+                Ui.Click(item, "btnSave");
+            });
+            Ui.Click(index, "btnAdd");
+            PropertiesVO type = new FormData.PropertiesFDM().GetBy(new FormData.BaseFromToSearch { Code = "typeP2" }).Single();
+            Assert.Equal(new object[] { PropertiesVO.Kinds.Trip, w.Wages.Id, w.Type.PropertyEntry.Id, w.User.Id },
+                new object[] { type.Kind, type.AccountDebit.Id, type.PropertyEntry.Id, type.PropertyDetails.Single().User.Id });
+
+            var main = new FormMain();
+            main.Show();
+            typeof(FormMain).GetMethod("toolBarConfig", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, null);
+            Ribbon(main, 64, type.Id).GetType().GetMethod("Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Ribbon(main, 64, type.Id), null);
+            Ui.Pump();
+            Form trip = Application.OpenForms.OfType<frmTripItem>().Single();
+            Assert.Equal("hauling P", trip.Text);
+            trip.Close();
+            main.Close();
+
+            var grid = Ui.Find<DataGridView>(index, "dgProperties");
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (int?)r.Cells["id"].Value == type.Id).Cells["code"];
+            Ui.When<frmTripPropertyItem>(item =>
+            {
+                Ui.Find<TextBox>(item, "tbEnglishName").Text = "hauling P2";
+                Ui.When(f => f.GetType().Name == "MessageBoxForm", f => f.DialogResult = DialogResult.Yes);
+                Ui.Find<ToolStrip>(item, "tsUsers").Items["btnDelete"].PerformClick();
+                Ui.Click(item, "btnSave");
+            });
+            Raise(grid, "OnDoubleClick", EventArgs.Empty);
+            AppServer.Current.Session.Clear();
+            type = new FormData.PropertiesFDM().GetBy(type.Id);
+            Assert.Equal("hauling P2", type.ENa);
+            Assert.Empty(type.PropertyDetails);
+
+            Ui.When(f => f.GetType().Name == "MessageBoxForm", f => f.DialogResult = DialogResult.Yes);
+            Ui.Click(index, "btnDelete");
+            index.Close();
+            Assert.Null(Db.Fresh<PropertiesVO>(type.Id));
+        }
+
+        /// <summary>The ribbon command of that id under the button of the parent id (the stand-in keeps them internal).</summary>
+        private static object Ribbon(FormMain main, int parent, int id)
+        {
+            const BindingFlags hidden = BindingFlags.Instance | BindingFlags.NonPublic;
+            var bar = (XtremeCommandBars.RibbonBar)typeof(FormMain).GetField("tbRibbonBar", hidden).GetValue(main);
+            var tabs = (System.Collections.IEnumerable)typeof(XtremeCommandBars.RibbonBar).GetField("Tabs", hidden).GetValue(bar);
+            var popup = tabs.Cast<XtremeCommandBars.RibbonTab>().SelectMany(t => t.Groups)
+                .SelectMany(g => (XtremeCommandBars.CommandBarControls)typeof(XtremeCommandBars.RibbonGroup).GetField("Items", hidden).GetValue(g))
+                .OfType<XtremeCommandBars.CommandBarPopup>().Single(c => c.Id == parent);
+            return popup.CommandBar.Controls.Single(c => c.Id == id);
+        }
+
+        [Fact]
+        public void DriversMonthlyTotalsComeFromTheListedTripsAndAreSaved()
+        {
+            var w = new World("W");
+            var month = Seed.Save(new EmployeeMonAddDelVO { Employee = w.Driver, Kind = 1, Ord = 1, Mon1 = 7, Mon2 = 7 });
+            w.Trip(true);
+            w.Trip(false);
+            var list = new frmTrip();
+            list.Show();
+            Ui.Pump();
+            Ui.Find<TextBox>(list, "dtbFrom").Text = Ui.Find<TextBox>(list, "dtToDate").Text = DateTime.Today.ToShortDateString();
+            Lookup(list, "tbEmployee", w.Driver.ENa);
+            Ui.Click(list, "btnRefresh");
+            Ui.Click(list, "tsEmployeeWS");
+            var row = Ui.Find<DataGridView>(list, "dgTrips").Rows[0];
+            Assert.Equal(Enumerable.Range(1, 12).Select(m => m == DateTime.Today.Month ? 60m : 0m), Enumerable.Range(1, 12).Select(m => (decimal)row.Cells["TotalManth" + m].Value));
+            Save(list, "tsWsSave");
+            list.Close();
+            var saved = Db.Fresh<EmployeeMonAddDelVO>(month.Id);
+            Assert.Equal(new object[] { 60m, 0m }, new[] { saved.GetType().GetProperty("Mon" + DateTime.Today.Month).GetValue(saved), DateTime.Today.Month == 2 ? saved.Mon1 : saved.Mon2 });
+        }
+
+        [Fact]
+        public void TripsAreNumberedInTurnAndATakenCodeIsRefused()
+        {
+            var w = new World("R");
+            TripVO first = w.Trip(true), second = w.Trip(true);
+            Assert.Equal(new[] { 1, first.Number + 1 }, new[] { first.Code, second.Number });
+            Assert.True(_fdm.GetNewTrip(w.Type).Code > second.Code);
+
+            TripVO taken = _fdm.GetNewTrip(w.Type);
+            taken.Code = first.Code;
+            taken.Property = w.Type; taken.EmpID = w.Driver; taken.COID = w.Car; taken.DriverPrice = 30; taken.IsWSal = true;
+            Assert.Equal("code : 1 is Exist", Assert.Throws<Exception>(() => _fdm.Persist(taken, new EntryDetailsVO(), true, 0, false)).Message);
+            w.Trip(false);
+            Assert.Equal(60m, Db.Fresh<tblEmployeeVO>(w.Driver.Id).WSal);
         }
 
         /// <summary>Opens the lookup of a selection box and double-clicks the row of that name.</summary>

@@ -589,6 +589,7 @@ namespace WinClient
                     break;
 
                 case "btnAdd":
+                    Helper.Obj = null;
                     base.ShowFormDialog<frmTripInvoiceItem>();
                     this.refreshGrid();
                     break;

@@ -157,7 +157,7 @@ namespace WinClient
             refreshFrid();
             // A trip with no stored note shows its generated note instead. The note is written
             // back to every trip only on save.
-            if (_tripInvoice.TripInvoiceDetails[0].Trip.MatMovesNote == null)
+            if (_tripInvoice.TripInvoiceDetails.Count > 0 && _tripInvoice.TripInvoiceDetails[0].Trip.MatMovesNote == null)
             {
                 tbMatMovesNote.Text = _tripInvoice.TripInvoiceDetails[0].Trip.MatMovesNoteGenerator;
             }

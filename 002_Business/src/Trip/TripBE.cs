@@ -45,6 +45,23 @@ namespace Business.Trip
             EntryDetailsVO _EntryDetail = new EntryDetailsVO();
             if (_Trip.State == VOState.Add)
             {
+                if (_TripDAO.isExistCode(_Trip.Code, _Trip.Property, true))
+                {
+                    throw new Exception("code : " + _Trip.Code + " is Exist");
+                }
+            }
+            else if (_Trip.State != VOState.Add || _Trip.State != VOState.Delete)
+            {
+                if (_TripDAO.isExistCode(_Trip.Code, _Trip.Property, false))
+                {
+                    throw new Exception("code : " + _Trip.Code + " is Exist");
+                }
+
+                Session.Clear();
+
+            }
+            if (_Trip.State == VOState.Add)
+            {
                 _Trip.Number = _TripDAO.GetLastNumber();
                 if (_Trip.IsWSal)
                 {
@@ -72,23 +89,6 @@ namespace Business.Trip
                 {
                     _Trip.EmpID.WSal += _Trip.DriverPrice;
                 }
-            }
-            if (_Trip.State == VOState.Add)
-            {
-                if (_TripDAO.isExistCode(_Trip.Code, _Trip.Property, true))
-                {
-                    throw new Exception("code : " + _Trip.Code + " is Exist");
-                }
-            }
-            else if (_Trip.State != VOState.Add || _Trip.State != VOState.Delete)
-            {
-                if (_TripDAO.isExistCode(_Trip.Code, _Trip.Property, false))
-                {
-                    throw new Exception("code : " + _Trip.Code + " is Exist");
-                }
-
-                Session.Clear();
-
             }
 
 

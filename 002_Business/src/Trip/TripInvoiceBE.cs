@@ -63,7 +63,6 @@ namespace Business.Trip
                     _TripInvoiceDetails.Trip.InvoiceNumber = "";
                     _Trips.Add(_TripInvoiceDetails.Trip);
                 }
-                tripInvoiceDetailsDAO.Persist(tripInvoice.TripInvoiceDetails);
 
                 tripInvoice.SetState(VOState.Delete);
                 tripInvoice.SaleInvoice.SetState(VOState.Delete);

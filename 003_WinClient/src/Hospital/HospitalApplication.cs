@@ -29,7 +29,8 @@ namespace Hospital
             AppServer.Driver = sender.Driver;
             if (sender.DataBaseKind == Connection.DataBaseKinds.SQLServer || sender.DataBaseKind == Connection.DataBaseKinds.MySql)
             {
-                AppServer.StartRealServerSQL(sender.ConnectionString, String.Format("{0}", System.Windows.Forms.Application.StartupPath), false, Assembly.GetAssembly(typeof(tblEmployeeVO)), null);
+                // MySQL5Dialect keeps a Guid in BINARY(16), which MySql.Data writes as such only with OldGuids.
+                AppServer.StartRealServerSQL(sender.ConnectionString + (sender.DataBaseKind == Connection.DataBaseKinds.MySql ? ";OldGuids=true" : ""), String.Format("{0}", System.Windows.Forms.Application.StartupPath), false, Assembly.GetAssembly(typeof(tblEmployeeVO)), null);
             }
 
             XmlConfigurator.Configure();

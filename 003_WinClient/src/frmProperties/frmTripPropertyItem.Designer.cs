@@ -121,6 +121,7 @@ namespace WinClient.frmProperties
             this.stbPropEntry.Name = "stbPropEntry";
             this.stbPropEntry.Size = new System.Drawing.Size(209, 21);
             this.stbPropEntry.TabIndex = 283;
+            this.stbPropEntry.SelectClick += new System.EventHandler(this.stbPropEntry_SelectClick);
             // 
             // stbAccountDebit
             // 
@@ -131,6 +132,7 @@ namespace WinClient.frmProperties
             this.stbAccountDebit.Name = "stbAccountDebit";
             this.stbAccountDebit.Size = new System.Drawing.Size(209, 21);
             this.stbAccountDebit.TabIndex = 283;
+            this.stbAccountDebit.SelectClick += new System.EventHandler(this.stbAccountDebit_SelectClick);
             // 
             // tbLocalName
             // 

@@ -62,7 +62,7 @@ namespace WinClient.frmProperties
             _property.Code = tbCode.Text;
             _property.ANa = tbLocalName.Text;
             _property.ENa = tbEnglishName.Text;
-            // Kind is always set to Mounlable, whatever was loaded.
+            // Kind is always set to Trip, whatever was loaded.
             _property.Kind = PropertiesVO.Kinds.Trip;
             _property.WithVoucher = chWithVoucher.Checked;
             _property.IsWSal = cbWSal.Checked;
@@ -184,11 +184,11 @@ namespace WinClient.frmProperties
                     // taken.
                     int id = Convert.ToInt32(dgUsers.CurrentRow.Cells["id"].Value);
                     var obj = _property.PropertyDetails.Where(o => o.Id == id).ToList()[0];
-                    // The delete is persisted at once, without waiting for Save; only then is the
-                    // detail taken out of the in-memory list.
+                    // The detail is taken out of the in-memory list (else the property would save it
+                    // again), and its delete is persisted at once, without waiting for Save.
+                    _property.PropertyDetails.Remove(obj);
                     obj.SetState(Common.VO.VOState.Deleted);
                     _fdm.Persist(obj);
-                    _property.PropertyDetails.Remove(obj);
                     refreshUserGrid();
                     break;
                 case "btnPrint":

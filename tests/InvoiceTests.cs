@@ -1,0 +1,96 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Common;
+using Data.VO.Trip;
+using FormData.Trip;
+using WinClient;
+using Xunit;
+using static Tests.TripTests;
+
+namespace Tests
+{
+    [Collection("db")]
+    public class InvoiceTests
+    {
+        [Fact]
+        public void InvoiceFromTheListedTripsPostsTheSaleInvoiceAndMarksTheTrips()
+        {
+            var w = new World("I");
+            TripVO a = w.Trip(true), b = w.Trip(false);
+            var list = new frmTrip();
+            list.Show();
+            Ui.Pump();
+            Ui.Find<TextBox>(list, "dtbFrom").Text = Ui.Find<TextBox>(list, "dtToDate").Text = DateTime.Today.ToShortDateString();
+            Lookup(list, "tbCustomer", w.Customer.ENa);
+            Ui.Click(list, "btnRefresh");
+            Ui.When<frmTripInvoiceItem>(item =>
+            {
+                Ui.Find<TextBox>(item, "tbMatMovesNote").Text = "sand";
+                Ui.When<frmSelect>(f => Pick(f, w.Sale.ENa));
+                Save(item);
+            });
+            Ui.Click(list, "tsInvoice");
+            list.Close();
+
+            TripInvoiceVO invoice = Invoice(w);
+            SaleInvoiceVO sale = invoice.SaleInvoice;
+            Assert.Equal(new object[] { "1", 200m, 4m, 2, w.Customer.AID.Id, w.Sale.AIDsale, w.Sale.ZPRID, 0 },
+                new object[] { sale.INum, sale.Total, sale.MatTotal, sale.MatCnt, sale.AIDdebt, sale.AIDcredit, sale.PropID, sale.IsPost });
+            Assert.Equal(w.Customer.Id, Session.CreateQuery("from InfoinvoiceVO where IID.Id = :s").SetParameter("s", sale.Id).UniqueResult<InfoinvoiceVO>().CSAID.Id);
+            var moves = Session.CreateQuery("from MatmovesVO where IID.Id = :s order by Ord").SetParameter("s", sale.Id).List<MatmovesVO>();
+            Assert.Equal(new[] { (decimal)b.Code, a.Code }, moves.Select(m => m.Cread));
+            Assert.All(moves, m => Assert.Equal(new object[] { w.Mat.Id, 2m, 50m, "sand" }, new object[] { m.MId.Id, m.Quant, m.Price, m.Note }));
+            Assert.All(new[] { a, b }, t => Assert.Equal(new object[] { TripVO.InvoicePostStatuses.InvoicePosted, "1" },
+                new object[] { Db.Fresh<TripVO>(t.Id).IsPosted, Db.Fresh<TripVO>(t.Id).InvoiceNumber }));
+        }
+
+        [Fact]
+        public void InvoiceListFindsAnInvoiceEditsItAndDeletingItUnpostsItsTrips()
+        {
+            var w = new World("N");
+            TripVO trip = w.Trip(false);
+            var made = new TripInvoiceVO { Customer = w.Customer, InvoiceDate = DateTime.Today, Code = "", Note = "old" };
+            made.TripInvoiceDetails.Add(new TripInvoiceDetailsVO { Trip = trip, TripInvoice = made });
+            new TripInvoiceFDM().Persist(made, w.Sale);
+            var index = new frmTripInvoiceIndex();
+            index.Show();
+            Ui.Pump();
+            Ui.When<frmSelect>(f => Pick(f, w.Customer.ENa));
+            Raise(Ui.Find<Button>(index, "btnSelectCustomer"), "OnClick", EventArgs.Empty);
+            Ui.Click(index, "btnRefresh");
+            var grid = Ui.Find<DataGridView>(index, "dgTripsInvoice");
+            Assert.Equal(new[] { made.Id }, grid.Rows.Cast<DataGridViewRow>().Where(r => r.Cells["id"].Value != null).Select(r => (int)r.Cells["id"].Value));
+
+            grid.CurrentCell = grid.Rows[0].Cells["code"];
+            Ui.When<frmTripInvoiceItem>(item => { Ui.Find<TextBox>(item, "tbNote").Text = "new"; Save(item); });
+            Raise(grid, "OnCellDoubleClick", new DataGridViewCellEventArgs(2, 0));
+            Assert.Equal("new", Invoice(w).Note);
+
+            int count = Application.OpenForms.Count;
+            Ui.When<frmTripInvoiceItem>(item => { count = Ui.Find<DataGridView>(item, "dgTripsInvoiceItem").Rows.Cast<DataGridViewRow>().Count(r => r.Cells["id"].Value != null); item.Close(); });
+            Ui.Click(index, "btnAdd");
+            Assert.Equal(0, count);
+
+            grid.CurrentCell = grid.Rows[0].Cells["code"];
+            Ui.When(f => f.GetType().Name == "MessageBoxForm", f => f.DialogResult = DialogResult.Yes);
+            Ui.Click(index, "btnDelete");
+            index.Close();
+            Assert.Null(Db.Fresh<TripInvoiceVO>(made.Id));
+            Assert.Null(Db.Fresh<SaleInvoiceVO>(made.SaleInvoice.Id));
+            Assert.Equal(0, Session.CreateQuery("select count(*) from MatmovesVO where IID.Id = :s").SetParameter("s", made.SaleInvoice.Id).UniqueResult<long>()
+                + Session.CreateQuery("select count(*) from InfoinvoiceVO where IID.Id = :s").SetParameter("s", made.SaleInvoice.Id).UniqueResult<long>());
+            Assert.Equal(new object[] { TripVO.InvoicePostStatuses.InvoiceUNPosted, "" }, new object[] { Db.Fresh<TripVO>(trip.Id).IsPosted, Db.Fresh<TripVO>(trip.Id).InvoiceNumber });
+        }
+
+        private static NHibernate.ISession Session => AppServer.Current.Session;
+
+        /// <summary>The world's customer's one invoice, as the database holds it.</summary>
+        internal static TripInvoiceVO Invoice(World w)
+        {
+            int id = Session.CreateQuery("select i.Id from TripInvoiceVO i where i.Customer.Id = :c").SetParameter("c", w.Customer.Id).UniqueResult<int>();
+            Session.Clear();
+            return new TripInvoiceFDM().GetById(id);
+        }
+    }
+}

@@ -34,6 +34,12 @@ namespace Tests
             list.Close();
 
             TripInvoiceVO invoice = Invoice(w);
+            var index = new frmTripInvoiceIndex();
+            index.Show();
+            Ui.Pump();
+            Ui.Click(index, "btnRefresh");
+            Assert.Contains(invoice.Id, Ui.Find<DataGridView>(index, "dgTripsInvoice").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["id"].Value));
+            index.Close();
             SaleInvoiceVO sale = invoice.SaleInvoice;
             Assert.Equal(new object[] { "1", 200m, 4m, 2, w.Customer.AID.Id, w.Sale.AIDsale, w.Sale.ZPRID, 0 },
                 new object[] { sale.INum, sale.Total, sale.MatTotal, sale.MatCnt, sale.AIDdebt, sale.AIDcredit, sale.PropID, sale.IsPost });
@@ -81,6 +87,40 @@ namespace Tests
             Assert.Equal(0, Session.CreateQuery("select count(*) from MatmovesVO where IID.Id = :s").SetParameter("s", made.SaleInvoice.Id).UniqueResult<long>()
                 + Session.CreateQuery("select count(*) from InfoinvoiceVO where IID.Id = :s").SetParameter("s", made.SaleInvoice.Id).UniqueResult<long>());
             Assert.Equal(new object[] { TripVO.InvoicePostStatuses.InvoiceUNPosted, "" }, new object[] { Db.Fresh<TripVO>(trip.Id).IsPosted, Db.Fresh<TripVO>(trip.Id).InvoiceNumber });
+        }
+
+        [Fact]
+        public void InvoicesAreNumberedInTurnAndAPostedSaleInvoiceIsNotUnposted()
+        {
+            var w = new World("M");
+            TripInvoiceVO first = Make(w, ""), second = Make(w, ""), typed = Make(w, "77"), taken = Make(w, "77");
+            Assert.Equal(new[] { first.Number + 1, first.Number + 2 }, new[] { second.Number, typed.Number });
+            Assert.Equal(new[] { "1", "2", "77", "78" }, new[] { first, second, typed, taken }.Select(i => i.SaleInvoice.INum));
+
+            Session.CreateSQLQuery("UPDATE tblsaleinvoice SET IsPost = 1 WHERE IID = :s").SetParameter("s", first.SaleInvoice.Id).ExecuteUpdate();
+            Session.Clear();
+            var index = new frmTripInvoiceIndex();
+            index.Show();
+            Ui.Pump();
+            Ui.Find<TextBox>(index, "tbFromCode").Text = Ui.Find<TextBox>(index, "tbToCode").Text = "1";
+            Ui.Click(index, "btnRefresh");
+            var grid = Ui.Find<DataGridView>(index, "dgTripsInvoice");
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (int?)r.Cells["id"].Value == first.Id).Cells["code"];
+            Func<string> refusal = null;
+            Ui.When(f => f.GetType().Name == "MessageBoxForm", f => { refusal = Ui.CloseMessageBox(); f.DialogResult = DialogResult.Yes; });
+            Ui.Click(index, "btnDelete");
+            index.Close();
+            Assert.Contains("Firstly Unpost Sale", refusal());
+            Assert.NotNull(Db.Fresh<TripInvoiceVO>(first.Id));
+        }
+
+        /// <summary>An invoice of one new trip of the world, with the code typed on it, saved as frmTripInvoiceItem saves it.</summary>
+        private static TripInvoiceVO Make(World w, string code)
+        {
+            var invoice = new TripInvoiceVO { Customer = w.Customer, InvoiceDate = DateTime.Today, Code = code, Note = "" };
+            invoice.TripInvoiceDetails.Add(new TripInvoiceDetailsVO { Trip = w.Trip(false), TripInvoice = invoice });
+            new TripInvoiceFDM().Persist(invoice, w.Sale);
+            return invoice;
         }
 
         private static NHibernate.ISession Session => AppServer.Current.Session;

@@ -57,6 +57,8 @@ namespace Tests
             Lookup(form, "tbEmployee", w.Driver.ENa);
             Lookup(form, "tbTrip", w.Mat.ENa);
             Lookup(form, "tbProject", w.Project.ENa);
+            Lookup(form, "tbCustomer", w.Customer.ENa);
+            Lookup(form, "tbUnits", w.Mat.UID.ENa);
             Lookup(form, "stbRegionFrom", w.From.ENa);
             Lookup(form, "stbRegionTo", w.To.ENa);
             Lookup(form, "stbAcountDebit", w.Wages.ENa);
@@ -99,7 +101,6 @@ namespace Tests
             var form = new frmTrip();
             form.Show();
             Ui.Pump();
-            Ui.Find<TextBox>(form, "dtbFrom").Text = Ui.Find<TextBox>(form, "dtToDate").Text = DateTime.Today.ToShortDateString();
             Lookup(form, "tbCustomer", w.Customer.ENa);
             Ui.Click(form, "btnRefresh");
             var grid = Ui.Find<DataGridView>(form, "dgTrips");
@@ -261,6 +262,51 @@ namespace Tests
             Assert.Equal("code : 1 is Exist", Assert.Throws<Exception>(() => _fdm.Persist(taken, new EntryDetailsVO(), true, 0, false)).Message);
             w.Trip(false);
             Assert.Equal(60m, Db.Fresh<tblEmployeeVO>(w.Driver.Id).WSal);
+        }
+
+        [Fact]
+        public void ATripWithAPostedVoucherIsNotDeletedAndAnInvoicedTripIsNotSaved()
+        {
+            var w = new World("F");
+            TripVO posted = w.Trip(true), invoiced = w.Trip(false);
+            AppServer.Current.Session.CreateSQLQuery("UPDATE tblEntry SET IsPost = 1 WHERE EID = :e").SetParameter("e", posted.Entry.Id).ExecuteUpdate();
+            AppServer.Current.Session.CreateSQLQuery("UPDATE TripVO SET IsPosted = 1, InvoiceNumber = 'F1' WHERE Id = :t").SetParameter("t", invoiced.Id).ExecuteUpdate();
+            AppServer.Current.Session.Clear();
+            var list = new frmTrip();
+            list.Show();
+            Ui.Pump();
+            Ui.Find<TextBox>(list, "dtbFrom").Text = Ui.Find<TextBox>(list, "dtToDate").Text = DateTime.Today.ToShortDateString();
+            Lookup(list, "tbCustomer", w.Customer.ENa);
+            Ui.Click(list, "btnRefresh");
+            var grid = Ui.Find<DataGridView>(list, "dgTrips");
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["ID"].Value == posted.Id).Cells[1];
+            Func<string> refusal = null;
+            Ui.When(f => f.GetType().Name == "MessageBoxForm", f => { refusal = Ui.CloseMessageBox(); f.DialogResult = DialogResult.Yes; });
+            Ui.Click(list, "btnDelete");
+            Assert.Contains("Firstly UnPOst Voucher No : " + posted.Entry.Enum, refusal());
+            Assert.NotNull(Db.Fresh<TripVO>(posted.Id));
+
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["ID"].Value == invoiced.Id).Cells[1];
+            string notice = null;
+            Ui.When<frmTripItem>(item => { Ui.Find<TextBox>(item, "tbDriverPrice").Text = "99"; notice = Save(item); item.Close(); });
+            Raise(grid, "OnCellDoubleClick", new DataGridViewCellEventArgs(1, grid.CurrentCell.RowIndex));
+            list.Close();
+            Assert.Equal("for Edit you have to unpost firstly", notice);
+            Assert.Equal(30m, Db.Fresh<TripVO>(invoiced.Id).DriverPrice);
+        }
+
+        [Fact]
+        public void ATripSavedAgainWithoutItsVoucherLosesItAndItsWage()
+        {
+            var w = new World("V");
+            TripVO trip = w.Trip(true);
+            int entry = trip.Entry.Id;
+            trip = _fdm.GetTripById(trip.Id);
+            trip.IsWSal = false;
+            _fdm.Persist(trip, new EntryDetailsVO(), false, 30, true);
+            Assert.Null(Db.Fresh<TripVO>(trip.Id).Entry);
+            Assert.Null(Db.Fresh<EntryVO>(entry));
+            Assert.Equal(0m, Db.Fresh<tblEmployeeVO>(w.Driver.Id).WSal);
         }
 
         /// <summary>Opens the lookup of a selection box and double-clicks the row of that name.</summary>

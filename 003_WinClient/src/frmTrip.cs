@@ -345,7 +345,7 @@ namespace WinClient
 
                     if (dtbFrom.Text == "")
                     {
-                        _search.From = DateTime.Now.AddDays(0);
+                        _search.From = DateTime.Today;
                         _search.To = DateTime.Now;
                     }
                     else

@@ -89,7 +89,7 @@ namespace WinClient
                 _propInvoice = Helper.Obj as PropInvoiceVO;
 
             }
-            _tripInvoice.InvoiceDate = dtInvoiceDate.Value;
+            _tripInvoice.InvoiceDate = dtInvoiceDate.Value.Date;
             _tripInvoice.Code = tbCode.Text;
             _tripInvoice.Note = tbNote.Text;
             // Every trip gets the same details note, so the single text box stands for all of

@@ -221,8 +221,6 @@ namespace Business.Trip
                     _Trip.EmpID.WSal -= _Trip.DriverPrice;
                 }
                 _EmployeeDAO.Persist(_Trip.EmpID);
-                _EntryTrip.SetState(VOState.Delete);
-                _EntryDAO.Persist(_EntryTrip);
                 Session.BeginTransaction().Commit();
                 IList<EntryDetailsVO> _EntryDetailss = _EntryDetailsDAO.GetTripEntryDetails(_EntryTrip);
                 foreach (EntryDetailsVO _EntryDetail1 in _EntryDetailss)
@@ -231,6 +229,8 @@ namespace Business.Trip
                     _EntryDetailsDAO.Persist(_EntryDetail1);
                     _EntryDetail1.EID.SetState(VOState.Delete);
                 }
+                _EntryTrip.SetState(VOState.Delete);
+                _EntryDAO.Persist(_EntryTrip);
                 Session.BeginTransaction().Commit();
                 return;
             }

@@ -89,7 +89,7 @@ namespace WinClient
                 _propInvoice = Helper.Obj as PropInvoiceVO;
 
             }
-            _tripInvoice.InvoiceDate = dtInvoiceDate.Value;
+            _tripInvoice.InvoiceDate = dtInvoiceDate.Value.Date;
             _tripInvoice.Code = tbCode.Text;
             _tripInvoice.Note = tbNote.Text;
             // Every trip gets the same details note, so the single text box stands for all of
@@ -157,7 +157,7 @@ namespace WinClient
             refreshFrid();
             // A trip with no stored note shows its generated note instead. The note is written
             // back to every trip only on save.
-            if (_tripInvoice.TripInvoiceDetails[0].Trip.MatMovesNote == null)
+            if (_tripInvoice.TripInvoiceDetails.Count > 0 && _tripInvoice.TripInvoiceDetails[0].Trip.MatMovesNote == null)
             {
                 tbMatMovesNote.Text = _tripInvoice.TripInvoiceDetails[0].Trip.MatMovesNoteGenerator;
             }

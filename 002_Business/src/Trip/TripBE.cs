@@ -45,6 +45,23 @@ namespace Business.Trip
             EntryDetailsVO _EntryDetail = new EntryDetailsVO();
             if (_Trip.State == VOState.Add)
             {
+                if (_TripDAO.isExistCode(_Trip.Code, _Trip.Property, true))
+                {
+                    throw new Exception("code : " + _Trip.Code + " is Exist");
+                }
+            }
+            else if (_Trip.State != VOState.Add || _Trip.State != VOState.Delete)
+            {
+                if (_TripDAO.isExistCode(_Trip.Code, _Trip.Property, false))
+                {
+                    throw new Exception("code : " + _Trip.Code + " is Exist");
+                }
+
+                Session.Clear();
+
+            }
+            if (_Trip.State == VOState.Add)
+            {
                 _Trip.Number = _TripDAO.GetLastNumber();
                 if (_Trip.IsWSal)
                 {
@@ -72,23 +89,6 @@ namespace Business.Trip
                 {
                     _Trip.EmpID.WSal += _Trip.DriverPrice;
                 }
-            }
-            if (_Trip.State == VOState.Add)
-            {
-                if (_TripDAO.isExistCode(_Trip.Code, _Trip.Property, true))
-                {
-                    throw new Exception("code : " + _Trip.Code + " is Exist");
-                }
-            }
-            else if (_Trip.State != VOState.Add || _Trip.State != VOState.Delete)
-            {
-                if (_TripDAO.isExistCode(_Trip.Code, _Trip.Property, false))
-                {
-                    throw new Exception("code : " + _Trip.Code + " is Exist");
-                }
-
-                Session.Clear();
-
             }
 
 
@@ -195,9 +195,6 @@ namespace Business.Trip
 
 
 
-                _EntryTrip.SetState(VOState.Delete);
-                _EntryDAO.Persist(_EntryTrip);
-
                 IList<EntryDetailsVO> _EntryDetailss = _EntryDetailsDAO.GetTripEntryDetails(_EntryTrip);
                 foreach (EntryDetailsVO _EntryDetails1 in _EntryDetailss)
                 {
@@ -205,6 +202,8 @@ namespace Business.Trip
                     _EntryDetailsDAO.Persist(_EntryDetails1);
                     _EntryDetails1.EID.SetState(VOState.Delete);
                 }
+                _EntryTrip.SetState(VOState.Delete);
+                _EntryDAO.Persist(_EntryTrip);
                 Session.BeginTransaction().Commit();
                 return;
             }
@@ -222,8 +221,6 @@ namespace Business.Trip
                     _Trip.EmpID.WSal -= _Trip.DriverPrice;
                 }
                 _EmployeeDAO.Persist(_Trip.EmpID);
-                _EntryTrip.SetState(VOState.Delete);
-                _EntryDAO.Persist(_EntryTrip);
                 Session.BeginTransaction().Commit();
                 IList<EntryDetailsVO> _EntryDetailss = _EntryDetailsDAO.GetTripEntryDetails(_EntryTrip);
                 foreach (EntryDetailsVO _EntryDetail1 in _EntryDetailss)
@@ -232,6 +229,8 @@ namespace Business.Trip
                     _EntryDetailsDAO.Persist(_EntryDetail1);
                     _EntryDetail1.EID.SetState(VOState.Delete);
                 }
+                _EntryTrip.SetState(VOState.Delete);
+                _EntryDAO.Persist(_EntryTrip);
                 Session.BeginTransaction().Commit();
                 return;
             }

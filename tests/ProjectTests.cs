@@ -246,7 +246,7 @@ namespace Tests
         [Fact]
         public void NewProjectIsNumberedAndWithAccountsGetsItsFiveAccounts()
         {
-            Seed.Save(new ProjectVO { Code = "p-900000", Number = 900000 });
+            int next = Seed.NextProjectNumber();
             var customer = Customer("entry-customer");
             var parents = new[] { "81", "82", "83", "84", "85" }.Select(n => Account(n)).ToArray();
             Helper.Id = 0;
@@ -269,7 +269,7 @@ namespace Tests
             Ui.Click(form, "btnSave");
 
             ProjectVO saved = _fdm.GetById(_fdm.GetBy(new TripFDM.Search { Code = "Bridge" }).Single().Id);
-            Assert.Equal(900001, saved.Number);
+            Assert.Equal(next, saved.Number);
             Assert.Equal(customer.Id, saved.Customer.Id);
             Assert.Equal(new DateTime(2026, 3, 1), saved.StartDate.Date);
             Assert.Equal(new DateTime(2026, 9, 30), saved.FinishDate.Date);

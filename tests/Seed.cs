@@ -18,6 +18,12 @@ namespace Tests
             return vo;
         }
 
+        /// <summary>The number a new project takes (projects' numbers are unique).</summary>
+        public static int NextProjectNumber()
+        {
+            return Common.DAO.SessionHolder.Create<Data.DAO.Trip.ProjectDAO>().GetLastNumber();
+        }
+
         public static tblEmployeeVO Driver(string name)
         {
             return Save(new tblEmployeeVO { ENa = name, Num = name, WSal = 0 });
@@ -33,7 +39,7 @@ namespace Tests
             trip.COID = Save(new tblCostsVO { ENa = "t-car", CONo = "c" + trip.Code });
             trip.MaterialId = Save(new tblMatsVO { ENa = "t-mat", MNo = "m" + trip.Code });
             trip.MID = Save(new tblCustSuppVO { ENa = "t-customer", MNo = "s" + trip.Code, MType = tblCustSuppVO.MTypes.Customer });
-            trip.Project = Save(new ProjectVO { ENa = "t-project" });
+            trip.Project = Save(new ProjectVO { ENa = "t-project", Number = NextProjectNumber() });
             trip.TripDate = System.DateTime.Today;
             trip.Quantity = 2;
             trip.TripPrice = 50;

@@ -361,7 +361,6 @@ namespace Tests
         public AccountVO Wages;
         public UserVO User;
         public PropInvoiceVO Sale;
-        private static int _projects = 9000;
 
         public World(string k)
         {
@@ -376,10 +375,10 @@ namespace Tests
             Mat = Seed.Save(new tblMatsVO { ENa = "sand" + k, MNo = "m" + k, UID = Seed.Save(new UnitVO { ENa = "ton" + k, UNo = "u" + k }),
                 CATID = Seed.Save(new tblMatCategoryVO { ENa = "goods" + k, CATNum = setting.MatCategoryCode }) });
             Customer = Seed.Save(new tblCustSuppVO { ENa = "customer" + k, MNo = "s" + k, MType = tblCustSuppVO.MTypes.Customer, AID = Account("customer" + k) });
-            Project = Seed.Save(new ProjectVO { ENa = "project" + k, Customer = Customer, Number = ++_projects });
+            Project = Seed.Save(new ProjectVO { ENa = "project" + k, Customer = Customer, Number = Seed.NextProjectNumber() });
             User = Helper.CurrentUser = Seed.Save(new UserVO { ENa = "user" + k, Code = "u" + k });
             Seed.Save(new ProjectUsersVO { Project = Project, User = User });
-            Sale = Seed.Save(new PropInvoiceVO { ENa = "sale" + k, TP = 22, ZPRID = _projects, AIDsale = Account("sales" + k).Id, AIDdis = Wages.Id, Book = "S" + k });
+            Sale = Seed.Save(new PropInvoiceVO { ENa = "sale" + k, TP = 22, ZPRID = Project.Number, AIDsale = Account("sales" + k).Id, AIDdis = Wages.Id, Book = "S" + k });
             From = Region("quarry" + k);
             To = Region("harbour" + k);
         }

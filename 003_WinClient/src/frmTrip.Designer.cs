@@ -75,8 +75,7 @@ namespace WinClient
             this.dgTrips.ShowStateColumn = false;
             this.dgTrips.Size = new System.Drawing.Size(615, 342);
             this.dgTrips.TabIndex = 3;
-            this.dgTrips.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgTrips_CellContentDoubleClick);
-            this.dgTrips.CellContentDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgTrips_CellContentDoubleClick);
+            this.dgTrips.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgTrips_CellDoubleClick);
             // 
             // panelSlidBar
             // 

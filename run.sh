@@ -37,10 +37,10 @@ case "${1:-test}" in
     database trips_test
     mysql -uroot -e "DROP DATABASE trips_test; CREATE DATABASE trips_test CHARACTER SET utf8mb4;"
     packages=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')
-    runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+    # The runner runs beside the program in bin/, in the program's own domain, as the program runs.
+    cp "$packages"/xunit.runner.console/2.9.3/tools/net48/xunit.* bin/
     set +e
-    MONO_IOMAP=all xvfb-run -a mono "$runner" bin/Tests.dll -noshadow -parallel none 2>&1 | tee bin/tests.log
-    rc=${PIPESTATUS[0]}
+    MONO_IOMAP=all xvfb-run -a mono bin/xunit.console.exe bin/Tests.dll -noshadow -parallel none -appdomains denied 2>&1 | tee bin/tests.log
     set -e
     summary=$(grep -E "Tests +Total:" bin/tests.log | tail -1)
     [ -n "$summary" ] || { echo "0 passed, 1 failed"; exit 1; }
@@ -49,7 +49,9 @@ case "${1:-test}" in
     errors=$(echo "$summary" | sed -E 's/.*Errors: ([0-9]+).*/\1/')
     skipped=$(echo "$summary" | sed -E 's/.*Skipped: ([0-9]+).*/\1/')
     echo "$((total - failed - errors - skipped)) passed, $((failed + errors)) failed"
-    exit $rc
+    # The summary decides, not the runner's exit code: after it, as the process exits, Mono's libgdiplus
+    # may still fail in a finalizer of a font or an image.
+    [ "$total" -gt 0 ] && [ "$failed" = 0 ] && [ "$errors" = 0 ]
     ;;
   start)
     install_packages

@@ -47,6 +47,18 @@ namespace Tests
         }
 
         [Fact]
+        public void DuplicateBranchNumberIsRefused()
+        {
+            var branches = new BranchFDM();
+            BranchVO first = branches.GetNew();
+            first.ENa = "branch-a";
+            branches.Persist(first);
+            BranchVO second = branches.GetNew();
+            second.BNo = first.BNo;
+            Assert.Throws<BEException>(() => branches.Persist(second));
+        }
+
+        [Fact]
         public void UserIsSavedFoundEditedAndDeleted()
         {
             var users = new UserFDM();

@@ -19,12 +19,14 @@ namespace Business.Account
             {
                 if (branchDAO.checkExistNumber(branch.BNo, true))
                 {
+                    throw new BEException("branch Number is Exist ! Please input another Number");
                 }
             }
             else if (branch.State != VOState.New || branch.State != VOState.Deleted)
             {
                 if (branchDAO.checkExistNumber(branch.BNo, false))
                 {
+                    throw new BEException("branch Number is Exist ! Please input another Number");
                 }
             }
             this.Session.Clear();

@@ -14,7 +14,8 @@ install_packages() {
   fi
 }
 
-# Starts MariaDB if it isn't running and makes the database $1 and its user trips/trips on 127.0.0.1.
+# Starts MariaDB if it isn't running and makes the database $1 and its user trips/trips on 127.0.0.1, who may
+# also make databases whose names begin with $1 ("Add  DataBase").
 database() {
   if ! mysqladmin ping >/dev/null 2>&1; then
     service mariadb start >/dev/null 2>&1 || (mysqld_safe >/dev/null 2>&1 &)
@@ -23,7 +24,7 @@ database() {
   mysql -uroot -e "CREATE DATABASE IF NOT EXISTS \`$1\` CHARACTER SET utf8mb4;
     CREATE USER IF NOT EXISTS 'trips'@'127.0.0.1' IDENTIFIED BY 'trips';
     CREATE USER IF NOT EXISTS 'trips'@'localhost' IDENTIFIED BY 'trips';
-    GRANT ALL ON \`$1\`.* TO 'trips'@'127.0.0.1'; GRANT ALL ON \`$1\`.* TO 'trips'@'localhost';"
+    GRANT ALL ON \`$1%\`.* TO 'trips'@'127.0.0.1'; GRANT ALL ON \`$1%\`.* TO 'trips'@'localhost';"
 }
 
 build() {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -62,29 +63,49 @@ namespace Tests
         }
 
         [Fact]
-        public void BothSlideBarButtonsSaveAMySqlConnectionAndItsLinkLogsIn()
+        public void AddDataBaseMakesTheDatabaseAddExistNeedsOneAndTheLinkLogsIn()
         {
             FormMain main = Show();
             var db = new MySqlConnectionStringBuilder(Db.ConnectionString);
-            foreach (string button in new[] { "btnAddDataBase", "btnExistDB" })
-            {
-                Ui.When<frmConnection>(f =>
-                {
-                    Ui.Find<ComboBox>(f, "cbDBType").SelectedIndex = 4;
-                    Ui.Find<TextBox>(f, "MyServer").Text = db.Server;
-                    Ui.Find<TextBox>(f, "MyDB").Text = db.Database;
-                    Ui.Find<TextBox>(f, "MyUser").Text = db.UserID;
-                    Ui.Find<TextBox>(f, "MyPassword").Text = db.Password;
-                    Ui.Find<Button>(f, "btnSave").PerformClick();
-                });
-                Ui.Find<Button>(main, button).PerformClick();
-            }
-            Assert.Equal(2, Config.GetConnections().Count(c => c.DataBaseKind == Connection.DataBaseKinds.MySql && c.DataBaseName == db.Database));
-            Assert.Contains(Ui.All<LinkLabel>(main), l => l.Text == "2. " + db.Server + "/" + db.Database);
+            string made = db.Database + "_made";
+            Sql("DROP DATABASE IF EXISTS `" + made + "`");
+            var message = Ui.CloseMessageBox();
+            AddConnection(main, "btnExistDB", db, made);
+            Assert.Contains("check your connection parameters", message());
+            Assert.Empty(Config.GetConnections());
+
+            AddConnection(main, "btnAddDataBase", db, made);
+            AddConnection(main, "btnExistDB", db, db.Database);
+            Assert.Equal(new[] { made, db.Database }, Config.GetConnections().Select(c => c.DataBaseName));
+            Assert.Equal(new[] { "1. " + db.Server + "/" + made, "2. " + db.Server + "/" + db.Database }, Ui.All<LinkLabel>(main).Select(l => l.Text));
+            Sql("DROP DATABASE `" + made + "`");
 
             LogIn(main, Ui.All<LinkLabel>(main).Last(), MainUser());
             Assert.False(Ui.Find<Control>(main, "panelSlidBar").Visible);
             Assert.IsType<RibbonBar>(Ui.Find<AxCommandBars>(main, "CommandBars").ActiveMenuBar);
+        }
+
+        private static void AddConnection(FormMain main, string button, MySqlConnectionStringBuilder db, string database)
+        {
+            Ui.When<frmConnection>(f =>
+            {
+                Ui.Find<ComboBox>(f, "cbDBType").SelectedIndex = 4;
+                Ui.Find<TextBox>(f, "MyServer").Text = db.Server;
+                Ui.Find<TextBox>(f, "MyDB").Text = database;
+                Ui.Find<TextBox>(f, "MyUser").Text = db.UserID;
+                Ui.Find<TextBox>(f, "MyPassword").Text = db.Password;
+                Ui.Find<Button>(f, "btnSave").PerformClick();
+            });
+            Ui.Find<Button>(main, button).PerformClick();
+        }
+
+        private static void Sql(string sql)
+        {
+            using (var connection = new MySqlConnection(Db.ConnectionString))
+            {
+                connection.Open();
+                new MySqlCommand(sql, connection).ExecuteNonQuery();
+            }
         }
 
         [Fact]
@@ -93,7 +114,8 @@ namespace Tests
             UserVO user = MainUser();
             PropertiesVO tripType = Seed.TripType("rb" + user.Id);
             Seed.Save(new PropertyDetailsVO { Property = tripType, User = user });
-            if (new FormData.SettingFDM().GetSettingBy() == null) Seed.Save(new SettingVO()); // frmTripItem reads it
+            Db.Clear("SettingVO");
+            Sql(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.sql"))); // a new database's settings row: frmTripItem reads it
             FormMain main = LoggedIn(user);
             var screens = new Dictionary<int, Type>
             {
@@ -147,9 +169,11 @@ namespace Tests
         }
 
         [Fact]
-        public void RemoveDataBaseOpensBeforeLoginAndDeletesTheConnection()
+        public void RemoveDataBaseOpensBeforeLoginAndDeletesTheConnectionAndItsLink()
         {
-            Config.Save(new Config { Connections = { Db.Connection() } });
+            Connection other = Db.Connection();
+            other.ConnectionString += "_other";
+            Config.Save(new Config { Connections = { Db.Connection(), other } });
             Helper.CurrentUser = null;
             FormMain main = Show();
             Ui.When<frmRemoveExistingDatabase>(f =>
@@ -159,24 +183,28 @@ namespace Tests
                 f.Close();
             });
             Ui.Find<Button>(main, "btnRemoveDataBase").PerformClick();
-            Assert.Empty(Config.GetConnections());
+            Assert.Equal(new[] { other.ConnectionString }, Config.GetConnections().Select(c => c.ConnectionString));
+            Assert.Single(Ui.All<LinkLabel>(main));
         }
 
         [Fact]
         public void LanguageFlipsCaptionsCultureAndLayoutAndRebuildsTheRibbon()
         {
+            Seed.Save(new UnitVO { ENa = "lang-en", ANa = "\u0648\u062d\u062f\u0629", UNo = "lang-1" });
             FormMain main = LoggedIn(MainUser());
             Execute(main, 88);
-            Execute(main, 74);
+            ClickLanguage(main);
             Assert.Empty(main.MdiChildren);
             Assert.Equal("ar-AE", Thread.CurrentThread.CurrentUICulture.Name);
+            Assert.Equal("ar-AE", Thread.CurrentThread.CurrentCulture.Name);
             Assert.True(Ui.Find<AxCommandBars>(main, "CommandBars").CtlRightToLeft);
             Assert.Contains(Ui.All<Button>(main), b => b.Text == "&\u0627\u0644\u0631\u062d\u0644\u0627\u062a");
             Execute(main, 88);
             Assert.Equal(RightToLeft.Yes, main.MdiChildren.Single().RightToLeft);
+            Assert.Contains(Ui.Find<DataGridView>(main.MdiChildren.Single(), "dgUnit").Rows.Cast<DataGridViewRow>(), r => (string)r.Cells["Name"].Value == "\u0648\u062d\u062f\u0629");
 
-            Execute(main, 74);
-            Assert.Equal("en-US", Thread.CurrentThread.CurrentUICulture.Name);
+            ClickLanguage(main);
+            Assert.Equal("en-US", Thread.CurrentThread.CurrentCulture.Name);
             Assert.Contains(Ui.All<Button>(main), b => b.Text == "&Trips");
         }
 
@@ -228,6 +256,24 @@ namespace Tests
             PopItUp.Pop(null, PopItUpType.Info, "Saved", 0);
             Assert.Equal("Saved", shown);
             Assert.Empty(Application.OpenForms.OfType<frmPopup>());
+        }
+
+        [Fact]
+        public void NoticeThatWaitsShowsItsTextWhileItWaits()
+        {
+            Bitmap shot = null;
+            var capture = new Thread(() =>
+            {
+                Thread.Sleep(1000);
+                Form popup = Application.OpenForms.OfType<frmPopup>().Single();
+                shot = new Bitmap(popup.Width, popup.Height);
+                using (Graphics g = Graphics.FromImage(shot)) g.CopyFromScreen(popup.Location, Point.Empty, popup.Size);
+            });
+            capture.Start();
+            PopItUp.Pop(null, PopItUpType.Info, "Alredy you did Advance for this project", 2);
+            capture.Join();
+            // The text is drawn in the link's red.
+            Assert.Contains(Enumerable.Range(0, shot.Width * shot.Height).Select(i => shot.GetPixel(i % shot.Width, i / shot.Width)), c => c.R > 200 && c.G < 80 && c.B < 80);
         }
 
         private static UserVO MainUser()
@@ -291,6 +337,14 @@ namespace Tests
             typeof(FormMain).GetMethod("CommandBars_Execute", BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(main, new object[] { null, new _DCommandBarsEvents_ExecuteEvent(button) });
             Ui.Pump();
+        }
+
+        /// <summary>Clicks the ribbon's Language button and lets its deferred Execute run.</summary>
+        private static void ClickLanguage(FormMain main)
+        {
+            string culture = Thread.CurrentThread.CurrentCulture.Name;
+            Raise(Ui.All<Button>(main).Single(b => b.Text.StartsWith("&Language")), "OnClick", EventArgs.Empty);
+            for (int i = 0; i < 100 && Thread.CurrentThread.CurrentCulture.Name == culture; i++) { Thread.Sleep(20); Ui.Pump(); }
         }
 
         private static void Raise(Control control, string method, EventArgs args)

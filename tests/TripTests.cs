@@ -365,8 +365,11 @@ namespace Tests
         public World(string k)
         {
             var session = AppServer.Current.Session;
-            SettingVO setting = session.CreateQuery("from SettingVO").UniqueResult<SettingVO>()
-                ?? Seed.Save(new SettingVO { EmployeeSectionCode = "drivers", CostParentCode = "cars", MatCategoryCode = "goods" });
+            SettingVO setting = session.CreateQuery("from SettingVO").UniqueResult<SettingVO>() ?? new SettingVO();
+            setting.EmployeeSectionCode = setting.EmployeeSectionCode ?? "drivers";
+            setting.CostParentCode = setting.CostParentCode ?? "cars";
+            setting.MatCategoryCode = setting.MatCategoryCode ?? "goods";
+            Seed.Save(setting);
             Type = Seed.TripType("type" + k);
             Wages = Account("wages" + k);
             Car = Seed.Save(new tblCostsVO { ENa = "car" + k, CONo = "c" + k, COPID = Seed.Save(new tblCostsVO { ENa = "cars" + k, CONo = setting.CostParentCode }) });

@@ -147,13 +147,14 @@ namespace WinClient
         }
 
         /// <summary>
-        /// Adds a hidden dummy button and then one link per saved connection. Each link's Top is
+        /// Drops the old links, then adds a hidden dummy button and one link per saved connection. Each link's Top is
         /// the last added control's Top plus 25, so the dummy at 0 puts the first link at 25, the
         /// second at 50, and so on.
         /// </summary>
         private void UpdateConnectionsPanel()
         {
             int index = 0;
+            panelConnections.Controls.Clear();
             // HACK: add dummy button only to fix wrong scroller display in XPanderPanel
             System.Windows.Forms.Button dummy = new System.Windows.Forms.Button();
             dummy.Visible = false;
@@ -741,27 +742,28 @@ namespace WinClient
         /// </summary>
         private void btnAddDataBase_Click(object sender, EventArgs e)
         {
-            frmConnection._create = false;
-            ShowFormDialog<frmConnection>();
-            UpdateConnectionsPanel();
-        }
-
-        /// <summary>
-        /// Same flow as btnAddDataBase_Click, but with _create set to true.
-        /// </summary>
-        private void btnExistDB_Click(object sender, EventArgs e)
-        {
             frmConnection._create = true;
             ShowFormDialog<frmConnection>();
             UpdateConnectionsPanel();
         }
 
         /// <summary>
-        /// Opens frmRemoveExistingDatabase as a dialog.
+        /// Same flow as btnAddDataBase_Click, but with _create set to false.
+        /// </summary>
+        private void btnExistDB_Click(object sender, EventArgs e)
+        {
+            frmConnection._create = false;
+            ShowFormDialog<frmConnection>();
+            UpdateConnectionsPanel();
+        }
+
+        /// <summary>
+        /// Opens frmRemoveExistingDatabase as a dialog, then builds the connection list again.
         /// </summary>
         private void btnRemoveDataBase_Click(object sender, EventArgs e)
         {
             ShowFormDialog<frmRemoveExistingDatabase>();
+            UpdateConnectionsPanel();
         }
         #endregion
         

@@ -82,13 +82,17 @@ namespace AxXtremeCommandBars
 
         internal void RaiseExecute(CommandBarControl control)
         {
-            // Deferred so that a handler may rebuild or empty the ribbon that holds the clicked button.
+            // Deferred so that a handler may rebuild or empty the ribbon that holds the clicked button; by a
+            // one-shot timer, as BeginInvoke under Mono puts back the culture that a handler sets.
             MethodInvoker raise = delegate
             {
                 _DCommandBarsEvents_ExecuteEventHandler h = Execute;
                 if (h != null) h(this, new _DCommandBarsEvents_ExecuteEvent(control));
             };
-            if (IsHandleCreated) BeginInvoke(raise); else raise();
+            if (!IsHandleCreated) { raise(); return; }
+            Timer timer = new Timer { Interval = 1 };
+            timer.Tick += delegate { timer.Dispose(); raise(); };
+            timer.Start();
         }
 
         internal void ScheduleRebuild()

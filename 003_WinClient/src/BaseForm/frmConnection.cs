@@ -304,6 +304,8 @@ namespace WinClient.BaseForm
             try
             {
                 myConnection.Open();
+                if (_create)
+                    new MySqlCommand("CREATE DATABASE IF NOT EXISTS " + new MySqlCommandBuilder().QuoteIdentifier(_connection.DataBaseName), myConnection).ExecuteNonQuery();
                 myConnection.Close();
 
                 AppCode.Config cfg = new WinClient.AppCode.Config();

@@ -61,9 +61,10 @@ namespace WinClient.BaseForm
             {
                 if (Seconds > 0)
                 {
-                    // With Seconds > 0 the handler loops here until that time has passed, holding
-                    // the form still before the rise starts.
+                    // With Seconds > 0 the handler lets the form paint, then loops here until that
+                    // time has passed, holding the form still before the rise starts.
                     DateTime ShowingTime = DateTime.Now.AddSeconds(Seconds);
+                    Application.DoEvents();
                     do
                     {
                     } while (DateTime.Now < ShowingTime);

@@ -226,6 +226,25 @@ namespace Tests
             Assert.Equal(new[] { "scr-item7" }, Lookup(new frmSelect(frmSelect.Kinds.Mat)));
         }
 
+        [Fact]
+        public void F7FindsTheFirstRowHoldingPartOfANameAndShiftF7TheNextOne()
+        {
+            foreach (string name in new[] { "f7-apple", "f7-crate-a", "f7-crate-b" })
+                Seed.Save(new UnitVO { ENa = name, UNo = "n" + name });
+            var index = new frmUnitIndex();
+            index.Show();
+            Search(index, null, "f7-", "Name");
+            DataGridView grid = Grid(index, null);
+            // The keys as the grid gets them from its window (Shift can't be held from here).
+            Action<Keys> press = key => grid.GetType().GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new KeyEventArgs(key) });
+            Ui.When<Common.Forms.XPGrid2FindForm>(f => { Ui.Find<TextBox>(f, "tbFind").Text = "CRATE"; Ui.Find<Button>(f, "btn_Ready").PerformClick(); });
+            press(Keys.F7);
+            Assert.Equal("f7-crate-a", grid.SelectedCells[0].OwningRow.Cells["Name"].Value);
+            press(Keys.F7 | Keys.Shift);
+            Assert.Equal("f7-crate-b", grid.SelectedCells[0].OwningRow.Cells["Name"].Value);
+            index.Close();
+        }
+
         private static void SaveSetting(Action<Form> edit)
         {
             var setting = new Setting();

@@ -237,8 +237,24 @@ namespace Common.Forms
             if (ButtonDelete != null)
                 ButtonDelete.Click += delegate { RiseDelete(); };
 
+            if (ButtonFind != null)
+                ButtonFind.Click += delegate { RiseFind(); };
+
+            if (ButtonFindNext != null)
+                ButtonFindNext.Click += delegate { RiseFindNext(); };
+
             if (ButtonEnter != null)
                 if ((FindForm() as FormBase).FormMode != FormBase.FormModes.Select) ButtonEnter.Visible = false;
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            if (e.KeyData == FindKey)
+                RiseFind();
+            else if (e.KeyData == FindNextKey)
+                RiseFindNext();
+            else
+                base.OnKeyDown(e);
         }
 
         private void RiseEdit()
@@ -633,6 +649,7 @@ namespace Common.Forms
 
         void XPGridNextFind(object sender, DataGridViewRowCancelEventArgs eventArgs)
         {
+            if (_lastFindString == string.Empty) return;
             Find(_lastFindString.ToLower(), true);
         }   
 

@@ -34,6 +34,9 @@ case "${1:-test}" in
   test)
     install_packages
     build
+    # The README's example, compiled by the README's own command: a README that no longer compiles fails here.
+    awk '/^```csharp$/{f=1; next} /^```$/{f=0} f' README.md > Example.cs
+    $(grep -m1 '^    mcs ' README.md); rm Example.cs
     database trips_test
     mysql -uroot -e "DROP DATABASE trips_test; CREATE DATABASE trips_test CHARACTER SET utf8mb4;"
     packages=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')

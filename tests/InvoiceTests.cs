@@ -114,6 +114,18 @@ namespace Tests
             Assert.NotNull(Db.Fresh<TripInvoiceVO>(first.Id));
         }
 
+        [Fact]
+        public void InvoiceListComparesSaleInvoiceNumbersAsNumbers()
+        {
+            TripInvoiceVO big = Make(new World("Q"), "5001");
+            var index = new frmTripInvoiceIndex();
+            index.Show();
+            Ui.Pump();
+            Ui.Click(index, "btnRefresh");
+            Assert.Contains(big.Id, Ui.Find<DataGridView>(index, "dgTripsInvoice").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["id"].Value));
+            index.Close();
+        }
+
         /// <summary>An invoice of one new trip of the world, with the code typed on it, saved as frmTripInvoiceItem saves it.</summary>
         private static TripInvoiceVO Make(World w, string code)
         {

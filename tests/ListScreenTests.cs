@@ -53,6 +53,22 @@ namespace Tests
         }
 
         [Fact]
+        public void ADepartmentKeepsItsNote()
+        {
+            var index = new frmEmpParttIndex();
+            index.Show();
+            Answer(typeof(frmEmployeePartItem), f => { Fill(f, "scr-note-dept"); Ui.Find<TextBox>(f, "tbNote").Text = "night shift"; });
+            Ui.Click(index, "btnAdd");
+            Search(index, null, "scr-note-dept", "Name");
+            Select(Grid(index, null), "scr-note-dept");
+            string note = null;
+            Answer(typeof(frmEmployeePartItem), f => note = Text(f, "tbNote"));
+            Ui.Click(index, "btnEdit");
+            index.Close();
+            Assert.Equal("night shift", note);
+        }
+
+        [Fact]
         public void UsersListOpensOnlyForAMainUser()
         {
             Helper.CurrentUser = new UserVO { IsMain = 0 };

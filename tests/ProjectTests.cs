@@ -244,6 +244,22 @@ namespace Tests
         }
 
         [Fact]
+        public void TodaysProjectIsListedWithTheDefaultDatesAndShownEdited()
+        {
+            Project("Today-A");
+            var list = new frmProjectIndex();
+            list.Show();
+            ((ToolStripTextBox)Ui.FindItem(list, "tbSearch")).Text = "Today-";
+            Ui.Click(list, "btnRefresh");
+            Assert.Equal(new object[] { "Today-A" }, Cells(list, "dgProjects", "Name"));
+            ClickRow(list, "dgProjects", 0);
+            Answer<frmProjectItem>(f => Ui.Find<TextBox>(f, "tbEnglishName").Text = "Today-B");
+            Ui.Click(list, "btnEdit");
+            Assert.Equal(new object[] { "Today-B" }, Cells(list, "dgProjects", "Name"));
+            list.Close();
+        }
+
+        [Fact]
         public void NewProjectIsNumberedAndWithAccountsGetsItsFiveAccounts()
         {
             int next = Seed.NextProjectNumber();

@@ -265,6 +265,21 @@ namespace Tests
         }
 
         [Fact]
+        public void TheTripEntryScreenOffersTheTypesNextCode()
+        {
+            new World("X").Trip(false);
+            var w = new World("Y");
+            w.Trip(false);
+            Helper.PropertyId = w.Type.Id;
+            var form = new frmTripItem();
+            form.Show();
+            Ui.Pump();
+            string code = Ui.Find<TextBox>(form, "tbCode").Text;
+            form.Close();
+            Assert.Equal("2", code);
+        }
+
+        [Fact]
         public void ATripWithAPostedVoucherIsNotDeletedAndAnInvoicedTripIsNotSaved()
         {
             var w = new World("F");

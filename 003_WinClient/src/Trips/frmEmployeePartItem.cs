@@ -71,6 +71,7 @@ namespace WinClient.Trips
       tbLocalName.Text = _part.ANa;
       tbEnglishName.Text = _part.ENa;
       tbNumber.Text = _part.Num;
+      tbNote.Text = _part.Note;
       this.Text = _part.Name;
     }
     private void EndEdit()
@@ -78,6 +79,7 @@ namespace WinClient.Trips
       ((AppNameBaseVO)_part).ANa = tbLocalName.Text;
       ((AppNameBaseVO)_part).ENa = tbEnglishName.Text;
       _part.Num = tbNumber.Text;
+      _part.Note = tbNote.Text;
     }
     #endregion
 

@@ -181,6 +181,7 @@ namespace WinClient.Trips
             // The selected id is placed in the shared Helper.Id before the item dialog opens.
             WinClient.AppCode.Helper.Id = Convert.ToInt32(dgProjects.CurrentRow.Cells["id"].Value);
             this.ShowFormDialog<frmProjectItem>();
+            refreshGrid();
         }
 
         private void frmProjectIndex_Load(object sender, EventArgs e)

@@ -139,7 +139,7 @@ namespace Data.DAO.Trip
 		   int lastNumber=1; 
 		   if(list.Count==0)
 		   return lastNumber;
-		   lastNumber =list[0].Number;
+		   lastNumber =list.Max(tr => tr.Code);
 		   return lastNumber+1;
 		}
 

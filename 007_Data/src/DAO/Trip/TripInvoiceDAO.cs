@@ -67,8 +67,8 @@ namespace Data.DAO.Trip
 			.SetParameter("from",from)
 			.SetParameter("to",to)
 			.SetParameterList("propertiesIds", propertiesIds)
-			.SetParameter("fromCode", fromCode != 0 ? fromCode : int.MinValue)
-			.SetParameter("toCode", toCode != 0 ? toCode : int.MaxValue)
+			.SetInt32("fromCode", fromCode != 0 ? fromCode : int.MinValue)
+			.SetInt32("toCode", toCode != 0 ? toCode : int.MaxValue)
 			.SetResultTransformer(new NHibernate.Transform.DistinctRootEntityResultTransformer());
 			IList<TripInvoiceVO> b=query.List<TripInvoiceVO>();
 		   return b;

@@ -72,7 +72,7 @@ namespace Data.VO.Trip
             set { Set(ref _phone, value); }
         }
 
-        private DateTime _registrationDate = DateTime.Now;
+        private DateTime _registrationDate = DateTime.Today;
         [Property()]
         [DateAttribute()]
         public virtual DateTime RegistrationDate

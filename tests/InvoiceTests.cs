@@ -34,12 +34,7 @@ namespace Tests
             list.Close();
 
             TripInvoiceVO invoice = Invoice(w);
-            var index = new frmTripInvoiceIndex();
-            index.Show();
-            Ui.Pump();
-            Ui.Click(index, "btnRefresh");
-            Assert.Contains(invoice.Id, Ui.Find<DataGridView>(index, "dgTripsInvoice").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["id"].Value));
-            index.Close();
+            AssertListedByRefresh(invoice);
             SaleInvoiceVO sale = invoice.SaleInvoice;
             Assert.Equal(new object[] { "1", 200m, 4m, 2, w.Customer.AID.Id, w.Sale.AIDsale, w.Sale.ZPRID, 0 },
                 new object[] { sale.INum, sale.Total, sale.MatTotal, sale.MatCnt, sale.AIDdebt, sale.AIDcredit, sale.PropID, sale.IsPost });
@@ -117,12 +112,17 @@ namespace Tests
         [Fact]
         public void InvoiceListComparesSaleInvoiceNumbersAsNumbers()
         {
-            TripInvoiceVO big = Make(new World("Q"), "5001");
+            AssertListedByRefresh(Make(new World("Q"), "5001"));
+        }
+
+        /// <summary>The invoice list, refreshed with no search text, lists the invoice.</summary>
+        private static void AssertListedByRefresh(TripInvoiceVO invoice)
+        {
             var index = new frmTripInvoiceIndex();
             index.Show();
             Ui.Pump();
             Ui.Click(index, "btnRefresh");
-            Assert.Contains(big.Id, Ui.Find<DataGridView>(index, "dgTripsInvoice").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["id"].Value));
+            Assert.Contains(invoice.Id, Ui.Find<DataGridView>(index, "dgTripsInvoice").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["id"].Value));
             index.Close();
         }
 

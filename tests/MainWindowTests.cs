@@ -101,11 +101,7 @@ namespace Tests
 
         private static void Sql(string sql)
         {
-            using (var connection = new MySqlConnection(Db.ConnectionString))
-            {
-                connection.Open();
-                new MySqlCommand(sql, connection).ExecuteNonQuery();
-            }
+            AppServer.Current.Session.CreateSQLQuery(sql).ExecuteUpdate();
         }
 
         [Fact]

@@ -266,7 +266,7 @@ namespace Tests
                 using (Graphics g = Graphics.FromImage(shot)) g.CopyFromScreen(popup.Location, Point.Empty, popup.Size);
             });
             capture.Start();
-            PopItUp.Pop(null, PopItUpType.Info, "Alredy you did Advance for this project", 2);
+            PopItUp.Pop(null, PopItUpType.Info, "Saved", 2);
             capture.Join();
             // The text is drawn in the link's red.
             Assert.Contains(Enumerable.Range(0, shot.Width * shot.Height).Select(i => shot.GetPixel(i % shot.Width, i / shot.Width)), c => c.R > 200 && c.G < 80 && c.B < 80);

@@ -51,7 +51,7 @@ namespace WinClient.BaseForm
             this.label1.TabIndex = 4;
             this.label1.TabStop = true;
             this.label1.Text = "linkLabel1";
-            this.label1.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+            this.label1.TextAlign = System.Drawing.ContentAlignment.TopLeft;
             this.label1.VisitedLinkColor = System.Drawing.Color.Fuchsia;
             this.label1.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.label1_LinkClicked);
             // 

@@ -1,7 +1,8 @@
 /*
  * Shows a borderless notice at the top right of the working area that drops down, optionally
- * waits, then rises off screen and closes. PopItUp.Pop builds it, sets the picture by type, the
- * text and Seconds, then shows it modally, so the caller waits until it closes. Three timers work
+ * waits, then rises off screen (or as far as a window manager lets it) and closes. PopItUp.Pop
+ * builds it, sets the picture by type, the text and Seconds, then shows it modally, so the caller
+ * waits until it closes. Three timers work
  * together: timer1 moves it down, timer3 starts timer2, and timer2 moves it up and closes the
  * form. Seconds must be set before the form is shown, since timer1 reads it on every tick.
  */
@@ -26,6 +27,11 @@ namespace WinClient.BaseForm
         /// </summary>
         private bool bIsDown = false;
         private Byte cntr = 0;
+        /// <summary>
+        /// Y before timer2's last move up; a window manager that keeps part of the form on screen
+        /// leaves Y there, and the rise then ends.
+        /// </summary>
+        private int LastY = int.MinValue;
         public int Seconds;
         public frmPopup()
         {
@@ -88,9 +94,11 @@ namespace WinClient.BaseForm
             timer3.Stop();
             int LocY = Location.Y;
             // Moves up 8 px per tick until the whole form is above the screen top (Y at or below
-            // minus its height), then closes, which ends the ShowDialog call in Pop.
-            if (LocY > -this.Height)
+            // minus its height), or until a move no longer changes Y, then closes, which ends the
+            // ShowDialog call in Pop.
+            if (LocY > -this.Height & LocY != LastY)
             {
+                LastY = LocY;
                 this.Location = new Point(X - (this.Width + 1), LocY -= 8);
             }
             else

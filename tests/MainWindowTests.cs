@@ -142,7 +142,7 @@ namespace Tests
         public void DataBaseRefreshUpdatesTheSchema()
         {
             FormMain main = LoggedIn(MainUser());
-            AppServer.Current.Session.CreateSQLQuery("ALTER TABLE MenuItemVO DROP COLUMN IconName").ExecuteUpdate();
+            Sql("ALTER TABLE MenuItemVO DROP COLUMN IconName");
             var message = Ui.CloseMessageBox();
             Execute(main, 69);
             Assert.Contains("Updated", message());

@@ -156,13 +156,56 @@ namespace Tests
             SelectParent(index, "scr-fleet2");
             Assert.Equal(new[] { "scr-truck" }, Column(Grid(index, "dgCosts"), "Name"));
 
-            Select(Grid(index, "dgCosts"), "scr-truck");
-            Ui.CloseMessageBox();
-            Click(index, "tsProjects", "btnDelete");
+            Add(index, "tsProjects", typeof(frmCostCenterItem), f => Fill(f, "scr-van"));
+            foreach (string sub in new[] { "scr-truck", "scr-van" })
+            {
+                Select(Grid(index, "dgCosts"), sub);
+                Ui.CloseMessageBox();
+                Click(index, "tsProjects", "btnDelete");
+                Assert.Equal(sub == "scr-truck" ? new[] { "scr-van" } : new string[0], Column(Grid(index, "dgCosts"), "Name"));
+            }
             Ui.CloseMessageBox();
             Click(index, "tsMain", "btnDelete");
             Assert.Empty(Search(index, "tsMain", "scr-fleet", "Name"));
             index.Close();
+        }
+
+        [Theory]
+        [InlineData(typeof(frmCostCenterIndex), "dgCosts")]
+        [InlineData(typeof(frmEmployeeIndex), "dgChilds")]
+        [InlineData(typeof(frmItemsIndex), "dgCosts")]
+        public void SubRefreshWithNoMainRowListsNothing(Type screen, string subGrid)
+        {
+            var index = (Form)Activator.CreateInstance(screen);
+            index.Show();
+            Assert.Empty(Search(index, "tsMain", "scr-no-such-main", "Name"));
+            Click(index, "tsProjects", "btnRefresh");
+            Assert.Empty(Column(Grid(index, subGrid), "Name"));
+            index.Close();
+        }
+
+        [Fact]
+        public void DownKeyOnTheMainGridListsTheSubRowsOfTheRowItMovesTo()
+        {
+            foreach (string n in new[] { "1", "2" })
+            {
+                Seed.Save(new tblEmployeeVO { ENa = "scr-kb-sub" + n, Num = "kb" + n, Part = Seed.Save(new tblEmpPartsVO { ENa = "scr-kb-main" + n, Num = "kb" + n }) });
+                tblMatCategoryVO group = Seed.Save(new tblMatCategoryVO { ENa = "scr-kb-main" + n, CATNum = "kb" + n, IsCat = tblMatCategoryVO.Kinds.Sub });
+                Seed.Save(new tblMatsVO { ENa = "scr-kb-sub" + n, MNo = "kb" + n, CATID = group });
+            }
+            foreach (Form index in new Form[] { new frmEmployeeIndex(), new frmItemsIndex() })
+            {
+                index.Show();
+                Search(index, "tsMain", "scr-kb-main", "Name");
+                SelectParent(index, "scr-kb-main1");
+                DataGridView main = Grid(index, "dgParent");
+                // The key as the grid gets it from its window: down, then up.
+                foreach (string raise in new[] { "OnKeyDown", "OnKeyUp" })
+                    main.GetType().GetMethod(raise, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { new KeyEventArgs(Keys.Down) });
+                Assert.Equal("scr-kb-main2", main.CurrentRow.Cells["Name"].Value);
+                Assert.Equal(new[] { "scr-kb-sub2" }, Column(Ui.All<DataGridView>(index).Single(g => g != main), "Name"));
+                index.Close();
+            }
         }
 
         [Fact]
@@ -351,8 +394,9 @@ namespace Tests
         // A click on a main row, which lists its sub rows.
         private static void SelectParent(Form index, string name)
         {
-            Select(Grid(index, "dgParent"), name);
-            Handler(index, "dgParent_CellClick", null, null);
+            DataGridView grid = Grid(index, "dgParent");
+            Select(grid, name);
+            Handler(index, "dgParent_CellClick", grid, new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, grid.CurrentCell.RowIndex));
         }
 
         private static int IdOf(DataGridView grid)

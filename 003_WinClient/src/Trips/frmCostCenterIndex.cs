@@ -107,7 +107,7 @@ namespace WinClient.Trips
                         _cost.SetState(VOState.Delete);
                         _fdm.Persist(_cost);
 
-                        refreshGrid(0);
+                        refreshGrid(dgParent.CurrentRow == null ? 0 : Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value));
                         break;
                     }
                 case "btnPrint":
@@ -118,7 +118,7 @@ namespace WinClient.Trips
                     }
                 case "btnRefresh":
                     {
-                        refreshGrid(Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value));
+                        refreshGrid(dgParent.CurrentRow == null ? 0 : Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value));
                         break;
                     }
                
@@ -134,7 +134,7 @@ namespace WinClient.Trips
                 return;
             Helper.Id = Convert.ToInt32(dgCosts.CurrentRow.Cells["id"].Value);
             new frmCostCenterItem(tblCostsVO.Kinds.Sub, null) { StartPosition = FormStartPosition.CenterScreen }.ShowDialog();
-            refreshGrid(Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value));
+            refreshGrid(dgParent.CurrentRow == null ? 0 : Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value));
         }
 
         private void frmCostIndex_Load(object sender, EventArgs e)
@@ -185,10 +185,11 @@ namespace WinClient.Trips
 
         private void dgParent_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgParent.CurrentRow == null || !dgParent.Columns.Contains("id") || dgParent.CurrentRow.Cells["id"].Value == null)
+            // Also raised by RowEnter, before the row entered is the current one: the row is e's.
+            if (e.RowIndex < 0 || !dgParent.Columns.Contains("id") || dgParent.Rows[e.RowIndex].Cells["id"].Value == null)
                 return;
 
-            refreshGrid(Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value));
+            refreshGrid(Convert.ToInt32(dgParent.Rows[e.RowIndex].Cells["id"].Value));
         }
 
         private void tsMain_ItemClicked(object sender, ToolStripItemClickedEventArgs e)

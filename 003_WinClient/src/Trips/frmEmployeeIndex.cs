@@ -121,7 +121,7 @@ namespace WinClient.Trips
                         _employee.SetState(Common.VO.VOState.Deleted);
 
                         _fdm.Persist(_employee);
-                        refreshGrid(Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value));
+                        refreshGrid(dgParent.CurrentRow == null ? 0 : Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value));
 
                     }
 
@@ -137,7 +137,7 @@ namespace WinClient.Trips
 
 
                 case "btnRefresh":
-                    refreshGrid(Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value));
+                    refreshGrid(dgParent.CurrentRow == null ? 0 : Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value));
                     break;
 
 
@@ -156,7 +156,7 @@ namespace WinClient.Trips
             frmEmployeeItem frm = new frmEmployeeItem(_part);
             frm.StartPosition = FormStartPosition.CenterScreen;
             frm.ShowDialog();
-            refreshGrid(Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value));
+            refreshGrid(dgParent.CurrentRow == null ? 0 : Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value));
         }
 
         private void frmCostIndex_Load(object sender, EventArgs e)
@@ -279,7 +279,7 @@ namespace WinClient.Trips
 
         }
 
-        private void dgParent_KeyDown(object sender, KeyEventArgs e)
+        private void dgParent_KeyUp(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down)
             {
@@ -363,7 +363,7 @@ namespace WinClient.Trips
             this.dgParent.Size = new System.Drawing.Size(264, 377);
             this.dgParent.TabIndex = 6;
             this.dgParent.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgParent_CellClick);
-            this.dgParent.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgParent_KeyDown);
+            this.dgParent.KeyUp += new System.Windows.Forms.KeyEventHandler(this.dgParent_KeyUp);
             // 
             // tsMain
             // 

@@ -76,7 +76,7 @@ namespace WinClient.Trips
             this.dgParent.Size = new System.Drawing.Size(264, 377);
             this.dgParent.TabIndex = 6;
             this.dgParent.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgParent_CellClick);
-            this.dgParent.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgParent_KeyDown);
+            this.dgParent.KeyUp += new System.Windows.Forms.KeyEventHandler(this.dgParent_KeyUp);
             // 
             // tsMain
             // 

@@ -95,7 +95,7 @@ namespace WinClient.Trips
                     };
                     costItemsList.ShowDialog();
 
-                    refreshGrid(Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value));
+                    refreshGrid(dgParent.CurrentRow == null ? 0 : Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value));
                     break;
                 case "btnEdit":
                     CostEdit();
@@ -113,14 +113,14 @@ namespace WinClient.Trips
                         return;
                     _mat.SetState(VOState.Deleted);
                     _fdm.Persist(_mat);
-                    refreshGrid( Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value));
+                    refreshGrid( dgParent.CurrentRow == null ? 0 : Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value));
                     break;
                 case "btnPrint":
                     var projectData = new AppCode.ReportsData();
                     this.ShowPrintDialog<Reports.frmReportSelect>(projectData);
                     break;
                 case "btnRefresh":
-                    refreshGrid(Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value));
+                    refreshGrid(dgParent.CurrentRow == null ? 0 : Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value));
                     break;
             }
         }
@@ -136,7 +136,7 @@ namespace WinClient.Trips
                 StartPosition = FormStartPosition.CenterScreen
             };
             costItemsList.ShowDialog();
-            refreshGrid(Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value));
+            refreshGrid(dgParent.CurrentRow == null ? 0 : Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value));
         }
 
         private void frmCostIndex_Load(object sender, EventArgs e)
@@ -246,7 +246,7 @@ namespace WinClient.Trips
             refreshParentGrid();
         }
 
-        private void dgParent_KeyDown(object sender, KeyEventArgs e)
+        private void dgParent_KeyUp(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down)
             {

@@ -383,6 +383,40 @@ namespace Tests
         }
 
         [Fact]
+        public void AnEmptyOrWordyAmountIsNamedAndSavedOnceItIsANumber()
+        {
+            ProjectVO project = Project("Amounts");
+            CostCentre(Unit(project, "Dams"), Car("truck-4"));
+            tblMatsVO clay = Material("clay");
+            var form = Open(project, "tdGeneral");
+            int named = 0;
+            Action<Form, string> save = (f, box) =>
+            {
+                foreach (string wrong in new[] { "", "ten" })
+                {
+                    Ui.Find<TextBox>(f, box).Text = wrong;
+                    Func<string> message = Ui.CloseMessageBox();
+                    Ui.Click(f, "btnSave");
+                    if (message().Contains(box.Substring(2))) named++;
+                }
+                Assert.True(f.Visible);
+                Ui.Find<TextBox>(f, box).Text = "4";
+            };
+            save(form, "tbBudget");
+            Ui.Click(form, "btnSave");
+            Assert.Equal(4m, Db.Fresh<ProjectVO>(project.Id).Budget);
+
+            form = Open(project, "tabProjectAnalys");
+            ClickRow(form, "dgProjectsAnalys", 0);
+            ClickRow(form, "dgAnalysCosts", 0);
+            Answer<frmCostCenterMaterialItem>(f => { Pick(clay); Select(f, "stbMaterial"); save(f, "tbQuantity"); });
+            Click(form, "tsMaterials", "btnAdd");
+            Assert.Equal(new object[] { 4m }, Cells(form, "dgMaterials", "Quantity"));
+            Assert.Equal(4, named);
+            form.Close();
+        }
+
+        [Fact]
         public void ADuplicateCostCentreOrMaterialIsRefused()
         {
             ProjectVO project = Project("Duplicates");

@@ -115,6 +115,16 @@ namespace Tests
             AssertListedByRefresh(Make(new World("Q"), "5001"));
         }
 
+        [Fact]
+        public void AnInvoicesDriverAndBillSumsAndItsPostedTripsAreRead()
+        {
+            var w = new World("S");
+            TripInvoiceVO made = Make(w, "");
+            TripInvoiceVO invoice = Invoice(w);
+            Assert.Equal(new[] { 30m, 100m }, new[] { invoice.DriverPriceSum, invoice.BillPriceSum });
+            Assert.Contains(made.TripInvoiceDetails[0].Trip.Id, new TripFDM().GetPostedTrips().Select(t => t.Id));
+        }
+
         /// <summary>The invoice list, refreshed with no search text, lists the invoice.</summary>
         private static void AssertListedByRefresh(TripInvoiceVO invoice)
         {

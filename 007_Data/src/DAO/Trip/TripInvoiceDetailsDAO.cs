@@ -21,6 +21,7 @@ namespace Data.DAO.Trip
 		public virtual IList<TripVO> GetPostedTrips() 
 		{
 			IQuery query = this.CreateQuery(@"
+	SELECT tr.Trip
 	FROM TripInvoiceDetailsVO as tr 
 	order by tr.Trip.Number DESC
 	");

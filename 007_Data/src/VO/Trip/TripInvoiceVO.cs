@@ -108,8 +108,8 @@ namespace Data.VO.Trip
                 _billPriceSum = 0;
                 if (_tripInvoiceDetails != null && _tripInvoiceDetails.Count != 0)
                 { 
-                    _tripInvoiceDetails = _tripInvoiceDetails.Distinct().ToList();
-                    foreach (TripInvoiceDetailsVO tripInvoiceDetail in _tripInvoiceDetails)
+                    IList<TripInvoiceDetailsVO> tripInvoiceDetails = _tripInvoiceDetails.Distinct().ToList();
+                    foreach (TripInvoiceDetailsVO tripInvoiceDetail in tripInvoiceDetails)
                     {
                         sumTripPrice += tripInvoiceDetail.Trip.TripPrice;
                         _driverPriceSum += tripInvoiceDetail.Trip.DriverPrice;
@@ -125,13 +125,18 @@ namespace Data.VO.Trip
         {
             get
             {
+                decimal tripPriceSum = TripPriceSum; // counts _driverPriceSum and _billPriceSum
                 return _driverPriceSum;
             }
         }
         [Format("F2")]
         public virtual decimal BillPriceSum
         {
-            get { return _billPriceSum; }
+            get
+            {
+                decimal tripPriceSum = TripPriceSum; // counts _driverPriceSum and _billPriceSum
+                return _billPriceSum;
+            }
         }
     }
 }

@@ -324,6 +324,15 @@ namespace Tests
             Assert.Equal(0m, Db.Fresh<tblEmployeeVO>(w.Driver.Id).WSal);
         }
 
+        [Fact]
+        public void TheVoucherDocumentNamesTheDriverAndATripWithoutADriverHasANote()
+        {
+            var w = new World("D");
+            TripVO trip = w.Trip(true);
+            Assert.EndsWith("/" + w.Driver.Name, Db.Fresh<EntryVO>(trip.Entry.Id).Edoc);
+            Assert.Equal("استحقاق راتب", new TripVO { RegionFrom = w.From, RegionTo = w.To }.EntryDetailsNote);
+        }
+
         /// <summary>Opens the lookup of a selection box and double-clicks the row of that name.</summary>
         internal static void Lookup(Control form, string box, string name)
         {

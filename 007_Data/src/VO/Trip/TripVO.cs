@@ -231,9 +231,9 @@ namespace Data.VO.Trip
                 {
                     _Note = "سند قيد استحقاق راتب";
                 }
-                if (_Note.Length >= 8)
+                if (_Note.Length >= 255)
                 {
-                    _Note = _Note.Remove(8);
+                    _Note = _Note.Remove(255);
                 }
 
                 return _Note;
@@ -266,7 +266,7 @@ namespace Data.VO.Trip
             {
                 string _Note = "";
 
-                if (RegionFrom != null && RegionTo != null)
+                if (RegionFrom != null && RegionTo != null && EmpID != null)
                 {
                     _Note = "استحقاق راتب/" + EmpID.Name + "/" + Project.Name
                         + "/" + MID.Name + "/" + COID.Name

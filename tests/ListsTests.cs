@@ -3,6 +3,7 @@ using Common.BE;
 using Common.VO;
 using Data.VO;
 using Data.VO.Account;
+using Data.VO.Employee;
 using FormData.Account;
 using FormData.Admin;
 using FormData;
@@ -90,6 +91,14 @@ namespace Tests
             admin.SetState(VOState.Delete);
             Assert.Equal("you can't delete Admin", Assert.Throws<BEException>(() => { users.Persist(admin); }).Message);
             Assert.NotNull(Db.Fresh<UserVO>(admin.Id));
+        }
+
+        [Fact]
+        public void ARegionOfTwoTripTypesIsListedOnceByTheAllRegionsLookup()
+        {
+            var w = new World("G");
+            Seed.Save(new RegionPropertyVO { Region = w.From, Property = Seed.TripType("typeG2") });
+            Assert.Single(new tblCostsFDM().GetRegions(w.From.ENa));
         }
 
         [Fact]

@@ -97,7 +97,7 @@ namespace Data.DAO.Employee
 	OR r.ENa LIKE :code
 	OR r.Num LIKE :code
 	)
-	").SetParameter("Tp", 3).SetParameter("code", "%" + code + "%");
+	").SetParameter("Tp", 3).SetParameter("code", "%" + code + "%").SetResultTransformer(new DistinctRootEntityResultTransformer());
 
 			IList<RegionVO> list = query.List<RegionVO>();
 

@@ -57,6 +57,13 @@ namespace Tests
             BranchVO second = branches.GetNew();
             second.BNo = first.BNo;
             Assert.Throws<BEException>(() => branches.Persist(second));
+
+            // Edited to another branch's number, as the branch screen saves it.
+            second.BNo = branches.GetNew().BNo;
+            branches.Persist(second);
+            BranchVO edited = branches.GetById(second.Id);
+            edited.BNo = first.BNo;
+            Assert.Throws<BEException>(() => branches.Persist(edited));
         }
 
         [Fact]

@@ -15,10 +15,13 @@ namespace Business.Account
             BranchDAO branchDAO;
             branchDAO = SessionHolder.Create<BranchDAO>(base.Session);
 
+            Session.Transaction.Begin();
+
             if (branch.State == VOState.New)
             {
                 if (branchDAO.checkExistNumber(branch.BNo, true))
                 {
+                    Session.Transaction.Rollback();
                     throw new BEException("branch Number is Exist ! Please input another Number");
                 }
             }
@@ -26,11 +29,14 @@ namespace Business.Account
             {
                 if (branchDAO.checkExistNumber(branch.BNo, false))
                 {
+                    Session.Transaction.Rollback();
                     throw new BEException("branch Number is Exist ! Please input another Number");
                 }
             }
             this.Session.Clear();
             branchDAO.Persist(branch);
+
+            Session.Transaction.Commit();
         }
 
         public BranchVO GetNew()

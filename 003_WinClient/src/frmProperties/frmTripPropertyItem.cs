@@ -181,15 +181,16 @@ namespace WinClient.frmProperties
                     if (DialogResult.No == MessageBox.Show("هل انت متاكد من حذف الرحلة", "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation))
                         return;
 
-                    // The id comes from the hidden id column, and the first detail with that Id is
-                    // taken.
-                    int id = Convert.ToInt32(dgUsers.CurrentRow.Cells["id"].Value);
-                    var obj = _property.PropertyDetails.Where(o => o.Id == id).ToList()[0];
+                    // Each row carries its own detail (unsaved details all have Id 0).
+                    var obj = (PropertyDetailsVO)dgUsers.CurrentRow.Tag;
                     // The detail is taken out of the in-memory list (else the property would save it
-                    // again), and its delete is persisted at once, without waiting for Save.
+                    // again), and the delete of a stored one is persisted at once, without waiting for Save.
                     _property.PropertyDetails.Remove(obj);
-                    obj.SetState(Common.VO.VOState.Deleted);
-                    _fdm.Persist(obj);
+                    if (obj.Id != 0)
+                    {
+                        obj.SetState(Common.VO.VOState.Deleted);
+                        _fdm.Persist(obj);
+                    }
                     refreshUserGrid();
                     break;
                 case "btnPrint":
@@ -239,6 +240,7 @@ namespace WinClient.frmProperties
                 dgUsers.Rows.Add();
                 dgUsers.Rows[j].Cells["id"].Value = item.Id;
                 dgUsers.Rows[j].Cells["user"].Value = item.User.Name;
+                dgUsers.Rows[j].Tag = item;
          
                 j++;
             }

@@ -86,6 +86,11 @@ namespace Tests
             Raise(Ui.Find<TextBox>(form, "tbCode"), "OnKeyDown", new KeyEventArgs(Keys.Return));
             Ui.Find<TextBox>(form, "tbDriverPrice").Text = "45";
             Save(form);
+            // Saved again with the driver price left empty: the trip keeps its price.
+            Ui.Find<TextBox>(form, "tbCode").Text = "1";
+            Raise(Ui.Find<TextBox>(form, "tbCode"), "OnKeyDown", new KeyEventArgs(Keys.Return));
+            Ui.Find<TextBox>(form, "tbDriverPrice").Text = "";
+            Save(form);
             form.Close();
 
             Assert.All(_fdm.GetTripEntryDetails(trip.Entry), d => Assert.Equal(45m, Db.Fresh<EntryDetailsVO>(d.Id).Total));
@@ -104,6 +109,11 @@ namespace Tests
             Lookup(form, "tbCustomer", w.Customer.ENa);
             Ui.Click(form, "btnRefresh");
             var grid = Ui.Find<DataGridView>(form, "dgTrips");
+            Assert.Equal(new[] { plain.Id, voucher.Id }, grid.Rows.Cast<DataGridViewRow>().Select(r => (int)r.Cells["ID"].Value));
+            // A from-date alone, and codes that are no numbers, list the same trips.
+            Ui.Find<TextBox>(form, "dtbFrom").Text = DateTime.Today.ToShortDateString();
+            Ui.Find<TextBox>(form, "tbFromCode").Text = Ui.Find<TextBox>(form, "tbToCode").Text = " x";
+            Ui.Click(form, "btnRefresh");
             Assert.Equal(new[] { plain.Id, voucher.Id }, grid.Rows.Cast<DataGridViewRow>().Select(r => (int)r.Cells["ID"].Value));
 
             string opened = null;
@@ -165,6 +175,7 @@ namespace Tests
         public void TripTypeIsAddedWithAccountBookAndUserOpensFromTheRibbonAndIsEditedAndDeleted()
         {
             var w = new World("P");
+            UserVO other = Seed.Save(new UserVO { ENa = "userP2", Code = "uP2" });
             var index = new frmTripPropertyIndex();
             index.Show();
             Ui.Pump();
@@ -176,6 +187,13 @@ namespace Tests
                 Lookup(item, "stbPropEntry", w.Type.PropertyEntry.ENa);
                 Ui.When<frmSelect>(f => Pick(f, w.User.ENa));
                 Ui.Find<ToolStrip>(item, "tsUsers").Items["btnAdd"].PerformClick();
+                // A second user, not yet saved, removed again: the row selected is the one removed.
+                Ui.When<frmSelect>(f => Pick(f, other.ENa));
+                Ui.Find<ToolStrip>(item, "tsUsers").Items["btnAdd"].PerformClick();
+                var users = Ui.Find<DataGridView>(item, "dgUsers");
+                users.CurrentCell = users.Rows[1].Cells["user"];
+                Ui.When(f => f.GetType().Name == "MessageBoxForm", f => f.DialogResult = DialogResult.Yes);
+                Ui.Find<ToolStrip>(item, "tsUsers").Items["btnDelete"].PerformClick();
                 Ui.Click(item, "btnSave");
             });
             Ui.Click(index, "btnAdd");
@@ -322,6 +340,29 @@ namespace Tests
             Assert.Null(Db.Fresh<TripVO>(trip.Id).Entry);
             Assert.Null(Db.Fresh<EntryVO>(entry));
             Assert.Equal(0m, Db.Fresh<tblEmployeeVO>(w.Driver.Id).WSal);
+        }
+
+        [Fact]
+        public void ATripLoadedByItsCodeKeepsNoVoucherAccountOfTheTripShownBefore()
+        {
+            var w = new World("J");
+            TripVO shown = w.Trip(true), loaded = w.Trip(false);
+            var other = Seed.Save(new tblEmployeeVO { ENa = "driverJ2", Num = "dJ2", Account = Seed.Save(new AccountVO { ENa = "driverJ2", ANo = "driverJ2" }) });
+            AppServer.Current.Session.CreateSQLQuery("UPDATE TripVO SET EmpID = :d WHERE Id = :t").SetParameter("d", other.Id).SetParameter("t", loaded.Id).ExecuteUpdate();
+            AppServer.Current.Session.Clear();
+            frmTripItem._id = shown.Id;
+            var form = new frmTripItem();
+            form.Show();
+            Ui.Pump();
+            Ui.Find<TextBox>(form, "tbCode").Text = loaded.Code.ToString();
+            Raise(Ui.Find<TextBox>(form, "tbCode"), "OnKeyDown", new KeyEventArgs(Keys.Return));
+            Ui.Find<CheckBox>(form, "cbWithVoucher").Checked = true;
+            Func<string> refusal = Ui.CloseMessageBox();
+            Ui.Click(form, "btnSave");
+            string credit = Ui.Find<TextBox>(form, "stbAccountCredit").Text;
+            form.Close();
+            Assert.Equal(new object[] { "", null }, new object[] { credit, Db.Fresh<TripVO>(loaded.Id).Entry });
+            Assert.Contains("Please fill al  Data", refusal());
         }
 
         /// <summary>Opens the lookup of a selection box and double-clicks the row of that name.</summary>

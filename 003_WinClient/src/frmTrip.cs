@@ -222,7 +222,7 @@ namespace WinClient
 
             if (tbFromCode.Text != string.Empty)
             {
-                _search.FromCode = Convert.ToInt32(tbFromCode.Text);
+                _search.FromCode = int.TryParse(tbFromCode.Text, out int fromCode) ? fromCode : 0;
             }
             else
             {
@@ -231,7 +231,7 @@ namespace WinClient
 
             if (tbToCode.Text != string.Empty)
             {
-                _search.ToCode = Convert.ToInt32(tbToCode.Text);
+                _search.ToCode = int.TryParse(tbToCode.Text, out int toCode) ? toCode : 0;
             }
             else
             {
@@ -315,6 +315,7 @@ namespace WinClient
                     catch (Exception ex)
                     {
                         MessageBox.Show(ex.ToString());
+                        return;
                     }
 
 
@@ -351,7 +352,7 @@ namespace WinClient
                     else
                     {
                         _search.From = Convert.ToDateTime(dtbFrom.Text);
-                        _search.To = Convert.ToDateTime(dtToDate.Text);
+                        _search.To = dtToDate.Text == "" ? DateTime.Now : Convert.ToDateTime(dtToDate.Text);
                     }
 
                     refreshGrid();

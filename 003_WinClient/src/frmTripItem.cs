@@ -295,7 +295,7 @@ namespace WinClient
             _trip.Code = Convert.ToInt32(tbCode.Text);
             _trip.ANa = tbLocalName.Text;
             _trip.IsWSal = cbWSal.Checked;
-            _entryDetails.Total = Convert.ToDecimal(tbDebit.Text);
+            _entryDetails.Total = tbDebit.Text == string.Empty ? _trip.DriverPrice : Convert.ToDecimal(tbDebit.Text);
             _trip.Property = _property;
             if (_trip.Property.PropertyEntry == null)
             {
@@ -537,6 +537,7 @@ namespace WinClient
                 {
                     MessageBox.Show("there is no Trip by this Time Sheet");
                 }
+                _entryDetails = new EntryDetailsVO();
                 textBoxesClear();
                 BeginEdit();
             }
@@ -545,6 +546,7 @@ namespace WinClient
         {
             stbRegionFrom.Clear();
             stbRegionTo.Clear();
+            stbAccountCredit.Clear();
         }
 
         #endregion

@@ -24,14 +24,20 @@ namespace Tests
             Ui.Find<TextBox>(list, "dtbFrom").Text = Ui.Find<TextBox>(list, "dtToDate").Text = DateTime.Today.ToShortDateString();
             Lookup(list, "tbCustomer", w.Customer.ENa);
             Ui.Click(list, "btnRefresh");
+            bool staysOpen = false;
             Ui.When<frmTripInvoiceItem>(item =>
             {
                 Ui.Find<TextBox>(item, "tbMatMovesNote").Text = "sand";
+                // No sale-invoice kind picked: nothing is saved and the invoice stays open.
+                Ui.When<frmSelect>(f => f.Close());
+                Ui.Click(item, "btnSave");
+                staysOpen = item.Visible;
                 Ui.When<frmSelect>(f => Pick(f, w.Sale.ENa));
                 Save(item);
             });
             Ui.Click(list, "tsInvoice");
             list.Close();
+            Assert.True(staysOpen);
 
             TripInvoiceVO invoice = Invoice(w);
             AssertListedByRefresh(invoice);
@@ -50,6 +56,7 @@ namespace Tests
         public void InvoiceListFindsAnInvoiceEditsItAndDeletingItUnpostsItsTrips()
         {
             var w = new World("N");
+            TripInvoiceVO another = Make(new World("O"), "");
             TripVO trip = w.Trip(false);
             var made = new TripInvoiceVO { Customer = w.Customer, InvoiceDate = DateTime.Today, Code = "", Note = "old" };
             made.TripInvoiceDetails.Add(new TripInvoiceDetailsVO { Trip = trip, TripInvoice = made });
@@ -76,12 +83,17 @@ namespace Tests
             grid.CurrentCell = grid.Rows[0].Cells["code"];
             Ui.When(f => f.GetType().Name == "MessageBoxForm", f => f.DialogResult = DialogResult.Yes);
             Ui.Click(index, "btnDelete");
+            // The customer box cleared: the customer filters no more.
+            Ui.Find<TextBox>(index, "tbCustomer").Text = "";
+            Ui.Click(index, "btnRefresh");
+            var listedWithoutCustomer = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["id"].Value).ToList();
             index.Close();
             Assert.Null(Db.Fresh<TripInvoiceVO>(made.Id));
             Assert.Null(Db.Fresh<SaleInvoiceVO>(made.SaleInvoice.Id));
             Assert.Equal(0, Session.CreateQuery("select count(*) from MatmovesVO where IID.Id = :s").SetParameter("s", made.SaleInvoice.Id).UniqueResult<long>()
                 + Session.CreateQuery("select count(*) from InfoinvoiceVO where IID.Id = :s").SetParameter("s", made.SaleInvoice.Id).UniqueResult<long>());
             Assert.Equal(new object[] { TripVO.InvoicePostStatuses.InvoiceUNPosted, "" }, new object[] { Db.Fresh<TripVO>(trip.Id).IsPosted, Db.Fresh<TripVO>(trip.Id).InvoiceNumber });
+            Assert.Contains(another.Id, listedWithoutCustomer);
         }
 
         [Fact]
@@ -104,6 +116,13 @@ namespace Tests
             Func<string> refusal = null;
             Ui.When(f => f.GetType().Name == "MessageBoxForm", f => { refusal = Ui.CloseMessageBox(); f.DialogResult = DialogResult.Yes; });
             Ui.Click(index, "btnDelete");
+            // A cleared code box filters no more, nor does a code that is no number; a cleared date is today.
+            foreach (var (box, text) in new[] { ("tbToCode", ""), ("tbToCode", "x"), ("dtbFrom", ""), ("dtToDate", "") })
+            {
+                Ui.Find<TextBox>(index, box).Text = text;
+                Ui.Click(index, "btnRefresh");
+                Assert.Contains(typed.Id, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["id"].Value));
+            }
             index.Close();
             Assert.Contains("Firstly Unpost Sale", refusal());
             Assert.NotNull(Db.Fresh<TripInvoiceVO>(first.Id));

@@ -491,15 +491,39 @@ namespace WinClient
         private void refreshGrid()
         {
             this._search.Code = this.tsTripInvoiceIndex.Items["tbSearch"].Text;
-            this._search.From = Convert.ToDateTime(this.dtbFrom.Text);
-            this._search.To = Convert.ToDateTime(this.dtToDate.Text);
+            this._search.From = (this.dtbFrom.Text == "") ? DateTime.Today : Convert.ToDateTime(this.dtbFrom.Text);
+            this._search.To = (this.dtToDate.Text == "") ? DateTime.Now : Convert.ToDateTime(this.dtToDate.Text);
             if (this.tbFromCode.Text != "")
             {
-                this._search.FromCode = Convert.ToInt32(this.tbFromCode.Text);
+                this._search.FromCode = int.TryParse(this.tbFromCode.Text, out int fromCode) ? fromCode : 0;
+            }
+            else
+            {
+                this._search.FromCode = 0;
             }
             if (this.tbToCode.Text != "")
             {
-                this._search.ToCode = Convert.ToInt32(this.tbToCode.Text);
+                this._search.ToCode = int.TryParse(this.tbToCode.Text, out int toCode) ? toCode : 0;
+            }
+            else
+            {
+                this._search.ToCode = 0;
+            }
+            if (this.tbCustomer.Text == "")
+            {
+                this._search.Customer = null;
+            }
+            if (this.tbCar.Text == "")
+            {
+                this._search.Car = null;
+            }
+            if (this.tbEmployee.Text == "")
+            {
+                this._search.Employee = null;
+            }
+            if (this.tbTrip.Text == "")
+            {
+                this._search.Trip = null;
             }
             this._search.PropertiesID.Clear();
             foreach (CheckBox box in this.cbListProperties.CheckedItems)

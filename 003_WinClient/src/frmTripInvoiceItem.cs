@@ -49,7 +49,8 @@ namespace WinClient
                     }
                 case "btnSave":
                     {
-                        endEdit();
+                        if (!endEdit())
+                            break;
                         WinClient.BaseForm.PopItUp.Pop(this, BaseForm.PopItUpType.Info, "InvoiceCode  : " + _tripInvoice.Code + "\n Customer : "+_tripInvoice.Customer.Name+"\n  is Saved", 3);
                         this.Close();
                         break;
@@ -70,7 +71,7 @@ namespace WinClient
             }
         }
 
-        private void endEdit()
+        private bool endEdit()
         {
             // Only a new invoice gets a record from the dialog. A saved invoice passes this empty
             // PropInvoiceVO to Persist.
@@ -81,10 +82,10 @@ namespace WinClient
                 frmSelect _frm = new frmSelect(frmSelect.Kinds.PropInvoice);
                 _frm.ShowDialog();
                 // After the dialog closes, Helper.Obj is read as its result. Null means nothing
-                // was picked, and nothing is persisted.
+                // was picked, nothing is persisted, and the form stays open.
                 if (Helper.Obj == null)
                 {
-                    return;
+                    return false;
                 }
                 _propInvoice = Helper.Obj as PropInvoiceVO;
 
@@ -99,6 +100,7 @@ namespace WinClient
                 trip.Trip.MatMovesNote = tbMatMovesNote.Text;
             }
             _fdm.Persist(_tripInvoice, _propInvoice);
+            return true;
         }
 
         private void frmTripInvoiceItem_Load(object sender, EventArgs e)

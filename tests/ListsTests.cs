@@ -59,7 +59,7 @@ namespace Tests
             Assert.Throws<BEException>(() => branches.Persist(second));
 
             // Edited to another branch's number, as the branch screen saves it.
-            second.BNo = branches.GetNew().BNo;
+            second.BNo = branches.GetNew().BNo; second.ENa = "branch-b";
             branches.Persist(second);
             BranchVO edited = branches.GetById(second.Id);
             edited.BNo = first.BNo;

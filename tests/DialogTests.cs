@@ -80,6 +80,66 @@ namespace Tests
         }
 
         [Fact]
+        public void GridOnAPlainFormLeavesAnEmptyGridAloneValidatesEachCellAndTakesADoubleClick()
+        {
+            new Panel().Controls.Add(new XPGrid { ButtonEnter = new Button() });
+            var form = new Form { Size = new Size(400, 300) };
+            var grid = new XPGrid { Dock = DockStyle.Fill, ButtonEdit = new Button(), ButtonDelete = new Button(), ButtonEnter = new Button(), AllowUserToAddRows = false };
+            grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "name", DataPropertyName = "ENa" });
+            grid.Columns.Add(new DataGridViewCheckBoxColumn { Name = "flag" });
+            form.Controls.Add(grid);
+            int raised = 0;
+            grid.XPGridEdit += (s, e) => raised++;
+            grid.XPGridDelete += (s, e) => raised++;
+            grid.XPGridSelect += (s, e) => raised++;
+            var source = new BindingSource { DataSource = new List<UnitVO>() };
+            grid.DataSource = source;
+            form.Show();
+            Ui.Pump();
+            foreach (Button button in new[] { grid.ButtonEdit, grid.ButtonDelete, grid.ButtonEnter }) button.PerformClick();
+            TripTests.Raise(grid, "OnKeyDown", new KeyEventArgs(Keys.F7));
+            Assert.Equal(0, raised);
+
+            source.DataSource = new List<UnitVO> { new UnitVO { ENa = "alpha" } };
+            Ui.Pump();
+            var validated = new List<int>();
+            grid.CellValidating += (s, e) => validated.Add(e.ColumnIndex);
+            foreach (int column in new[] { 2, 3 })
+                TripTests.Raise(grid, "OnCellValidating", (EventArgs)Activator.CreateInstance(typeof(DataGridViewCellValidatingEventArgs),
+                    BindingFlags.NonPublic | BindingFlags.Instance, null, new object[] { column, 0, "x" }, null));
+            Assert.Equal(new[] { 2, 3 }, validated);
+            grid.CurrentCell = grid[2, 0];
+            Rectangle cell = grid.GetCellDisplayRectangle(2, 0, false);
+            TripTests.Raise(grid, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, cell.X + 3, cell.Y + 3, 0));
+            Assert.Equal(0, raised);
+            form.Close();
+        }
+
+        [Fact]
+        public void ValidatingTextBoxRaisesValidatingUnboundAndReadOnlyAndShowsAnEnumUnderASecondBinding()
+        {
+            var trip = new TripVO { IsPosted = TripVO.InvoicePostStatuses.InvoiceUNPosted, Code = 4 };
+            var form = new FormBase { Size = new Size(400, 200) };
+            var status = new XPValidatingTextBox { Left = 120, Top = 10 };
+            var free = new XPValidatingTextBox { Left = 120, Top = 40 };
+            var code = new XPValidatingTextBox { Left = 120, Top = 70, ReadOnly = true };
+            var picked = new XPVSelectionTextBox { Left = 120, Top = 100, Width = 150, ReadOnly = true };
+            form.Controls.AddRange(new Control[] { status, free, code, picked });
+            status.DataBindings.Add("Text", trip, "IsPosted");
+            status.DataBindings.Add("Tag", trip, "Code");
+            code.DataBindings.Add("Text", trip, "Code");
+            picked.DataBindings.Add("Text", trip, "Code");
+            var validated = new List<Control>();
+            foreach (Control box in new Control[] { free, code, picked }) box.Validating += (s, e) => validated.Add((Control)s);
+            form.Show();
+            status.DataBindings["Text"].ReadValue();
+            Assert.Equal("Invoice UNPosted", status.Text);
+            form.ValidateChildren();
+            Assert.Equal(new Control[] { free, code, picked }, validated);
+            form.Close();
+        }
+
+        [Fact]
         public void ValidatingControlsShowTheRuleOfTheirVOAndTakeAValidValue()
         {
             var invoice = new TripInvoiceVO { Code = "c" };

@@ -39,7 +39,10 @@ namespace XPValidatingControls
 				base.OnValidating(e);
 			}
 			else {
-				if (ReadOnly) return;
+				if (ReadOnly) {
+					base.OnValidating(e);
+					return;
+				}
 				//Выполняем проверку для объекта
             	ValidationResult result = Validator.Validate(info.DeclaringType, info.Name, this.Text);
 				if (!result.Valid) {

@@ -37,10 +37,16 @@ namespace XPValidatingControls
             //Определение того, с каким полем связан XPTextBox
             PropertyInfo info = BindingInfoHelper.GetBindedPropertyInfo(this, "Text");
 
-            //Если поле не связано, то ничего не выполняется
-            if (info == null) return;
+            //Если поле не связано, то проверка не выполняется
+            if (info == null) {
+                base.OnValidating(e);
+                return;
+            }
 
-            if (ReadOnly) return;
+            if (ReadOnly) {
+                base.OnValidating(e);
+                return;
+            }
 
             //Выполняем проверку для объекта
             ValidationResult result = Validator.Validate(info.DeclaringType, info.Name, this.Text);
@@ -64,8 +70,10 @@ namespace XPValidatingControls
 
         void DataBindings_CollectionChanged(object sender, CollectionChangeEventArgs e)
         {
-        	if (DataBindings["Text"] != null)
+        	if (DataBindings["Text"] != null) {
+        		DataBindings["Text"].Format -= new ConvertEventHandler(XPValidatingTextBox_Format);
         		DataBindings["Text"].Format += new ConvertEventHandler(XPValidatingTextBox_Format);
+        	}
         }
 
         void XPValidatingTextBox_Format(object sender, ConvertEventArgs e)

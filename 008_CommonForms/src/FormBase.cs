@@ -223,6 +223,7 @@ namespace Common.Forms {
       // Uses the outer Height, not ClientSize. With Height 400, the line is at y=339 and the fill
       // starts at y=340.
       e.Graphics.FillRectangle(backBrush, 0, Height - BottomBarHeight + 1, Width, Height);
+      backBrush.Dispose();
       e.Graphics.DrawLine(Pens.Gray, 0, Height - BottomBarHeight, Width, Height - BottomBarHeight);
     }
 

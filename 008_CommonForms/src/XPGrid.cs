@@ -54,7 +54,7 @@ namespace Common.Forms
         public Color SelectedRowColor
         {
             get { return _selectedRowColor; }
-            set { _selectedRowColor = Color.LightYellow; }
+            set { _selectedRowColor = value; }
         }
 
         [Category("!XPGRID2")]
@@ -243,7 +243,7 @@ namespace Common.Forms
             if (ButtonFindNext != null)
                 ButtonFindNext.Click += delegate { RiseFindNext(); };
 
-            if (ButtonEnter != null)
+            if (ButtonEnter != null && FindForm() is FormBase)
                 if ((FindForm() as FormBase).FormMode != FormBase.FormModes.Select) ButtonEnter.Visible = false;
         }
 
@@ -259,7 +259,7 @@ namespace Common.Forms
 
         private void RiseEdit()
         {
-            if (XPGridEdit == null) return;
+            if (XPGridEdit == null || SelectedCells.Count == 0) return;
             DataGridViewRowCancelEventArgs eventArgs = new DataGridViewRowCancelEventArgs(Rows[SelectedCells[0].RowIndex]);
 
             XPGridEdit(this, eventArgs);
@@ -274,7 +274,7 @@ namespace Common.Forms
 
         private void RiseSelect()
         {
-            if (XPGridSelect == null) return;
+            if (XPGridSelect == null || SelectedCells.Count == 0) return;
             if (XPGridSelect != null)
             {
                 DataGridViewRowCancelEventArgs eventArgs =
@@ -289,18 +289,21 @@ namespace Common.Forms
 
         private void RiseFind()
         {
+            if (SelectedCells.Count == 0) return;
             DataGridViewRowCancelEventArgs eventArgs = new DataGridViewRowCancelEventArgs(Rows[SelectedCells[0].RowIndex]);
             XPGridFind(this, eventArgs);
         }
 
         private void RiseFindNext()
         {
+            if (SelectedCells.Count == 0) return;
             DataGridViewRowCancelEventArgs eventArgs = new DataGridViewRowCancelEventArgs(Rows[SelectedCells[0].RowIndex]);
             XPGridNextFind(this, eventArgs);
         }
 
         private void RiseDelete()
         {
+            if (SelectedCells.Count == 0) return;
             if (XPGridDelete != null)
             {
                 DataGridViewRowCancelEventArgs eventArgs =
@@ -407,15 +410,15 @@ namespace Common.Forms
         {
             if (DesignMode) { base.OnCellValidating(e); return; }
             DataGridViewColumn dataGridViewColumn = Columns[e.ColumnIndex];
-            if (!(dataGridViewColumn is DataGridViewTextBoxColumn)) return;
-            if (Columns[e.ColumnIndex].ReadOnly) return;
+            if (!(dataGridViewColumn is DataGridViewTextBoxColumn)) { base.OnCellValidating(e); return; }
+            if (Columns[e.ColumnIndex].ReadOnly) { base.OnCellValidating(e); return; }
             if (Rows[e.RowIndex].DataBoundItem == null)
-                return;
+            { base.OnCellValidating(e); return; }
             PropertyInfo info =
                 Rows[e.RowIndex].DataBoundItem.GetType().GetProperty(Columns[e.ColumnIndex].DataPropertyName,
                     BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Public);
             if (info == null)
-                return;
+            { base.OnCellValidating(e); return; }
             base.OnCellValidating(e);
         }
         protected override void OnCellEnter(DataGridViewCellEventArgs e)
@@ -441,6 +444,7 @@ namespace Common.Forms
                 e.RowIndex != -1)
             {
                 var ownerForm = FindForm() as FormBase;
+                if (ownerForm == null) return;
                 if (ownerForm.FormMode == FormBase.FormModes.Select)
                 {
                     KeyEventArgs keys = new KeyEventArgs(EnterKey);

@@ -324,6 +324,37 @@ namespace Tests
             Assert.Equal(0m, Db.Fresh<tblEmployeeVO>(w.Driver.Id).WSal);
         }
 
+        [Fact]
+        public void ATripTakenOffTheWageGivesBackItsOldPriceAndADeletedTripGetsNoVoucher()
+        {
+            var w = new World("G");
+            TripVO trip = _fdm.GetTripById(w.Trip(true).Id);
+            trip.DriverPrice = 45;
+            trip.IsWSal = false;
+            _fdm.Persist(trip, new EntryDetailsVO { AIDDebt = w.Wages.Id, AIDCredit = w.Driver.Account.Id, Total = 45 }, true, 30, true);
+            Assert.Equal(0m, Db.Fresh<tblEmployeeVO>(w.Driver.Id).WSal);
+
+            TripVO plain = _fdm.GetTripById(w.Trip(false).Id);
+            Func<long> entries = () => AppServer.Current.Session.CreateQuery("select count(*) from EntryVO").UniqueResult<long>();
+            long before = entries();
+            plain.SetState(VOState.Deleted);
+            _fdm.Persist(plain, new EntryDetailsVO { AIDDebt = w.Wages.Id, AIDCredit = w.Driver.Account.Id, Total = 30 }, true, 30, true);
+            Assert.Null(Db.Fresh<TripVO>(plain.Id));
+            Assert.Equal(before, entries());
+        }
+
+        [Fact]
+        public void ATripWithoutADriverIsSavedAndDeleted()
+        {
+            TripVO trip = Seed.Trip(_fdm, Seed.TripType("H1"), null);
+            trip.IsWSal = false;
+            _fdm.Persist(trip, new EntryDetailsVO(), false, 0, false);
+            Assert.NotNull(Db.Fresh<TripVO>(trip.Id));
+            trip.SetState(VOState.Deleted);
+            _fdm.Persist(trip, null, false, trip.DriverPrice, trip.IsWSal);
+            Assert.Null(Db.Fresh<TripVO>(trip.Id));
+        }
+
         /// <summary>Opens the lookup of a selection box and double-clicks the row of that name.</summary>
         internal static void Lookup(Control form, string box, string name)
         {

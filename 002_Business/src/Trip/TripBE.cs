@@ -50,7 +50,7 @@ namespace Business.Trip
                     throw new Exception("code : " + _Trip.Code + " is Exist");
                 }
             }
-            else if (_Trip.State != VOState.Add || _Trip.State != VOState.Delete)
+            else if (_Trip.State != VOState.Add && _Trip.State != VOState.Delete)
             {
                 if (_TripDAO.isExistCode(_Trip.Code, _Trip.Property, false))
                 {
@@ -82,7 +82,7 @@ namespace Business.Trip
                 }
                 else if (!_Trip.IsWSal && (_OldIsWS == true) && _Trip.EmpID != null)
                 {
-                    _Trip.EmpID.WSal -= _Trip.DriverPrice;
+                    _Trip.EmpID.WSal -= _OldPrice;
 
                 }
                 else if (_Trip.IsWSal && !_OldIsWS)
@@ -93,7 +93,7 @@ namespace Business.Trip
 
 
 
-            if (_Trip.Entry == null && WithVoucher == true)
+            if (_Trip.Entry == null && WithVoucher == true && _Trip.State != VOState.Delete)
             {
 
                 if (_Trip.Property.PropertyEntry != null)
@@ -238,7 +238,8 @@ namespace Business.Trip
 
 
             _TripDAO.Persist(_Trip);
-            _EmployeeDAO.Persist(_Trip.EmpID);
+            if (_Trip.EmpID != null)
+                _EmployeeDAO.Persist(_Trip.EmpID);
             Session.BeginTransaction().Commit();
 
         }

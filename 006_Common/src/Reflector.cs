@@ -182,7 +182,15 @@ namespace Common
 															   , SearchOption.TopDirectoryOnly));//Searches only if fles are in the higher directory
 			foreach (string a in asembliesInPath)
 			{
-				Assembly assembly = Assembly.LoadFile(a);
+				Assembly assembly;
+				try
+				{
+					assembly = Assembly.LoadFile(a);
+				}
+				catch (BadImageFormatException)
+				{
+					continue;
+				}
 				Type[] assemblyTypes = assembly.GetTypes();
 				foreach (Type assT in assemblyTypes)
 				{
@@ -226,7 +234,15 @@ namespace Common
 															   , SearchOption.TopDirectoryOnly));//Searches only if fles are in the higher directory
 			foreach (string a in asembliesInPath)
 			{
-				Assembly assembly = Assembly.LoadFile(a);
+				Assembly assembly;
+				try
+				{
+					assembly = Assembly.LoadFile(a);
+				}
+				catch (BadImageFormatException)
+				{
+					continue;
+				}
 				Type[] assemblyTypes = assembly.GetTypes();
 				foreach (Type assT in assemblyTypes)
 				{
@@ -256,7 +272,15 @@ namespace Common
 															   , SearchOption.TopDirectoryOnly));//Searches only if fles are in the higher directory
 			foreach (string a in asembliesInPath)
 			{
-				Assembly assembly = Assembly.LoadFile(a);
+				Assembly assembly;
+				try
+				{
+					assembly = Assembly.LoadFile(a);
+				}
+				catch (BadImageFormatException)
+				{
+					continue;
+				}
 				Type[] assemblyTypes = assembly.GetTypes();
 				foreach (Type assT in assemblyTypes)
 				{
@@ -364,9 +388,12 @@ namespace Common
 
 		public static object GetCached(string key)
 		{
-			if (cache.ContainsKey(key))
-				return cache[key];
-			return null;
+			lock (cache)
+			{
+				if (cache.ContainsKey(key))
+					return cache[key];
+				return null;
+			}
 		}
 
 		public static void SetCached(string key, object value)

@@ -106,6 +106,11 @@ namespace Common
 					o = pd.GetValue(o);
 				}
 
+				if (null == o)
+				{
+					break;
+				}
+
 				string name = exps[i];
 
 				mi = Details.find_member_(o, name, k_all_data, binding_flags);
@@ -117,6 +122,11 @@ namespace Common
 					}
 					catch
 					{
+					}
+
+					if (null == pd)
+					{
+						break;
 					}
 				}
 

@@ -377,7 +377,7 @@ namespace Tests
         [Fact]
         public void ATripTakenOffTheWageGivesBackItsOldPriceAndADeletedTripGetsNoVoucher()
         {
-            var w = new World("G");
+            var w = new World("H");
             TripVO trip = _fdm.GetTripById(w.Trip(true).Id);
             trip.DriverPrice = 45;
             trip.IsWSal = false;

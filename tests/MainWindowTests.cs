@@ -70,12 +70,12 @@ namespace Tests
             string made = db.Database + "_made";
             Sql("DROP DATABASE IF EXISTS `" + made + "`");
             var message = Ui.CloseMessageBox();
-            AddConnection(main, "btnExistDB", db, made);
+            Assert.True(AddConnection(main, "btnExistDB", db, made));
             Assert.Contains("check your connection parameters", message());
             Assert.Empty(Config.GetConnections());
 
-            AddConnection(main, "btnAddDataBase", db, made);
-            AddConnection(main, "btnExistDB", db, db.Database);
+            Assert.False(AddConnection(main, "btnAddDataBase", db, made));
+            Assert.False(AddConnection(main, "btnExistDB", db, db.Database));
             Assert.Equal(new[] { made, db.Database }, Config.GetConnections().Select(c => c.DataBaseName));
             Assert.Equal(new[] { "1. " + db.Server + "/" + made, "2. " + db.Server + "/" + db.Database }, Ui.All<LinkLabel>(main).Select(l => l.Text));
             Sql("DROP DATABASE `" + made + "`");
@@ -85,8 +85,10 @@ namespace Tests
             Assert.IsType<RibbonBar>(Ui.Find<AxCommandBars>(main, "CommandBars").ActiveMenuBar);
         }
 
-        private static void AddConnection(FormMain main, string button, MySqlConnectionStringBuilder db, string database)
+        /// <summary>Saves the connection through the dialog; true when the dialog stays open after Save (it is then closed).</summary>
+        private static bool AddConnection(FormMain main, string button, MySqlConnectionStringBuilder db, string database)
         {
+            bool staysOpen = false;
             Ui.When<frmConnection>(f =>
             {
                 Ui.Find<ComboBox>(f, "cbDBType").SelectedIndex = 4;
@@ -95,8 +97,11 @@ namespace Tests
                 Ui.Find<TextBox>(f, "MyUser").Text = db.UserID;
                 Ui.Find<TextBox>(f, "MyPassword").Text = db.Password;
                 Ui.Find<Button>(f, "btnSave").PerformClick();
+                staysOpen = f.Visible;
+                if (staysOpen) f.Close();
             });
             Ui.Find<Button>(main, button).PerformClick();
+            return staysOpen;
         }
 
         private static void Sql(string sql)
@@ -245,6 +250,105 @@ namespace Tests
         }
 
         [Fact]
+        public void KeysOnAScreenKeepToTheirJobs()
+        {
+            FormMain main = LoggedIn(Seed.Save(new UserVO { ENa = "keys-" + Guid.NewGuid(), Password = "pw", IsMain = 0 }));
+            Execute(main, 88);
+            Form units = main.MdiChildren.Single();
+            DataGridView grid = Ui.All<DataGridView>(units).First();
+            var search = (ToolStripTextBox)Ui.FindItem(units, "tbSearch");
+            search.Text = "no-such-unit";
+            Ui.Click(units, "btnRefresh");
+            var clicked = new List<string>();
+            Ui.All<ToolStrip>(units).Last().ItemClicked += (s, e) => clicked.Add(e.ClickedItem.Name);
+
+            Raise(search.TextBox, "OnKeyDown", new KeyEventArgs(Keys.Delete));
+            Raise(grid, "OnKeyDown", new KeyEventArgs(Keys.Delete));
+            Assert.Equal(new[] { "btnDelete" }, clicked);
+            Assert.False(Opens(f => f is frmTranslat, () => Raise(grid, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.F11))));
+            Assert.False(Opens(f => f.GetType().Name == "MessageBoxForm", () => Raise(units, "OnKeyPress", new KeyPressEventArgs('a'))));
+        }
+
+        [Fact]
+        public void AboutAndTheSystemMenuOpenNoTripEntry()
+        {
+            FormMain main = LoggedIn(MainUser());
+            foreach (int id in new[] { 40, 48, 49, 54 }) Execute(main, id);
+            Assert.Empty(main.MdiChildren);
+        }
+
+        [Fact]
+        public void SlideBarStandsAtTheWindowsLeftEdgeWhereverTheWindowIs()
+        {
+            Config.Save(new Config { Connections = { Db.Connection() } });
+            var main = new FormMain { WindowState = FormWindowState.Normal, StartPosition = FormStartPosition.Manual, Location = new Point(300, 40) };
+            main.Show();
+            Activate(main);
+            Ui.Pump();
+            Control bar = Ui.Find<Control>(main, "panelSlidBar");
+            Assert.Equal(5, bar.Left);
+
+            LogIn(main, Ui.All<LinkLabel>(main).Single(), MainUser());
+            Execute(main, 56);
+            Assert.Equal(5, bar.Left);
+        }
+
+        [Fact]
+        public void LoginOnAnOlderSchemaShowsTheErrorAndUpdatesIt()
+        {
+            UserVO user = MainUser();
+            Sql("ALTER TABLE tblUsers DROP COLUMN ExpDate");
+            var login = new frmUserLogin();
+            login.Show();
+            Ui.Find<TextBox>(login, "tbUserName").Text = user.ENa;
+            Ui.Find<TextBox>(login, "tbPassword").Text = user.Password;
+            var message = Ui.CloseMessageBox();
+            Ui.Find<Button>(login, "btnLogin").PerformClick();
+            Assert.Contains("ExpDate", message());
+            Assert.True(login.Visible);
+            Assert.Equal(1L, Convert.ToInt64(AppServer.Current.Session.CreateSQLQuery(
+                "SELECT COUNT(*) FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = 'tblUsers' AND COLUMN_NAME = 'ExpDate'").UniqueResult()));
+        }
+
+        [Fact]
+        public void ConfigValueThatIsSetIsReadBack()
+        {
+            string key = "trips-test-" + Guid.NewGuid();
+            AppServer.Current.SetConfigValue(key, 7);
+            Assert.Equal(7, AppServer.Current.GetConfigValue<int>(key));
+        }
+
+        [Fact]
+        public void TranslationsReachANestedComboAndEachGridsOwnColumns()
+        {
+            var form = new Form { Name = "translated-" + Guid.NewGuid() };
+            var combo = new XpComboBox { Name = "cbKind", Label = "Kind" };
+            var inner = new Panel();
+            inner.Controls.AddRange(new Control[] { combo, new Label() });
+            var outer = new Panel();
+            outer.Controls.AddRange(new Control[] { inner, new Label() });
+            var first = new DataGridView();
+            first.Columns.Add("code", "Code");
+            var second = new DataGridView();
+            second.Columns.Add("note", "Note");
+            form.Controls.AddRange(new Control[] { outer, first, second });
+
+            IList<TranslationVO> records = Helper.GetControls(form.Controls);
+            Assert.Equal(new[] { "cbKind", "code", "note" }, records.Select(r => r.ControlID).OrderBy(n => n));
+            foreach (TranslationVO record in records)
+            {
+                record.FormID = form.Name;
+                record.ANa = record.ENa = record.ENa + "!";
+                Seed.Save(record);
+            }
+            Helper.setLabels(form.Controls, form.Name);
+            Assert.Equal("Kind!", combo.Label);
+            Assert.Equal(new[] { "Code!", "Note!" }, new[] { first.Columns["code"].HeaderText, second.Columns["note"].HeaderText });
+            Db.Clear("TranslationVO");
+            form.Dispose();
+        }
+
+        [Fact]
         public void NoticePopsUpWithItsTextAndGoesAwayByItself()
         {
             string shown = null;
@@ -252,6 +356,15 @@ namespace Tests
             PopItUp.Pop(null, PopItUpType.Info, "Saved", 0);
             Assert.Equal("Saved", shown);
             Assert.Empty(Application.OpenForms.OfType<frmPopup>());
+        }
+
+        [Fact]
+        public void NoticeTimesItsRiseOnlyOnceItHasDropped()
+        {
+            bool riseTimed = true;
+            Ui.When<frmPopup>(p => riseTimed = ((System.Windows.Forms.Timer)typeof(frmPopup).GetField("timer3", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(p)).Enabled);
+            PopItUp.Pop(null, PopItUpType.Info, "Saved", 0);
+            Assert.False(riseTimed);
         }
 
         [Fact]
@@ -270,6 +383,17 @@ namespace Tests
             capture.Join();
             // The text is drawn in the link's red.
             Assert.Contains(Enumerable.Range(0, shot.Width * shot.Height).Select(i => shot.GetPixel(i % shot.Width, i / shot.Width)), c => c.R > 200 && c.G < 80 && c.B < 80);
+        }
+
+        /// <summary>Whether a form that matches opens (and is closed) while the action runs; the watch ends with it.</summary>
+        private static bool Opens(Func<Form, bool> match, Action action)
+        {
+            bool opened = false, done = false;
+            Ui.When(f => done || match(f), f => { if (match(f)) { opened = true; f.Close(); } });
+            action();
+            done = true;
+            for (int i = 0; i < 4; i++) { Thread.Sleep(60); Ui.Pump(); }
+            return opened;
         }
 
         private static UserVO MainUser()

@@ -124,7 +124,7 @@ namespace WinClient
             {
                 panelSlidBar.Height = Height-20;
                 panelSlidBar.Top =0;
-                panelSlidBar.Left = Left+5;
+                panelSlidBar.Left = 5;
             }
             else
             {
@@ -143,7 +143,7 @@ namespace WinClient
         {
             panelSlidBar.Height = Height - (CommandBars.Height * 3 + CommandBars.Top);
             panelSlidBar.Top = (CommandBars.Height * 2) + CommandBars.Top;
-            panelSlidBar.Left = Left + 5;
+            panelSlidBar.Left = 5;
         }
 
         /// <summary>
@@ -237,8 +237,8 @@ namespace WinClient
 
 
            CommandBarPopup popupSystem = null;
-            // System menu items 48, 49 and 54 and the About button 40 have no case of their own in
-            // CommandBars_Execute.
+            // System menu items 48, 49 and 54 and the About button 40 have no screen of their own:
+            // CommandBars_Execute does nothing for them.
             popupSystem = tbRibbonBar.AddSystemButton();
             popupSystem.IconId=66;
             popupSystem.CommandBar.Controls.Add(XTPControlType.xtpControlButton, 48, "&New", false, false);
@@ -575,9 +575,9 @@ namespace WinClient
         }
 
         /// <summary>
-        /// Sends each ribbon click to its screen by control Id. Ids with a case return at once, and
-        /// 9607 opens the customize dialog. Any other plain button, including system menu items and
-        /// About, goes on to the trip-item branch at the end.
+        /// Sends each ribbon click to its screen by control Id. Ids with a case return at once (the
+        /// system menu items and About without opening anything), and 9607 opens the customize
+        /// dialog. Any other plain button is a trip property and goes on to the trip-item branch at the end.
         /// </summary>
         private void CommandBars_Execute(object eventSender, AxXtremeCommandBars._DCommandBarsEvents_ExecuteEvent eventArgs)
         {
@@ -658,6 +658,11 @@ namespace WinClient
                     return;
                 case 86:
                     ShowForm<WinClient.Trips.frmEmployeeIndex>();
+                    return;
+                case 40:
+                case 48:
+                case 49:
+                case 54:
                     return;
                 default:
                     if (eventArgs.control.Id == 9607)

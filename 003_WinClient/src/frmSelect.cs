@@ -264,6 +264,10 @@ namespace WinClient
 
         private void dgData_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (dgData.CurrentRow == null)
+            {
+                return;
+            }
             frmTripItem._object = dgData.CurrentRow.DataBoundItem;
 
 
@@ -316,7 +320,7 @@ namespace WinClient
         private void dgData_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Enter picks the selected row the same way as the Return branch of dgData_KeyDown.
-            if (e.KeyChar == (char)Keys.Return)
+            if (e.KeyChar == (char)Keys.Return && dgData.SelectedRows.Count > 0)
             {
                 frmTripItem._object = dgData.SelectedRows[0].DataBoundItem;
                 Helper.Obj = dgData.SelectedRows[0].DataBoundItem;

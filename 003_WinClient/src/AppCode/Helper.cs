@@ -187,12 +187,12 @@ namespace WinClient.AppCode
                                     vo.ENa = (ctrll as XpTextBox).Label;
                                     arr.Add(vo);
                                 }
-                                else if (ctrll is ComboBox)
+                                else if (ctrll is XpComboBox)
                                 {
                                     vo = new TranslationVO();
-                                    vo.ControlID = (ctrll as XpTextBox).Name; 
-                                    vo.ANa = (ctrll as XpTextBox).LabelArabic;
-                                    vo.ENa = (ctrll as XpTextBox).Label;
+                                    vo.ControlID = (ctrll as XpComboBox).Name; 
+                                    vo.ANa = (ctrll as XpComboBox).LabelArabic;
+                                    vo.ENa = (ctrll as XpComboBox).Label;
                                     arr.Add(vo);
                                 }
                             }
@@ -205,8 +205,8 @@ namespace WinClient.AppCode
         }
         /// <summary>
         /// Loads this form's stored translations and applies them by name. Single-control matches
-        /// found anywhere in the tree get both XpTextBox labels, and then grid-column records set
-        /// header text on top-level grids only.
+        /// found anywhere in the tree get both labels of their XpTextBox or XpComboBox, and then
+        /// grid-column records set header text on the top-level grids that have such a column.
         /// </summary>
         public static void setLabels(Control.ControlCollection controlCollection, string formID)
         {
@@ -226,7 +226,12 @@ namespace WinClient.AppCode
                 ctrl = controlCollection.Find(vo.ControlID, true);
                 // Applied only when exactly one control has the name; zero matches or duplicate
                 // names are skipped.
-                if (ctrl.Length == 1)
+                if (ctrl.Length == 1 && ctrl[0] is XpComboBox)
+                {
+                    (ctrl[0] as XpComboBox).LabelArabic = vo.ANa;
+                    (ctrl[0] as XpComboBox).Label = vo.ENa;
+                }
+                else if (ctrl.Length == 1)
                 {
                     (ctrl[0] as XpTextBox).LabelArabic = vo.ANa;
                     (ctrl[0] as XpTextBox).Label = vo.ENa; 
@@ -240,7 +245,8 @@ namespace WinClient.AppCode
                 // keep their current headers.
                 if (c is DataGridView)
                     foreach(var item in arr)
-                        (c as DataGridView).Columns[item.ControlID].HeaderText = item.Name;
+                        if ((c as DataGridView).Columns.Contains(item.ControlID))
+                            (c as DataGridView).Columns[item.ControlID].HeaderText = item.Name;
             }
 
         }

@@ -193,13 +193,18 @@ namespace WinClient.AppCode
         }
 
         /// <summary>
-        /// Writes the source value of every row into the target column as words. The cell is cast
-        /// directly, so a DBNull in the source column throws InvalidCastException.
+        /// Writes the source value of every row into the target column as words. A row whose source
+        /// cell is empty is left as it is.
         /// </summary>
         private static void PocessFunctionWords(DataTable table, string columnName, string sourceColumn)
         {
             foreach (DataRow dr in table.Rows)
             {
+                if (dr.IsNull(sourceColumn))
+                {
+                    continue;
+                }
+
                 if (table.Columns[sourceColumn].DataType == typeof(decimal))
                 {
                     dr[columnName] = StringUtils.NumberToWords((decimal)dr[sourceColumn]);

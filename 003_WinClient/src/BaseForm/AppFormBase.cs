@@ -124,7 +124,6 @@ namespace WinClient.BaseForm
 
         private void AppFormBase_KeyPress(object sender, KeyPressEventArgs e)
         {
-            MessageBox.Show(e.ToString());
         }
 
         protected override void OnLoad(EventArgs e)
@@ -254,7 +253,7 @@ namespace WinClient.BaseForm
 
                 toolstripe1.Items["btnRefresh"].PerformClick();
             }
-            else if (e.KeyCode == Keys.Delete)
+            else if (e.KeyCode == Keys.Delete && !(sender is TextBoxBase))
             {
                 if (!toolstripe1.Items.ContainsKey("btnDelete"))
                 {
@@ -265,7 +264,7 @@ namespace WinClient.BaseForm
             }
             else if (e.Control && (e.KeyCode == Keys.F11))
             {
-                if (!toolstripe1.Items.ContainsKey("btnTranslation"))
+                if (!toolstripe1.Items.ContainsKey("btnTranslation") || !toolstripe1.Items["btnTranslation"].Available)
                 {
                     return;
                 }

@@ -46,6 +46,10 @@ namespace WinClient.BaseForm
                 case 6: DB2UDBConfig(); break;
                 case 7: AccessConfig(); break;
             }
+            if (_connection == null)
+            {
+                return;
+            }
             this.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.Close();
         }
@@ -115,6 +119,7 @@ namespace WinClient.BaseForm
                 catch (Exception ex)
                 {
                     MessageBox.Show("Please, check your connection parameters.\r\n\r\n" + ex.Message);
+                    _connection = null;
                     return;
                 }
                 finally
@@ -155,6 +160,7 @@ namespace WinClient.BaseForm
             catch(Exception ex)
             {
                 MessageBox.Show("Please, check your connection parameters.\r\n\r\n" + ex.Message);
+                _connection = null;
                 return;
             }
             finally
@@ -193,6 +199,7 @@ namespace WinClient.BaseForm
              catch (Exception ex)
              {
                  MessageBox.Show("Please, check your connection parameters.\r\n\r\n" + ex.Message);
+                 _connection = null;
                  return;
              }
              finally
@@ -231,6 +238,7 @@ namespace WinClient.BaseForm
             catch (Exception ex)
             {
                 MessageBox.Show("Please, check your connection parameters.\r\n\r\n" + ex.Message);
+                _connection = null;
                 return;
             }
             finally
@@ -270,6 +278,7 @@ namespace WinClient.BaseForm
             catch (Exception ex)
             {
                 MessageBox.Show("Please, check your connection parameters.\r\n\r\n" + ex.Message);
+                _connection = null;
                 return;
             }
             finally
@@ -316,6 +325,7 @@ namespace WinClient.BaseForm
             catch (Exception ex)
             {
                 MessageBox.Show("Please, check your connection parameters.\r\n\r\n" + ex.Message);
+                _connection = null;
                 return;
             }
             finally
@@ -371,6 +381,7 @@ namespace WinClient.BaseForm
             catch (Exception ex)
             {
                 MessageBox.Show("Please, check your connection parameters.\r\n\r\n" + ex.Message);
+                _connection = null;
                 return;
             }
             finally
@@ -409,6 +420,7 @@ namespace WinClient.BaseForm
             catch (Exception ex)
             {
                 MessageBox.Show("Please, check your connection parameters.\r\n\r\n" + ex.Message);
+                _connection = null;
                 return;
             }
             finally

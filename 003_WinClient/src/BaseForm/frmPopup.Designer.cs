@@ -26,7 +26,7 @@ namespace WinClient.BaseForm
             // 
             // timer3
             // 
-            this.timer3.Enabled = true;
+            this.timer3.Enabled = false;
             this.timer3.Interval = 3000;
             this.timer3.Tick += new System.EventHandler(this.timer3_Tick);
             // 

@@ -1,8 +1,8 @@
 /*
  * Looks up the user by the typed user name and password through UserFDM. On a match it stores the
  * user's name and the UserVO in Helper, then closes. On no match it shows a message, clears
- * Helper.UserName and stays open. Any exception calls AppServer.Current.DoSchemaUpdate and leaves
- * the form open.
+ * Helper.UserName and stays open. Any exception calls AppServer.Current.DoSchemaUpdate, shows the
+ * error and leaves the form open.
  */
 using System;
 using System.Windows.Forms;
@@ -38,9 +38,10 @@ namespace WinClient.BaseForm
                 WinClient.AppCode.Helper.CurrentUser = _user;
                 this.Close();
             }
-            catch (Exception )
+            catch (Exception ex)
             {
                 AppServer.Current.DoSchemaUpdate();
+                MessageBox.Show(ex.Message);
             }
         }
 

@@ -13,13 +13,17 @@ namespace Hospital
     {
         #region IAppServer Members
 
+        /// <summary>The values set while the program runs; they stand before the configuration file's.</summary>
+        private readonly Dictionary<string, string> _configValues = new Dictionary<string, string>();
+
         public override T GetConfigValue<T>(string key)
         {
-            return (T)Convert.ChangeType(WebConfigurationManager.AppSettings[key], typeof(T));
+            string value;
+            return (T)Convert.ChangeType(_configValues.TryGetValue(key, out value) ? value : WebConfigurationManager.AppSettings[key], typeof(T));
         }
         public override void SetConfigValue<T>(string key, T value)
         {
-            WebConfigurationManager.AppSettings[key] = value.ToString();
+            _configValues[key] = value.ToString();
 
         }
         public override void UpdateStatistics(List<BaseVO> updates, List<BaseVO> insertions, List<BaseVO> deletions)

@@ -43,6 +43,10 @@ namespace WinClient.Projects
             Helper.Code = "";
             var f = new frmSelect(frmSelect.Kinds.Accounts);
             f.ShowDialog();
+            if (Helper.Obj == null)
+            {
+                return;
+            }
             dgEntry.Rows[e.RowIndex].Cells["stbAccount"].Value =
                 (Helper.Obj as AccountVO).Name;
             dgEntry[e.ColumnIndex - 1, e.RowIndex].Value = (Helper.Obj as AccountVO).Name;

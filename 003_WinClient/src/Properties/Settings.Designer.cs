@@ -16,7 +16,7 @@ namespace WinClient.Properties {
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.ConnectionString)]
-        [global::System.Configuration.DefaultSettingValueAttribute("Data Source=dbserver.example;Initial Catalog=visualacc;User ID=sa;Password=<password>")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Data Source=dbserver.example;Initial Catalog=visualacc;Integrated Security=True")]
         public string visualaccConnectionString {
             get {
                 return ((string)(this["visualaccConnectionString"]));
@@ -26,8 +26,7 @@ namespace WinClient.Properties {
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.ConnectionString)]
-        [global::System.Configuration.DefaultSettingValueAttribute("Data Source=dbserver.example;Initial Catalog=Alsarex;Persist Security Info=True;User ID=sa;Pas" +
-            "sword=<password>")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Data Source=dbserver.example;Initial Catalog=Alsarex;Integrated Security=True")]
         public string AlsarexConnectionString {
             get {
                 return ((string)(this["AlsarexConnectionString"]));

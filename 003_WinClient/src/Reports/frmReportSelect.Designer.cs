@@ -115,6 +115,10 @@ namespace WinClient.Reports
 
         private void dgData_DoubleClick(object sender, EventArgs e)
         {
+            if (dgData.CurrentRow == null)
+            {
+                return;
+            }
             Helper.ReportName = dgData.CurrentRow.Cells[0].Value.ToString();
             this.Close();
         }

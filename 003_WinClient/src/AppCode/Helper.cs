@@ -251,6 +251,24 @@ namespace WinClient.AppCode
 
         }
 
+        /// <summary>
+        /// True when each box holds a number. The first empty box or text that is no number is named
+        /// in a message, so a save that converts these boxes waits.
+        /// </summary>
+        public static bool AreNumbers(params XpTextBox[] boxes)
+        {
+            decimal value;
+            foreach (XpTextBox box in boxes)
+            {
+                if (!decimal.TryParse(box.Text, out value))
+                {
+                    MessageBox.Show("Please input a number : " + box.Label);
+                    return false;
+                }
+            }
+            return true;
+        }
+
 
     }
 }

@@ -43,7 +43,7 @@ namespace WinClient.Trips
                         MessageBox.Show("Please select Material");
                         return;
                     }
-                    if (!AreNumbers(tbCompletionCost, tbCompletionCostPercent, tbEstimatedCost, tbEstimatedCostPercent, tbQuantity))
+                    if (!AppCode.Helper.AreNumbers(tbCompletionCost, tbCompletionCostPercent, tbEstimatedCost, tbEstimatedCostPercent, tbQuantity))
                         return;
 
                     EndEdit();
@@ -80,21 +80,6 @@ namespace WinClient.Trips
             _costMaterial.EstimatedCost = Convert.ToDecimal(tbEstimatedCost.Text);
             _costMaterial.EstimatedCostPercent = Convert.ToDecimal(tbEstimatedCostPercent.Text);
             _costMaterial.Quantity = Convert.ToDecimal(tbQuantity.Text);
-        }
-
-        // EndEdit converts these boxes: an empty box or text that is no number is named, and the save waits.
-        private static bool AreNumbers(params XPControls.XpTextBox[] boxes)
-        {
-            decimal value;
-            foreach (XPControls.XpTextBox box in boxes)
-            {
-                if (!decimal.TryParse(box.Text, out value))
-                {
-                    MessageBox.Show("Please input a number : " + box.Label);
-                    return false;
-                }
-            }
-            return true;
         }
 
         #endregion

@@ -60,7 +60,7 @@ namespace WinClient.Trips
                     Close();
                     break;
                 case "btnSave":
-                    if (!AreNumbers(tbBudget, tbContractValue, tbAdvisoryDesignPercent, tbAdvisoryOverSeePercent, tbAdvancePercent, tbReservationMaintenance))
+                    if (!Helper.AreNumbers(tbBudget, tbContractValue, tbAdvisoryDesignPercent, tbAdvisoryOverSeePercent, tbAdvancePercent, tbReservationMaintenance))
                     { return; }
                     EndEdit();
                     _fdm.Persist(_project);
@@ -173,21 +173,6 @@ namespace WinClient.Trips
             _project.AdvisoryOverSeePercent = Convert.ToDecimal(tbAdvisoryOverSeePercent.Text);
             _project.AdvancePercent = Convert.ToDecimal(tbAdvancePercent.Text);
             _project.ReservationMaintenance = Convert.ToDecimal(tbReservationMaintenance.Text);
-        }
-
-        // EndEdit converts these boxes: an empty box or text that is no number is named, and the save waits.
-        private static bool AreNumbers(params XPControls.XpTextBox[] boxes)
-        {
-            decimal value;
-            foreach (XPControls.XpTextBox box in boxes)
-            {
-                if (!decimal.TryParse(box.Text, out value))
-                {
-                    MessageBox.Show("Please input a number : " + box.Label);
-                    return false;
-                }
-            }
-            return true;
         }
 
         #endregion

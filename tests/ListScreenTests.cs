@@ -201,7 +201,7 @@ namespace Tests
                 DataGridView main = Grid(index, "dgParent");
                 // The key as the grid gets it from its window: down, then up.
                 foreach (string raise in new[] { "OnKeyDown", "OnKeyUp" })
-                    main.GetType().GetMethod(raise, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { new KeyEventArgs(Keys.Down) });
+                    TripTests.Raise(main, raise, new KeyEventArgs(Keys.Down));
                 Assert.Equal("scr-kb-main2", main.CurrentRow.Cells["Name"].Value);
                 Assert.Equal(new[] { "scr-kb-sub2" }, Column(Ui.All<DataGridView>(index).Single(g => g != main), "Name"));
                 index.Close();

@@ -182,15 +182,9 @@ namespace Common
 															   , SearchOption.TopDirectoryOnly));//Searches only if fles are in the higher directory
 			foreach (string a in asembliesInPath)
 			{
-				Assembly assembly;
-				try
-				{
-					assembly = Assembly.LoadFile(a);
-				}
-				catch (BadImageFormatException)
-				{
+				Assembly assembly = LoadAssemblyOrNull(a);
+				if (assembly == null)
 					continue;
-				}
 				Type[] assemblyTypes = assembly.GetTypes();
 				foreach (Type assT in assemblyTypes)
 				{
@@ -234,15 +228,9 @@ namespace Common
 															   , SearchOption.TopDirectoryOnly));//Searches only if fles are in the higher directory
 			foreach (string a in asembliesInPath)
 			{
-				Assembly assembly;
-				try
-				{
-					assembly = Assembly.LoadFile(a);
-				}
-				catch (BadImageFormatException)
-				{
+				Assembly assembly = LoadAssemblyOrNull(a);
+				if (assembly == null)
 					continue;
-				}
 				Type[] assemblyTypes = assembly.GetTypes();
 				foreach (Type assT in assemblyTypes)
 				{
@@ -272,15 +260,9 @@ namespace Common
 															   , SearchOption.TopDirectoryOnly));//Searches only if fles are in the higher directory
 			foreach (string a in asembliesInPath)
 			{
-				Assembly assembly;
-				try
-				{
-					assembly = Assembly.LoadFile(a);
-				}
-				catch (BadImageFormatException)
-				{
+				Assembly assembly = LoadAssemblyOrNull(a);
+				if (assembly == null)
 					continue;
-				}
 				Type[] assemblyTypes = assembly.GetTypes();
 				foreach (Type assT in assemblyTypes)
 				{
@@ -300,6 +282,22 @@ namespace Common
 		/// <param name="type"></param>
 		/// <param name="BaseType"></param>
 		/// <returns></returns>
+		/// <summary>
+		/// Loads the assembly at the path, or gives null for a file that is not a .NET assembly
+		/// (a native library or executable in the search folder).
+		/// </summary>
+		private static Assembly LoadAssemblyOrNull(string path)
+		{
+			try
+			{
+				return Assembly.LoadFile(path);
+			}
+			catch (BadImageFormatException)
+			{
+				return null;
+			}
+		}
+
 		private static bool HasBaseType(Type type, string BaseType)
 		{
 			Type buff = type;

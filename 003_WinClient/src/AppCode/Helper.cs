@@ -5,6 +5,7 @@
  * apply stored translations back by form id. GetControls collects records keyed by control or
  * column name, and setLabels matches stored records against controls by that same name.
  */
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -249,6 +250,12 @@ namespace WinClient.AppCode
                             (c as DataGridView).Columns[item.ControlID].HeaderText = item.Name;
             }
 
+        }
+
+        /// <summary>The id of the grid's current row, or 0 when it has none.</summary>
+        public static int CurrentId(DataGridView grid)
+        {
+            return grid.CurrentRow == null ? 0 : Convert.ToInt32(grid.CurrentRow.Cells["id"].Value);
         }
 
         /// <summary>

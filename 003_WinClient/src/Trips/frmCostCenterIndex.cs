@@ -107,7 +107,7 @@ namespace WinClient.Trips
                         _cost.SetState(VOState.Delete);
                         _fdm.Persist(_cost);
 
-                        refreshGrid(dgParent.CurrentRow == null ? 0 : Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value));
+                        refreshGrid(Helper.CurrentId(dgParent));
                         break;
                     }
                 case "btnPrint":
@@ -118,7 +118,7 @@ namespace WinClient.Trips
                     }
                 case "btnRefresh":
                     {
-                        refreshGrid(dgParent.CurrentRow == null ? 0 : Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value));
+                        refreshGrid(Helper.CurrentId(dgParent));
                         break;
                     }
                
@@ -134,7 +134,7 @@ namespace WinClient.Trips
                 return;
             Helper.Id = Convert.ToInt32(dgCosts.CurrentRow.Cells["id"].Value);
             new frmCostCenterItem(tblCostsVO.Kinds.Sub, null) { StartPosition = FormStartPosition.CenterScreen }.ShowDialog();
-            refreshGrid(dgParent.CurrentRow == null ? 0 : Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value));
+            refreshGrid(Helper.CurrentId(dgParent));
         }
 
         private void frmCostIndex_Load(object sender, EventArgs e)

@@ -121,7 +121,7 @@ namespace WinClient.Trips
                         _employee.SetState(Common.VO.VOState.Deleted);
 
                         _fdm.Persist(_employee);
-                        refreshGrid(dgParent.CurrentRow == null ? 0 : Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value));
+                        refreshGrid(Helper.CurrentId(dgParent));
 
                     }
 
@@ -137,7 +137,7 @@ namespace WinClient.Trips
 
 
                 case "btnRefresh":
-                    refreshGrid(dgParent.CurrentRow == null ? 0 : Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value));
+                    refreshGrid(Helper.CurrentId(dgParent));
                     break;
 
 
@@ -156,7 +156,7 @@ namespace WinClient.Trips
             frmEmployeeItem frm = new frmEmployeeItem(_part);
             frm.StartPosition = FormStartPosition.CenterScreen;
             frm.ShowDialog();
-            refreshGrid(dgParent.CurrentRow == null ? 0 : Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value));
+            refreshGrid(Helper.CurrentId(dgParent));
         }
 
         private void frmCostIndex_Load(object sender, EventArgs e)

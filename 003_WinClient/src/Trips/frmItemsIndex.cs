@@ -95,7 +95,7 @@ namespace WinClient.Trips
                     };
                     costItemsList.ShowDialog();
 
-                    refreshGrid(dgParent.CurrentRow == null ? 0 : Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value));
+                    refreshGrid(WinClient.AppCode.Helper.CurrentId(dgParent));
                     break;
                 case "btnEdit":
                     CostEdit();
@@ -113,14 +113,14 @@ namespace WinClient.Trips
                         return;
                     _mat.SetState(VOState.Deleted);
                     _fdm.Persist(_mat);
-                    refreshGrid( dgParent.CurrentRow == null ? 0 : Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value));
+                    refreshGrid(WinClient.AppCode.Helper.CurrentId(dgParent));
                     break;
                 case "btnPrint":
                     var projectData = new AppCode.ReportsData();
                     this.ShowPrintDialog<Reports.frmReportSelect>(projectData);
                     break;
                 case "btnRefresh":
-                    refreshGrid(dgParent.CurrentRow == null ? 0 : Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value));
+                    refreshGrid(WinClient.AppCode.Helper.CurrentId(dgParent));
                     break;
             }
         }
@@ -136,7 +136,7 @@ namespace WinClient.Trips
                 StartPosition = FormStartPosition.CenterScreen
             };
             costItemsList.ShowDialog();
-            refreshGrid(dgParent.CurrentRow == null ? 0 : Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value));
+            refreshGrid(WinClient.AppCode.Helper.CurrentId(dgParent));
         }
 
         private void frmCostIndex_Load(object sender, EventArgs e)

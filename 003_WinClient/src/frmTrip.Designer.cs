@@ -136,7 +136,7 @@ namespace WinClient
             // 
             // cbAccountPosted
             // 
-            this.cbAccountPosted.ChekForItemExists = false;
+            this.cbAccountPosted.CheckForItemExists = false;
             this.cbAccountPosted.FormattingEnabled = true;
             this.cbAccountPosted.Label = "Acc. Posted";
             this.cbAccountPosted.LabelArabic = "Acc Posted";
@@ -147,7 +147,7 @@ namespace WinClient
             // 
             // cbInvoicePosted
             // 
-            this.cbInvoicePosted.ChekForItemExists = false;
+            this.cbInvoicePosted.CheckForItemExists = false;
             this.cbInvoicePosted.FormattingEnabled = true;
             this.cbInvoicePosted.Label = "Invoice Posted";
             this.cbInvoicePosted.LabelArabic = "Invoice Posted";

@@ -10,7 +10,7 @@ namespace XPControls
     {
         private readonly XpCaption _caption;
         private Type _enumDataSource;
-        private bool _chekForItemExists;
+        private bool _checkForItemExists;
 
         public XpComboBox()
         {
@@ -32,10 +32,10 @@ namespace XPControls
         }
 
         [Category("!XPControls"), DefaultValue(false)]
-        public bool ChekForItemExists
+        public bool CheckForItemExists
         {
-            get { return _chekForItemExists; }
-            set { _chekForItemExists = value; }
+            get { return _checkForItemExists; }
+            set { _checkForItemExists = value; }
         }
 
         // Fills the box with the values of an enum, in declaration order, showing each value's

@@ -627,7 +627,7 @@ namespace WinClient.BaseForm
             // 
             // cbDBType
             // 
-            this.cbDBType.ChekForItemExists = false;
+            this.cbDBType.CheckForItemExists = false;
             this.cbDBType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbDBType.FormattingEnabled = true;
             this.cbDBType.Items.AddRange(new object[] {

@@ -192,7 +192,7 @@ namespace WinClient.Trips
             // 
             // cbStatus
             // 
-            this.cbStatus.ChekForItemExists = false;
+            this.cbStatus.CheckForItemExists = false;
             this.cbStatus.FormattingEnabled = true;
             this.cbStatus.Label = "Status";
             this.cbStatus.LabelArabic = "الحالة";

@@ -29,7 +29,7 @@ namespace XPValidatingControls
             if (form == null)
 				throw new XPValidatingControlsException("Форма должна быть унаследована от XPValidatingControls.XPValidationForm");
             //Определение того, с каким полем связан XPTextBox
-            System.Reflection.PropertyInfo info = BindingInfoHelper.GetBindedPropertyInfo(this, "Text");
+            System.Reflection.PropertyInfo info = BindingInfoHelper.GetBoundPropertyInfo(this, "Text");
             if (info == null){
             		if (Required && (Text == "") || Text == null) {
 						form.SetError(this, "Поле явлется обязательным");

@@ -39,7 +39,7 @@ namespace XPValidatingControls
             }
 
             //Определение того, с каким полем связан XPTextBox
-            System.Reflection.PropertyInfo info = BindingInfoHelper.GetBindedPropertyInfo(this, "Text");
+            System.Reflection.PropertyInfo info = BindingInfoHelper.GetBoundPropertyInfo(this, "Text");
 
             //Если поле не связано, то ничего не выполняется
             if (info == null) {

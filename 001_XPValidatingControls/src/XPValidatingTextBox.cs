@@ -10,7 +10,7 @@ namespace XPValidatingControls
 {
     public class BindingInfoHelper
     {
-        public static PropertyInfo GetBindedPropertyInfo(Control ctrl, string propertyName)
+        public static PropertyInfo GetBoundPropertyInfo(Control ctrl, string propertyName)
         {
             object obj = null;
             string prop = null;
@@ -35,7 +35,7 @@ namespace XPValidatingControls
         protected override void OnValidating(CancelEventArgs e)
         {
             //Определение того, с каким полем связан XPTextBox
-            PropertyInfo info = BindingInfoHelper.GetBindedPropertyInfo(this, "Text");
+            PropertyInfo info = BindingInfoHelper.GetBoundPropertyInfo(this, "Text");
 
             //Если поле не связано, то проверка не выполняется
             if (info == null) {
@@ -83,7 +83,7 @@ namespace XPValidatingControls
              	  && DataBindings["Text"].FormatString != null) ) return;
         	else {
                 //Определение того, с каким полем связан XPTextBox
-                PropertyInfo info = BindingInfoHelper.GetBindedPropertyInfo(this, "Text");
+                PropertyInfo info = BindingInfoHelper.GetBoundPropertyInfo(this, "Text");
  
                 //Если поле не связано, то ничего не выполняется
                 if (info == null) return;

@@ -12,20 +12,20 @@ namespace XPValidatingControls
     {
         public static PropertyInfo GetBoundPropertyInfo(Control ctrl, string propertyName)
         {
-            object obj = null;
+            object dataSource = null;
             string prop = null;
             foreach (Binding bind in ctrl.DataBindings)
             {
                 if (bind.PropertyName == propertyName)
                 {
                 	if (bind.DataSource is BindingSource)
-                        obj = (bind.DataSource as BindingSource).DataSource;
-                    else obj = bind.DataSource;
+                        dataSource = (bind.DataSource as BindingSource).DataSource;
+                    else dataSource = bind.DataSource;
                     prop = bind.BindingMemberInfo.BindingMember;
                 }
             }
 
-            if (obj != null) return Reflector.GetProperty(obj, prop);
+            if (dataSource != null) return Reflector.GetProperty(dataSource, prop);
             else return null;
         }
     }

@@ -42,12 +42,12 @@ namespace Business
 
         public UserVO GetNew()
         {
-            UserDAO UserDAO;
-            UserDAO = SessionHolder.Create<UserDAO>(base.Session);
+            UserDAO userDAO;
+            userDAO = SessionHolder.Create<UserDAO>(base.Session);
 
             UserVO user;
             user = new UserVO();
-            user.Code = UserDAO.GetLastNumber();
+            user.Code = userDAO.GetLastNumber();
 
             return user;
         }

@@ -11,12 +11,12 @@ namespace Business.Lists
     {
         public void Persist(tblCostsVO cost)
         {
-            tblCostsDAO tblMatsDAO;
-            tblMatsDAO = SessionHolder.Create<tblCostsDAO>(base.Session);
+            tblCostsDAO tblCostsDAO;
+            tblCostsDAO = SessionHolder.Create<tblCostsDAO>(base.Session);
             this.Session.Transaction.Begin();
             if (cost.State == VOState.New)
             {
-                if (tblMatsDAO.CheckNumber(cost.CONo, true))
+                if (tblCostsDAO.CheckNumber(cost.CONo, true))
                 {
                     this.Session.Transaction.Rollback();
                     throw new BEException("Cost Number is Exist ! Please input another Number");
@@ -24,14 +24,14 @@ namespace Business.Lists
             }
             else if (cost.State != VOState.New || cost.State != VOState.Deleted)
             {
-                if (tblMatsDAO.CheckNumber(cost.CONo, false))
+                if (tblCostsDAO.CheckNumber(cost.CONo, false))
                 {
                     this.Session.Transaction.Rollback();
                     throw new BEException("Cost Number is Exist ! Please input another Number");
                 }
             }
             this.Session.Clear();
-            tblMatsDAO.Persist(cost);
+            tblCostsDAO.Persist(cost);
             this.Session.Transaction.Commit();
         }
 

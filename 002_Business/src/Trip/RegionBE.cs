@@ -29,10 +29,10 @@ namespace Business.Trip
         }
         public  void Persist(RegionPropertyVO property)
         {
-            RegionPropertyDAO RegionPropertyDAO1 = SessionHolder.Create<RegionPropertyDAO>(Session);
+            RegionPropertyDAO regionPropertyDAO = SessionHolder.Create<RegionPropertyDAO>(Session);
 
 
-            RegionPropertyDAO1.Persist(property);
+            regionPropertyDAO.Persist(property);
         }
         #endregion
     }

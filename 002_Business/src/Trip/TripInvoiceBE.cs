@@ -136,7 +136,7 @@ namespace Business.Trip
                 infoinvoiceDAO.Persist(infoInvoice);
 
 
-                int mattCount = 1;
+                int matCount = 1;
                 foreach (TripInvoiceDetailsVO tripInvoiceDetails in tripInvoice.TripInvoiceDetails)
                 {
 
@@ -155,7 +155,7 @@ namespace Business.Trip
                     matMove.Quant = tripInvoiceDetails.Trip.Quantity;
                     matMove.Price = tripInvoiceDetails.Trip.TripPrice;
                     
-                    matMove.Ord = mattCount++;
+                    matMove.Ord = matCount++;
                     matMove.ProjID1 = tripInvoiceDetails.Trip.COID;
                     matMove.INum = saleInvoice.INum;
                     matMove.Lread = tripInvoiceDetails.Trip.Number;

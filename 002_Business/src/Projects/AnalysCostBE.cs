@@ -30,7 +30,6 @@ namespace Business.Projects
             AnalysCostDAO analysCostDAO;
             analysCostDAO = SessionHolder.Create<AnalysCostDAO>(this.Session);
              AnalysCostVO analysCost;
-            analysCost=new AnalysCostVO();
             analysCost=analysCostDAO.GetAnalysCostBy(CostId, AnalysId);
             if (analysCostDAO.CheckIsHasMaterials(analysCost))
             {

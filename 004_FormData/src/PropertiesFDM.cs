@@ -25,7 +25,7 @@ namespace FormData
             return SessionHolder.Create<PropertiesDAO>().GetBy(id);
         }
 
-        public IList<PropertyDetailsVO> GetPropertyDetialsBy(PropertiesVO property)
+        public IList<PropertyDetailsVO> GetPropertyDetailsBy(PropertiesVO property)
         {
             return SessionHolder.Create<PropertiesDAO>().GetPropertyDetialsBy(property);
         }

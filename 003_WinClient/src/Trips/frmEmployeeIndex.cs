@@ -94,7 +94,7 @@ namespace WinClient.Trips
                         if (dgParent.CurrentRow != null && dgParent.CurrentRow.Cells["id"].Value != null)
                         {
                             int id = Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value);
-                            _part = _fdm.GetEmpoyeePartById(id);
+                            _part = _fdm.GetEmployeePartById(id);
                         }
                         frmEmployeeItem frm = new frmEmployeeItem(_part);
                         frm.StartPosition = FormStartPosition.CenterScreen;
@@ -237,7 +237,7 @@ namespace WinClient.Trips
                                     , MessageBoxButtons.YesNo, MessageBoxIcon.Warning))
                             return;
                         int id = Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value);
-                        _employeePart = _fdm.GetEmpoyeePartById(id);
+                        _employeePart = _fdm.GetEmployeePartById(id);
                         if (_employeePart == null)
                             return;
                         _employeePart.SetState(Common.VO.VOState.Deleted);

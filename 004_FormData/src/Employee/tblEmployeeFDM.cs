@@ -15,7 +15,7 @@ namespace FormData.Employee
             return SessionHolder.Create<tblEmployeeDAO>().GetBy(search.Code, parentID);
         }
 
-        public tblEmpPartsVO GetEmpoyeePartById(int id)
+        public tblEmpPartsVO GetEmployeePartById(int id)
         {
             return SessionHolder.Create<EmployeePartDAO>().Get(id);
         }

@@ -70,7 +70,7 @@ namespace FormData.Trip
             SessionHolder.Create<AnalysCostBE>().DeleteAnalysCost(CostId, AnalysId);
         }
 
-        public tblCostsVO GeCostCentertBy(int id)
+        public tblCostsVO GetCostCenterById(int id)
         {
             return SessionHolder.Create<tblCostsDAO>().Get(id);
         }

@@ -14,7 +14,7 @@ namespace FormData.Trip
 {
     public class TripInvoiceFDM : AppFDMBase
     {
-        public IList<TripInvoiceVO> GetAllCars()
+        public IList<TripInvoiceVO> GetAll()
         {
             return SessionHolder.Create<TripInvoiceDAO>().GetAll();
         }

@@ -30,7 +30,7 @@ namespace FormData
         //Get Setting
         public SettingVO GetSettingBy()
         {
-            return (SessionHolder.Create<SettingDAO>()).GetBy();
+            return SessionHolder.Create<SettingDAO>().GetBy();
         }
 
         //Get All Cars

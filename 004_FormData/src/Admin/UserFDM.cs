@@ -32,7 +32,7 @@ namespace FormData.Admin
 
         public UserVO GetById(int id)
         {
-            return (SessionHolder.Create<UserDAO>()).Get(id);
+            return SessionHolder.Create<UserDAO>().Get(id);
         }
 
         public void Persist(UserVO user)

@@ -82,7 +82,7 @@ namespace FormData.Trip
 
         public IList<ProjectCostMaterialVO> GetProjectCostMaterialBy(ProjectVO project , int CostId)
         {
-            return (SessionHolder.Create<ProjectCostMaterialDAO>()).GetProjectCostMaterialBy(project,CostId);
+            return SessionHolder.Create<ProjectCostMaterialDAO>().GetProjectCostMaterialBy(project,CostId);
         }
 
         public ProjectCostMaterialVO GetCostCenterMaterialById(int id)

@@ -128,7 +128,7 @@ namespace FormData.Trip
 
         public IList<PropertiesVO> GetTripProperties()
         {
-            return (SessionHolder.Create<PropertiesDAO>()).GetTripProperties();
+            return SessionHolder.Create<PropertiesDAO>().GetTripProperties();
         }
 
         public string GetSaleInvoiceInum(TripVO trip)

@@ -56,7 +56,7 @@ namespace FormData.Trip
         //Get Invoices properties
         public IList<PropInvoiceVO> GetInvoicesProperties()
         {
-            return (SessionHolder.Create<PropInvoiceDAO>()).GetAllSaleProperties();
+            return SessionHolder.Create<PropInvoiceDAO>().GetAllSaleProperties();
         }
     }
 }

@@ -65,7 +65,7 @@ namespace FormData.Trip
 
         public tblCostsVO GetById(int id)
         {
-            return ((BaseDAO<tblCostsVO>)SessionHolder.Create<tblCostsDAO>()).Get(id);
+            return SessionHolder.Create<tblCostsDAO>().Get(id);
         }
 
         public void Persist(tblCostsVO cost)

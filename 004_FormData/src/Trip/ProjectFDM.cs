@@ -70,7 +70,7 @@ namespace FormData.Trip
             SessionHolder.Create<AnalysCostBE>().DeleteAnalysCost(CostId, AnalysId);
         }
 
-        public tblCostsVO GeCostCentertBy(int id)
+        public tblCostsVO GetCostCenterById(int id)
         {
             return SessionHolder.Create<tblCostsDAO>().Get(id);
         }
@@ -82,7 +82,7 @@ namespace FormData.Trip
 
         public IList<ProjectCostMaterialVO> GetProjectCostMaterialBy(ProjectVO project , int CostId)
         {
-            return (SessionHolder.Create<ProjectCostMaterialDAO>()).GetProjectCostMaterialBy(project,CostId);
+            return SessionHolder.Create<ProjectCostMaterialDAO>().GetProjectCostMaterialBy(project,CostId);
         }
 
         public ProjectCostMaterialVO GetCostCenterMaterialById(int id)

@@ -14,7 +14,7 @@ namespace FormData.Trip
 {
     public class TripInvoiceFDM : AppFDMBase
     {
-        public IList<TripInvoiceVO> GetAllCars()
+        public IList<TripInvoiceVO> GetAll()
         {
             return SessionHolder.Create<TripInvoiceDAO>().GetAll();
         }
@@ -56,7 +56,7 @@ namespace FormData.Trip
         //Get Invoices properties
         public IList<PropInvoiceVO> GetInvoicesProperties()
         {
-            return (SessionHolder.Create<PropInvoiceDAO>()).GetAllSaleProperties();
+            return SessionHolder.Create<PropInvoiceDAO>().GetAllSaleProperties();
         }
     }
 }

@@ -1,4 +1,4 @@
-// Coclass interface of the AccCalendar ActiveX, written to match the sibling interop files.
+// Coclass interface of the AccCalendar ActiveX.
 namespace VisualNetCalendar
 {
     using System.Runtime.InteropServices;

@@ -1,4 +1,4 @@
-// Event interface of the AccCalendar ActiveX, written to match the sibling interop files.
+// Event interface of the AccCalendar ActiveX.
 namespace VisualNetCalendar
 {
     using System.Runtime.InteropServices;

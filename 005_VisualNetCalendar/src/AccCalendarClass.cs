@@ -8,7 +8,7 @@ namespace VisualNetCalendar
     [Guid("C9C8E697-7C54-42c1-9163-F91001EEDB15")]
     [ComSourceInterfaces("VisualNetCalendar.__AccCalendar\0\0")]
     [ClassInterface(((short)(0)))]
-    [TypeLibType(((short)(32)))]
+    [TypeLibType(32)]
     [ComImport()]
     public class AccCalendarClass : _AccCalendar, AccCalendar, __AccCalendar_Event
     {

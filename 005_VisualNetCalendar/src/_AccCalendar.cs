@@ -6,7 +6,7 @@ namespace VisualNetCalendar
     
     
     [Guid("3A71115E-5FE6-44af-B382-BC9E8418E0FA")]
-    [TypeLibType(((short)(4304)))]
+    [TypeLibType(4304)]
     [ComImport()]
     public interface _AccCalendar
     {

@@ -6,8 +6,8 @@ namespace VisualNetCalendar
     
     
     [Guid("0B70BA7D-CBEE-4321-B118-1E020CD873AA")]
-    [TypeLibType(((short)(4240)))]
-    [InterfaceType(((short)(2)))]
+    [TypeLibType(4240)]
+    [InterfaceType(2)]
     [ComImport()]
     public interface __AccCalendar
     {

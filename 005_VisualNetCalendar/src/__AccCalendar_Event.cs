@@ -8,7 +8,7 @@ namespace VisualNetCalendar
     // add_/remove_ methods, which C# cannot map onto interface events. The attribute ties it to
     // the source dispinterface __AccCalendar and that provider.
     [ComEventInterface(typeof(__AccCalendar), typeof(__AccCalendar_EventProvider))]
-    [TypeLibType(((short)(16)))]
+    [TypeLibType(16)]
     [ComVisible(false)]
     public interface __AccCalendar_Event
     {

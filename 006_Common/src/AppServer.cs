@@ -22,7 +22,7 @@ namespace Common
 
         public static AppServer Current { get; protected set; }
 
-        public Configuration NhiberanteCfg { get; protected set; }
+        public Configuration NHibernateCfg { get; protected set; }
 
         public string Dialect { get; set; } = "NHibernate.Dialect.MsSql2005Dialect";
 
@@ -32,7 +32,7 @@ namespace Common
 
         public AppServer()
         {
-            NhiberanteCfg = new Configuration();
+            NHibernateCfg = new Configuration();
         }
 
         public void StartRealServerSQL(string connectionString, string startupPath, bool updateSchema, Assembly mappingAssembly, IInterceptor interceptor)
@@ -45,7 +45,7 @@ namespace Common
             cfg.SetProperty(NHibernate.Cfg.Environment.ConnectionString, connectionString);
             cfg.AddInputStream(HbmSerializer.Default.Serialize(mappingAssembly));
             cfg.AppendListeners(ListenerType.PostLoad, new IPostLoadEventListener[] { new LoadedStateListener() });
-            NhiberanteCfg = cfg;
+            NHibernateCfg = cfg;
             _sessionFactory = cfg.BuildSessionFactory();
             Current = this;
             if (updateSchema)
@@ -84,7 +84,7 @@ namespace Common
 
         public void DoSchemaUpdate()
         {
-            new SchemaUpdate(NhiberanteCfg).Execute(false, true);
+            new SchemaUpdate(NHibernateCfg).Execute(false, true);
         }
 
         public virtual T GetConfigValue<T>(string key)

@@ -135,7 +135,7 @@ namespace WinClient.BaseForm
             {
                 this.translationLoad();
 
-                if (Common.AppServer.Current.NhiberanteCfg.Imports.Count == 0)
+                if (Common.AppServer.Current.NHibernateCfg.Imports.Count == 0)
                 {
                     Common.AppServer.Current.OpenSession();
                 }

@@ -51,7 +51,7 @@ namespace Hospital
 
         public ISessionFactory BuildSessionFactoryNhibernate()
         {
-            return NhiberanteCfg.BuildSessionFactory();
+            return NHibernateCfg.BuildSessionFactory();
         }
 
         #endregion

@@ -63,7 +63,7 @@ namespace Hospital
 
         public ISession BuildSessionFactory()
         {            
-            return AppServer.NhiberanteCfg.BuildSessionFactory().OpenSession();
+            return AppServer.NHibernateCfg.BuildSessionFactory().OpenSession();
         }
     }
 

@@ -145,7 +145,7 @@ namespace Common
 		/// </summary>
 		/// <param name="t"> Class</param>
 		/// <returns></returns>
-		public static string GetClassDecription(Type t)
+		public static string GetClassDescription(Type t)
 		{
 			object[] attr = t.GetCustomAttributes(typeof(ClassNameAttribute), true);
 			if (attr.Length > 0)
@@ -156,9 +156,9 @@ namespace Common
 			return "";
 		}
 
-		public static string GetClassDecription<T>()
+		public static string GetClassDescription<T>()
 		{
-			return GetClassDecription(typeof(T));
+			return GetClassDescription(typeof(T));
 		}
 
 		public static string GetClassName<T>()
@@ -172,7 +172,7 @@ namespace Common
 		/// <param name="baseType"> Type that the requested classes are being inherited form</param>
 		/// <param name="searchPath">Searh path for searching</param>
 		/// <returns></returns>
-		public static List<Type> GeAllTypesByBase(Type baseType, string searchPath)
+		public static List<Type> GetAllTypesByBase(Type baseType, string searchPath)
 		{
 			List<Type> types = new List<Type>();
 			List<string> asembliesInPath = new List<string>();
@@ -198,7 +198,7 @@ namespace Common
 			return types;
 		}
 
-		public static List<Type> GeAssemblyTypesByBase(Type baseType, string assemblyPath)
+		public static List<Type> GetAssemblyTypesByBase(Type baseType, string assemblyPath)
 		{
 			List<Type> types = new List<Type>();
 
@@ -218,7 +218,7 @@ namespace Common
 
 
 
-		public static List<Type> GeAllTypesByInterface(Type baseType, string searchPath)
+		public static List<Type> GetAllTypesByInterface(Type baseType, string searchPath)
 		{
 			List<Type> types = new List<Type>();
 			List<string> asembliesInPath = new List<string>();
@@ -250,7 +250,7 @@ namespace Common
 		/// <param name="attributeType"></param>
 		/// <param name="searchPath"></param>
 		/// <returns></returns>
-		public static List<Type> GeAlltTypesByAttribute(Type attributeType, string searchPath)
+		public static List<Type> GetAllTypesByAttribute(Type attributeType, string searchPath)
 		{
 			List<Type> types = new List<Type>();
 			List<string> asembliesInPath = new List<string>();
@@ -405,9 +405,9 @@ namespace Common
 			}
 		}
 
-		public static List<T> GetMemeberAttributes<T>(Type type, string memberName) where T : Attribute
+		public static List<T> GetMemberAttributes<T>(Type type, string memberName) where T : Attribute
 		{
-			List<T> memberAttributes = GetCached("GetMemeberAttributes<T>()" + typeof(T).AssemblyQualifiedName + type.AssemblyQualifiedName + memberName) as List<T>;
+			List<T> memberAttributes = GetCached("GetMemberAttributes<T>()" + typeof(T).AssemblyQualifiedName + type.AssemblyQualifiedName + memberName) as List<T>;
 			if (memberAttributes != null)
 				return memberAttributes;
 
@@ -421,7 +421,7 @@ namespace Common
 				currentType = currentType.BaseType;
 			}
 
-			SetCached("GetMemeberAttributes<T>()" + typeof(T).AssemblyQualifiedName + type.AssemblyQualifiedName + memberName, memberAttributes);
+			SetCached("GetMemberAttributes<T>()" + typeof(T).AssemblyQualifiedName + type.AssemblyQualifiedName + memberName, memberAttributes);
 
 			return memberAttributes;
 		}

@@ -175,14 +175,14 @@ namespace Common
 		public static List<Type> GetAllTypesByBase(Type baseType, string searchPath)
 		{
 			List<Type> types = new List<Type>();
-			List<string> asembliesInPath = new List<string>();
-			asembliesInPath.AddRange(Directory.GetFiles(searchPath, "*.dll"
+			List<string> assembliesInPath = new List<string>();
+			assembliesInPath.AddRange(Directory.GetFiles(searchPath, "*.dll"
 															   , SearchOption.TopDirectoryOnly)); //Searches only if fles are in the higher directory
-			asembliesInPath.AddRange(Directory.GetFiles(searchPath, "*.exe"
+			assembliesInPath.AddRange(Directory.GetFiles(searchPath, "*.exe"
 															   , SearchOption.TopDirectoryOnly));//Searches only if fles are in the higher directory
-			foreach (string a in asembliesInPath)
+			foreach (string path in assembliesInPath)
 			{
-				Assembly assembly = LoadAssemblyOrNull(a);
+				Assembly assembly = LoadAssemblyOrNull(path);
 				if (assembly == null)
 					continue;
 				Type[] assemblyTypes = assembly.GetTypes();
@@ -221,14 +221,14 @@ namespace Common
 		public static List<Type> GetAllTypesByInterface(Type baseType, string searchPath)
 		{
 			List<Type> types = new List<Type>();
-			List<string> asembliesInPath = new List<string>();
-			asembliesInPath.AddRange(Directory.GetFiles(searchPath, "*.dll"
+			List<string> assembliesInPath = new List<string>();
+			assembliesInPath.AddRange(Directory.GetFiles(searchPath, "*.dll"
 															   , SearchOption.TopDirectoryOnly)); //Searches only if fles are in the higher directory
-			asembliesInPath.AddRange(Directory.GetFiles(searchPath, "*.exe"
+			assembliesInPath.AddRange(Directory.GetFiles(searchPath, "*.exe"
 															   , SearchOption.TopDirectoryOnly));//Searches only if fles are in the higher directory
-			foreach (string a in asembliesInPath)
+			foreach (string path in assembliesInPath)
 			{
-				Assembly assembly = LoadAssemblyOrNull(a);
+				Assembly assembly = LoadAssemblyOrNull(path);
 				if (assembly == null)
 					continue;
 				Type[] assemblyTypes = assembly.GetTypes();
@@ -253,14 +253,14 @@ namespace Common
 		public static List<Type> GetAllTypesByAttribute(Type attributeType, string searchPath)
 		{
 			List<Type> types = new List<Type>();
-			List<string> asembliesInPath = new List<string>();
-			asembliesInPath.AddRange(Directory.GetFiles(searchPath, "*.dll"
+			List<string> assembliesInPath = new List<string>();
+			assembliesInPath.AddRange(Directory.GetFiles(searchPath, "*.dll"
 															   , SearchOption.TopDirectoryOnly)); //Searches only if fles are in the higher directory
-			asembliesInPath.AddRange(Directory.GetFiles(searchPath, "*.exe"
+			assembliesInPath.AddRange(Directory.GetFiles(searchPath, "*.exe"
 															   , SearchOption.TopDirectoryOnly));//Searches only if fles are in the higher directory
-			foreach (string a in asembliesInPath)
+			foreach (string path in assembliesInPath)
 			{
-				Assembly assembly = LoadAssemblyOrNull(a);
+				Assembly assembly = LoadAssemblyOrNull(path);
 				if (assembly == null)
 					continue;
 				Type[] assemblyTypes = assembly.GetTypes();
@@ -280,7 +280,7 @@ namespace Common
 		/// Checks if type has a base type
 		/// </summary>
 		/// <param name="type"></param>
-		/// <param name="BaseType"></param>
+		/// <param name="baseTypeName"></param>
 		/// <returns></returns>
 		/// <summary>
 		/// Loads the assembly at the path, or gives null for a file that is not a .NET assembly
@@ -298,12 +298,12 @@ namespace Common
 			}
 		}
 
-		private static bool HasBaseType(Type type, string BaseType)
+		private static bool HasBaseType(Type type, string baseTypeName)
 		{
 			Type buff = type;
 			while ((buff = buff.BaseType) != null)
 			{
-				if (buff.FullName == BaseType) //Check if base class
+				if (buff.FullName == baseTypeName) //Check if base class
 				{
 					return true;
 				}

@@ -45,8 +45,7 @@ namespace Common
 			{
 				propertyName = propertyName.Replace(',', '.');
 				string[] propNames = propertyName.Split(new char[] { '.' });
-				PropertyInfo prop = null;
-				prop = GetPropertyOrBaseProperty(type, propNames[0]);
+				PropertyInfo prop = GetPropertyOrBaseProperty(type, propNames[0]);
 				for (int i = 1; i < propNames.Length; i++)
 				    prop = GetPropertyOrBaseProperty(prop.PropertyType, propNames[i]);
 				return prop;

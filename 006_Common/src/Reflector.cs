@@ -276,12 +276,6 @@ namespace Common
 		}
 
 		/// <summary>
-		/// Checks if type has a base type
-		/// </summary>
-		/// <param name="type"></param>
-		/// <param name="baseTypeName"></param>
-		/// <returns></returns>
-		/// <summary>
 		/// Loads the assembly at the path, or gives null for a file that is not a .NET assembly
 		/// (a native library or executable in the search folder).
 		/// </summary>
@@ -297,6 +291,12 @@ namespace Common
 			}
 		}
 
+		/// <summary>
+		/// Checks if type has a base type
+		/// </summary>
+		/// <param name="type"></param>
+		/// <param name="baseTypeName"></param>
+		/// <returns></returns>
 		private static bool HasBaseType(Type type, string baseTypeName)
 		{
 			Type buff = type;

@@ -45,8 +45,7 @@ namespace Common
 			{
 				propertyName = propertyName.Replace(',', '.');
 				string[] propNames = propertyName.Split(new char[] { '.' });
-				PropertyInfo prop = null;
-				prop = GetPropertyOrBaseProperty(type, propNames[0]);
+				PropertyInfo prop = GetPropertyOrBaseProperty(type, propNames[0]);
 				for (int i = 1; i < propNames.Length; i++)
 				    prop = GetPropertyOrBaseProperty(prop.PropertyType, propNames[i]);
 				return prop;
@@ -145,7 +144,7 @@ namespace Common
 		/// </summary>
 		/// <param name="t"> Class</param>
 		/// <returns></returns>
-		public static string GetClassDecription(Type t)
+		public static string GetClassDescription(Type t)
 		{
 			object[] attr = t.GetCustomAttributes(typeof(ClassNameAttribute), true);
 			if (attr.Length > 0)
@@ -156,9 +155,9 @@ namespace Common
 			return "";
 		}
 
-		public static string GetClassDecription<T>()
+		public static string GetClassDescription<T>()
 		{
-			return GetClassDecription(typeof(T));
+			return GetClassDescription(typeof(T));
 		}
 
 		public static string GetClassName<T>()
@@ -172,17 +171,17 @@ namespace Common
 		/// <param name="baseType"> Type that the requested classes are being inherited form</param>
 		/// <param name="searchPath">Searh path for searching</param>
 		/// <returns></returns>
-		public static List<Type> GeAllTypesByBase(Type baseType, string searchPath)
+		public static List<Type> GetAllTypesByBase(Type baseType, string searchPath)
 		{
 			List<Type> types = new List<Type>();
-			List<string> asembliesInPath = new List<string>();
-			asembliesInPath.AddRange(Directory.GetFiles(searchPath, "*.dll"
+			List<string> assembliesInPath = new List<string>();
+			assembliesInPath.AddRange(Directory.GetFiles(searchPath, "*.dll"
 															   , SearchOption.TopDirectoryOnly)); //Searches only if fles are in the higher directory
-			asembliesInPath.AddRange(Directory.GetFiles(searchPath, "*.exe"
+			assembliesInPath.AddRange(Directory.GetFiles(searchPath, "*.exe"
 															   , SearchOption.TopDirectoryOnly));//Searches only if fles are in the higher directory
-			foreach (string a in asembliesInPath)
+			foreach (string path in assembliesInPath)
 			{
-				Assembly assembly = LoadAssemblyOrNull(a);
+				Assembly assembly = LoadAssemblyOrNull(path);
 				if (assembly == null)
 					continue;
 				Type[] assemblyTypes = assembly.GetTypes();
@@ -198,7 +197,7 @@ namespace Common
 			return types;
 		}
 
-		public static List<Type> GeAssemblyTypesByBase(Type baseType, string assemblyPath)
+		public static List<Type> GetAssemblyTypesByBase(Type baseType, string assemblyPath)
 		{
 			List<Type> types = new List<Type>();
 
@@ -218,17 +217,17 @@ namespace Common
 
 
 
-		public static List<Type> GeAllTypesByInterface(Type baseType, string searchPath)
+		public static List<Type> GetAllTypesByInterface(Type baseType, string searchPath)
 		{
 			List<Type> types = new List<Type>();
-			List<string> asembliesInPath = new List<string>();
-			asembliesInPath.AddRange(Directory.GetFiles(searchPath, "*.dll"
+			List<string> assembliesInPath = new List<string>();
+			assembliesInPath.AddRange(Directory.GetFiles(searchPath, "*.dll"
 															   , SearchOption.TopDirectoryOnly)); //Searches only if fles are in the higher directory
-			asembliesInPath.AddRange(Directory.GetFiles(searchPath, "*.exe"
+			assembliesInPath.AddRange(Directory.GetFiles(searchPath, "*.exe"
 															   , SearchOption.TopDirectoryOnly));//Searches only if fles are in the higher directory
-			foreach (string a in asembliesInPath)
+			foreach (string path in assembliesInPath)
 			{
-				Assembly assembly = LoadAssemblyOrNull(a);
+				Assembly assembly = LoadAssemblyOrNull(path);
 				if (assembly == null)
 					continue;
 				Type[] assemblyTypes = assembly.GetTypes();
@@ -250,17 +249,17 @@ namespace Common
 		/// <param name="attributeType"></param>
 		/// <param name="searchPath"></param>
 		/// <returns></returns>
-		public static List<Type> GeAlltTypesByAttribute(Type attributeType, string searchPath)
+		public static List<Type> GetAllTypesByAttribute(Type attributeType, string searchPath)
 		{
 			List<Type> types = new List<Type>();
-			List<string> asembliesInPath = new List<string>();
-			asembliesInPath.AddRange(Directory.GetFiles(searchPath, "*.dll"
+			List<string> assembliesInPath = new List<string>();
+			assembliesInPath.AddRange(Directory.GetFiles(searchPath, "*.dll"
 															   , SearchOption.TopDirectoryOnly)); //Searches only if fles are in the higher directory
-			asembliesInPath.AddRange(Directory.GetFiles(searchPath, "*.exe"
+			assembliesInPath.AddRange(Directory.GetFiles(searchPath, "*.exe"
 															   , SearchOption.TopDirectoryOnly));//Searches only if fles are in the higher directory
-			foreach (string a in asembliesInPath)
+			foreach (string path in assembliesInPath)
 			{
-				Assembly assembly = LoadAssemblyOrNull(a);
+				Assembly assembly = LoadAssemblyOrNull(path);
 				if (assembly == null)
 					continue;
 				Type[] assemblyTypes = assembly.GetTypes();
@@ -277,12 +276,6 @@ namespace Common
 		}
 
 		/// <summary>
-		/// Checks if type has a base type
-		/// </summary>
-		/// <param name="type"></param>
-		/// <param name="BaseType"></param>
-		/// <returns></returns>
-		/// <summary>
 		/// Loads the assembly at the path, or gives null for a file that is not a .NET assembly
 		/// (a native library or executable in the search folder).
 		/// </summary>
@@ -298,12 +291,18 @@ namespace Common
 			}
 		}
 
-		private static bool HasBaseType(Type type, string BaseType)
+		/// <summary>
+		/// Checks if type has a base type
+		/// </summary>
+		/// <param name="type"></param>
+		/// <param name="baseTypeName"></param>
+		/// <returns></returns>
+		private static bool HasBaseType(Type type, string baseTypeName)
 		{
 			Type buff = type;
 			while ((buff = buff.BaseType) != null)
 			{
-				if (buff.FullName == BaseType) //Check if base class
+				if (buff.FullName == baseTypeName) //Check if base class
 				{
 					return true;
 				}
@@ -405,9 +404,9 @@ namespace Common
 			}
 		}
 
-		public static List<T> GetMemeberAttributes<T>(Type type, string memberName) where T : Attribute
+		public static List<T> GetMemberAttributes<T>(Type type, string memberName) where T : Attribute
 		{
-			List<T> memberAttributes = GetCached("GetMemeberAttributes<T>()" + typeof(T).AssemblyQualifiedName + type.AssemblyQualifiedName + memberName) as List<T>;
+			List<T> memberAttributes = GetCached("GetMemberAttributes<T>()" + typeof(T).AssemblyQualifiedName + type.AssemblyQualifiedName + memberName) as List<T>;
 			if (memberAttributes != null)
 				return memberAttributes;
 
@@ -421,7 +420,7 @@ namespace Common
 				currentType = currentType.BaseType;
 			}
 
-			SetCached("GetMemeberAttributes<T>()" + typeof(T).AssemblyQualifiedName + type.AssemblyQualifiedName + memberName, memberAttributes);
+			SetCached("GetMemberAttributes<T>()" + typeof(T).AssemblyQualifiedName + type.AssemblyQualifiedName + memberName, memberAttributes);
 
 			return memberAttributes;
 		}

@@ -21,7 +21,7 @@ namespace Data.DAO.Account
         [Common.DAO.ManagedSessionAttribute]
         public virtual IList<AccountVO> GetBy(string code)
         {
-            var qAppLov = CreateQuery(@" 
+            var query = CreateQuery(@" 
 	FROM AccountVO as acc
 	WHERE (acc.ANo LIKE :code
 	OR acc.Code LIKE :code
@@ -34,15 +34,15 @@ namespace Data.DAO.Account
                 .SetParameter("code", "%" + code + "%")
                 .SetParameter("type", (int)MovementTypes.Debit);
 
-            IList<AccountVO> lstAppLov = qAppLov.List<AccountVO>();
+            IList<AccountVO> accounts = query.List<AccountVO>();
 
-            return lstAppLov;
+            return accounts;
         }
 
         [Common.DAO.ManagedSessionAttribute]
         public virtual IList<AccountVO> GetAccountsMain(string code)
         {
-            var qAppLov = CreateQuery(@" 
+            var query = CreateQuery(@" 
 	FROM AccountVO as acc
 	WHERE (acc.ANo LIKE :code
 	OR acc.Code LIKE :code
@@ -55,17 +55,17 @@ namespace Data.DAO.Account
                 .SetParameter("code", "%" + code + "%")
                 .SetParameter("type", 2);
 
-            IList<AccountVO> lstAppLov = qAppLov.List<AccountVO>();
+            IList<AccountVO> accounts = query.List<AccountVO>();
 
-            return lstAppLov;
+            return accounts;
         }
 
         [Common.DAO.ManagedSessionAttribute]
         public virtual string GetLastNumber()
         {
-            string LastNumber = "";
-            int num = 0;
-            var qAppLov = CreateQuery(@" 
+            string lastNumber = "";
+            int number = 0;
+            var query = CreateQuery(@" 
 	SELECT acc.ANo
 	FROM AccountVO as acc
 	ORDER BY acc.Id DESC
@@ -73,34 +73,34 @@ namespace Data.DAO.Account
                 .SetMaxResults(1);
             try
             {
-                LastNumber = (string)qAppLov.UniqueResult();
-                num = Convert.ToInt32(LastNumber);
-                num++;
-                return num.ToString();
+                lastNumber = (string)query.UniqueResult();
+                number = Convert.ToInt32(lastNumber);
+                number++;
+                return number.ToString();
 
             }
             catch
             {
-                var b = Guid.NewGuid().ToByteArray();
-                num = BitConverter.ToInt32(b, 0);
-                return num.ToString();
+                var bytes = Guid.NewGuid().ToByteArray();
+                number = BitConverter.ToInt32(bytes, 0);
+                return number.ToString();
             }
             
         }
         [Common.DAO.ManagedSessionAttribute]
         public virtual int GetByNumber(string accountNumber)
         {
-            var qAppLov = CreateQuery(@" 
+            var query = CreateQuery(@" 
 	FROM AccountVO as acc
 	WHERE acc.ANo = :accountNumber
 	")
                 .SetParameter("accountNumber", accountNumber); 
 
-            AccountVO LastNumber = qAppLov.UniqueResult<AccountVO>();
-            if (LastNumber != null)
+            AccountVO account = query.UniqueResult<AccountVO>();
+            if (account != null)
             {
 
-                return LastNumber.Id;
+                return account.Id;
             }
             return 0;
 

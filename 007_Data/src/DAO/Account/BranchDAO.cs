@@ -79,9 +79,9 @@ namespace Data.DAO.Account
 
             try
             {
-                int toatalCount=Convert.ToInt32(branch.BNo);
-                toatalCount++;
-                return toatalCount.ToString();
+                int number=Convert.ToInt32(branch.BNo);
+                number++;
+                return number.ToString();
             }
             catch (Exception)
             {

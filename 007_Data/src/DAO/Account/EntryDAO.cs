@@ -25,10 +25,10 @@ namespace Data.DAO.Account
 
             try
             {
-                String entry = query.UniqueResult() as string;
-                int num = Convert.ToInt32(entry);
-                num++;
-                return num.ToString();
+                String lastNumber = query.UniqueResult() as string;
+                int number = Convert.ToInt32(lastNumber);
+                number++;
+                return number.ToString();
             }
             catch
             {
@@ -49,10 +49,10 @@ namespace Data.DAO.Account
 .SetParameter("propID", propID);
             try
             {
-                String entry = query.UniqueResult() as string;
-                int num = Convert.ToInt32(entry);
-                num++;
-                return num.ToString();
+                String lastNumber = query.UniqueResult() as string;
+                int number = Convert.ToInt32(lastNumber);
+                number++;
+                return number.ToString();
             }
             catch
             {
@@ -70,8 +70,8 @@ namespace Data.DAO.Account
 	")
 .SetMaxResults(1)
 .SetParameter("id", id);
-            String s = (String)query.UniqueResult();
-            return s;
+            String book = (String)query.UniqueResult();
+            return book;
 
         }
 
@@ -84,8 +84,8 @@ namespace Data.DAO.Account
 	AND entry.Project.Id= :project
 	")
 .SetParameter("project", project.Id);
-            IList<EntryVO> entry = query.List<EntryVO>();
-            if (entry.Count >= 1)
+            IList<EntryVO> entries = query.List<EntryVO>();
+            if (entries.Count >= 1)
             {
                 return true;
             }
@@ -102,8 +102,8 @@ namespace Data.DAO.Account
 	entry.Project.Id= :project
 	")
 .SetParameter("project", project.Id);
-            IList<EntryVO> entry = query.List<EntryVO>();
-            return entry;
+            IList<EntryVO> entries = query.List<EntryVO>();
+            return entries;
         }
 
         [ManagedSession]

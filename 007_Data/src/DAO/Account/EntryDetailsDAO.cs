@@ -34,8 +34,8 @@ namespace Data.DAO.Account
 	WHERE det.EID.Id = :entry
 	")
                 .SetParameter("entry", entry.Id);
-            IList<EntryDetailsVO> voCol = qry.List<EntryDetailsVO>();
-            return voCol;
+            IList<EntryDetailsVO> details = qry.List<EntryDetailsVO>();
+            return details;
         }
 
         [ManagedSession]
@@ -49,8 +49,8 @@ namespace Data.DAO.Account
 	AND (det.AIDDebt = 0 OR det.AIDCredit = 0)
 	").SetParameter("entry", entry.Id)
                 .SetParameter("EDtype", EDtype);
-            EntryDetailsVO vo = qry.UniqueResult<EntryDetailsVO>();
-            return vo;
+            EntryDetailsVO detail = qry.UniqueResult<EntryDetailsVO>();
+            return detail;
         }
 
         [ManagedSession]
@@ -62,8 +62,8 @@ namespace Data.DAO.Account
 	WHERE det.EID.Id = :entry
 	AND (det.AIDDebt = 0 OR det.AIDCredit = 0)
 	").SetParameter("entry", entry.Id);
-            IList<EntryDetailsVO> voCol = qry.List<EntryDetailsVO>();
-            return voCol;
+            IList<EntryDetailsVO> details = qry.List<EntryDetailsVO>();
+            return details;
         }
         #endregion
 

@@ -27,8 +27,8 @@ namespace Data.DAO.Employee
 			.SetParameter("ord", 1)
 			.SetMaxResults(1);
 
-		   EmployeeMonAddDelVO filter=query.UniqueResult<EmployeeMonAddDelVO>();
-		   return filter;
+		   EmployeeMonAddDelVO monAddDel=query.UniqueResult<EmployeeMonAddDelVO>();
+		   return monAddDel;
 		}
 	}
 }

@@ -56,17 +56,17 @@ namespace Data.DAO.Employee
 	"
                 , new object[] { })
                 .SetMaxResults(1);
-            Data.VO.Employee.tblEmpPartsVO c = q.UniqueResult<Data.VO.Employee.tblEmpPartsVO>();
-            if (c == null) return "1";
+            Data.VO.Employee.tblEmpPartsVO part = q.UniqueResult<Data.VO.Employee.tblEmpPartsVO>();
+            if (part == null) return "1";
             try
             {
-                int num = Convert.ToInt32(c.Num);
-                num++;
-                return num.ToString();
+                int number = Convert.ToInt32(part.Num);
+                number++;
+                return number.ToString();
             }
             catch (Exception e)
             {
-                return c.Num + c.Id.ToString();
+                return part.Num + part.Id.ToString();
             }
         }
     }

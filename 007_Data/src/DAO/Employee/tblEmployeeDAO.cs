@@ -119,18 +119,18 @@ namespace Data.DAO.Employee
 	")
                 .SetMaxResults(1);
 
-            tblEmployeeVO list = query.UniqueResult<tblEmployeeVO>();
-            if (list == null) return "1";
+            tblEmployeeVO employee = query.UniqueResult<tblEmployeeVO>();
+            if (employee == null) return "1";
 
             try
             {
-                int result = Convert.ToInt32(list.Num);
-                result = result + 1;
-                return result.ToString();
+                int number = Convert.ToInt32(employee.Num);
+                number = number + 1;
+                return number.ToString();
             }
             catch (Exception)
             {
-                return list.Num + list.Id;
+                return employee.Num + employee.Id;
             }
         }
     }

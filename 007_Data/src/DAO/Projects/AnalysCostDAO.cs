@@ -40,8 +40,8 @@ namespace Data.DAO.Projects
 	pro.ProjectAnalys.Id = :analys
 	")
 .SetParameter("analys", analys.Id);
-            IList<AnalysCostVO> exist = query.List<AnalysCostVO>();
-            return exist;
+            IList<AnalysCostVO> analysCosts = query.List<AnalysCostVO>();
+            return analysCosts;
         }
 
         [ManagedSession]
@@ -53,8 +53,8 @@ namespace Data.DAO.Projects
 	pro.Id = :analys
 	")
 .SetParameter("analys", AnalysId);
-            ProjectAnalysVO exist = query.UniqueResult<ProjectAnalysVO>();
-            return exist;
+            ProjectAnalysVO projectAnalys = query.UniqueResult<ProjectAnalysVO>();
+            return projectAnalys;
         }
 
         [ManagedSession]
@@ -66,8 +66,8 @@ namespace Data.DAO.Projects
 	pro.Id = :CostId
 	")
 .SetParameter("CostId", CostId);
-            tblCostsVO exist = query.UniqueResult<tblCostsVO>();
-            return exist;
+            tblCostsVO costCenter = query.UniqueResult<tblCostsVO>();
+            return costCenter;
         }
 
         public AnalysCostVO GetAnalysCostBy(int CostId, int AnalysId)
@@ -80,8 +80,8 @@ namespace Data.DAO.Projects
 	")
 .SetParameter("AnalysId", AnalysId)
 .SetParameter("CostId", CostId);
-            AnalysCostVO exist = query.UniqueResult<AnalysCostVO>();
-            return exist;
+            AnalysCostVO analysCost = query.UniqueResult<AnalysCostVO>();
+            return analysCost;
         }
 
         [ManagedSession]
@@ -96,7 +96,7 @@ namespace Data.DAO.Projects
 	AND pro.CostCenter.Id = :costCenter
 	")
 .SetParameter("costCenter", analysCost.CostCenter.Id);
-            IList<ProjectCostMaterialVO> exist = query.List<ProjectCostMaterialVO>();
+            IList<ProjectCostMaterialVO> materials = query.List<ProjectCostMaterialVO>();
             return true;
         }
     }

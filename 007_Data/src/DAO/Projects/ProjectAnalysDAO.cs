@@ -56,8 +56,8 @@ namespace Data.DAO.Projects
 				return last.ToString();
 			} catch
 			{
-				byte[] r = Guid.NewGuid().ToByteArray();
-				last = BitConverter.ToInt32(r, 0);
+				byte[] bytes = Guid.NewGuid().ToByteArray();
+				last = BitConverter.ToInt32(bytes, 0);
 				return last.ToString();
 			}
 		}

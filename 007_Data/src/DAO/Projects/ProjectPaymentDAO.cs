@@ -20,7 +20,7 @@ namespace Data.DAO.Projects
         [Common.DAO.ManagedSessionAttribute]
         public virtual IList<ProjectPaymentVO> GetBy(string code, ProjectVO project)
         {
-            var qAppLov = CreateQuery(@"
+            var query = CreateQuery(@"
 	FROM ProjectPaymentVO as pro 
 	LEFT JOIN FETCH pro.Entry
 	LEFT JOIN FETCH pro.Project
@@ -38,9 +38,9 @@ namespace Data.DAO.Projects
                 .SetParameter("project", project.Id)
                 .SetMaxResults(500);
 
-            IList<ProjectPaymentVO> lstAppLov = qAppLov.List<ProjectPaymentVO>();
+            IList<ProjectPaymentVO> payments = query.List<ProjectPaymentVO>();
 
-            return lstAppLov;
+            return payments;
         }
 
     }

@@ -34,15 +34,15 @@ namespace Data.DAO.Trip
 	")
             .SetMaxResults(1);
 
-            IList<InfoinvoiceVO> voCol = qry.List<InfoinvoiceVO>();
+            IList<InfoinvoiceVO> infoinvoices = qry.List<InfoinvoiceVO>();
             int id = 1;
-            if (voCol.Count == 0)
+            if (infoinvoices.Count == 0)
             {
                 return id;
             }
             else
             {
-                id = Convert.ToInt32(voCol[0].Id);
+                id = Convert.ToInt32(infoinvoices[0].Id);
                 id++;
                 return id;
             }

@@ -26,9 +26,9 @@ namespace Data.DAO.Trip
 	").SetMaxResults(1);
 			try
 			{
-				int r = (int)query.UniqueResult();
-				r++;
-				return r.ToString();
+				int number = (int)query.UniqueResult();
+				number++;
+				return number.ToString();
 			} catch
 			{
 				return "1";

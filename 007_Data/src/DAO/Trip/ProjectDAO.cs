@@ -53,8 +53,8 @@ namespace Data.DAO.Trip
                 .SetParameter("from", from)
                 .SetParameter("to", to)
                 .SetMaxResults(500);
-            IList<ProjectVO> voCol = qry.List<ProjectVO>();
-            return voCol;
+            IList<ProjectVO> projects = qry.List<ProjectVO>();
+            return projects;
 
         }
 
@@ -110,8 +110,8 @@ namespace Data.DAO.Trip
          .SetMaxResults(200).SetParameter("user", user.Id)
          .SetParameter("code", "%" + code + "%", NHibernateUtil.String);
 
-            IList<ProjectVO> voCol = qry.List<ProjectVO>();
-            return voCol;
+            IList<ProjectVO> projects = qry.List<ProjectVO>();
+            return projects;
 
         }
 
@@ -133,8 +133,8 @@ namespace Data.DAO.Trip
          .SetMaxResults(200)
          .SetParameter("code", "%" + code + "%", NHibernateUtil.String);
 
-            IList<ProjectVO> voCol = qry.List<ProjectVO>();
-            return voCol;
+            IList<ProjectVO> projects = qry.List<ProjectVO>();
+            return projects;
 
         }
 
@@ -158,8 +158,8 @@ namespace Data.DAO.Trip
 	")
                 .SetParameter("id", id)
                 .SetResultTransformer(new DistinctRootEntityResultTransformer());
-            ProjectVO vo = qry.UniqueResult<ProjectVO>();
-            return vo;
+            ProjectVO project = qry.UniqueResult<ProjectVO>();
+            return project;
         }
 
         #endregion

@@ -24,14 +24,14 @@ namespace Data.DAO.Trip
 	.SetParameter("propId", propId);
 
             IList<SaleInvoiceVO> list = query.List<SaleInvoiceVO>();
-            int num = 1;
+            int number = 1;
             if (list.Count == 0)
             {
-                return num.ToString();
+                return number.ToString();
             }
             else
             {
-                num = Convert.ToInt32(list[0].INum);
+                number = Convert.ToInt32(list[0].INum);
               	long max =  list.Select(n => Convert.ToInt64( n.INum )).Max();
                max++;
                 return max.ToString();

@@ -36,8 +36,8 @@ namespace Data.DAO.Trip
 	WHERE tr.Id= :id
 	")
 				.SetParameter("id", id);
-			TripVO b = query.UniqueResult<TripVO>();
-			return b;
+			TripVO trip = query.UniqueResult<TripVO>();
+			return trip;
 		}
 
 		public virtual int GetLastNumber()
@@ -52,7 +52,7 @@ namespace Data.DAO.Trip
 
 
 		public virtual IList<TripVO>
-			GetBy(string code,tblCostsVO car, tblCustSuppVO customer, tblEmployeeVO employee, tblMatsVO trip,DateTime from,DateTime to,ProjectVO project,RegionVO loadFrom, RegionVO loadTo, PropertiesVO property, int fromCode, int toCode, List<int> propertiesIds, TripVO.InvoicePostStatuses InvoicePostStatus, TripVO.AccountPostedStatuses isAccountPosted)
+			GetBy(string code,tblCostsVO car, tblCustSuppVO customer, tblEmployeeVO employee, tblMatsVO trip,DateTime from,DateTime to,ProjectVO project,RegionVO loadFrom, RegionVO loadTo, PropertiesVO property, int fromCode, int toCode, List<int> propertiesIds, TripVO.InvoicePostStatuses invoicePostStatus, TripVO.AccountPostedStatuses isAccountPosted)
 		{
 			if (propertiesIds.Count == 0)
 				propertiesIds.Add(0);
@@ -115,13 +115,13 @@ namespace Data.DAO.Trip
 			.SetParameter("fromCode", fromCode == 0 ? 0 : fromCode)
 			.SetParameter("toCode",  toCode == 0 ? 0 : toCode)
 			 .SetParameter("AllCode", toCode == 0 ? 1 : 0)
-			 .SetParameter("isInvoicePosted", InvoicePostStatus) 
-			.SetParameter("AllInvoicePosted",InvoicePostStatus == TripVO.InvoicePostStatuses.All ? 1 : 0)
+			 .SetParameter("isInvoicePosted", invoicePostStatus) 
+			.SetParameter("AllInvoicePosted",invoicePostStatus == TripVO.InvoicePostStatuses.All ? 1 : 0)
 			.SetParameter("isAccountPosted", isAccountPosted)
 			.SetParameter("AllaccounPosted", isAccountPosted == TripVO.AccountPostedStatuses.All ? 1 : 0)
 			;
-			IList<TripVO> b=query.List<TripVO>();
-		   return b;
+			IList<TripVO> trips=query.List<TripVO>();
+		   return trips;
 		}
 		[ManagedSession]
 		public virtual int GetLastNumber(PropertiesVO property)
@@ -189,8 +189,8 @@ namespace Data.DAO.Trip
 	")
 			.SetParameter("id",property.Id)
 			.SetParameter("code",code);
-		   TripVO val=query.UniqueResult<TripVO>();
-		   return val;
+		   TripVO trip=query.UniqueResult<TripVO>();
+		   return trip;
 		}
 	}
 }

@@ -70,8 +70,8 @@ namespace Data.DAO.Trip
 			.SetInt32("fromCode", fromCode != 0 ? fromCode : int.MinValue)
 			.SetInt32("toCode", toCode != 0 ? toCode : int.MaxValue)
 			.SetResultTransformer(new NHibernate.Transform.DistinctRootEntityResultTransformer());
-			IList<TripInvoiceVO> b=query.List<TripInvoiceVO>();
-		   return b;
+			IList<TripInvoiceVO> tripInvoices=query.List<TripInvoiceVO>();
+		   return tripInvoices;
 		}
 
 		[ManagedSession]
@@ -93,8 +93,8 @@ namespace Data.DAO.Trip
 	")
 			.SetParameter("id",id)
 			;
-		   TripInvoiceVO b=query.UniqueResult<TripInvoiceVO>();
-		   return b;
+		   TripInvoiceVO tripInvoice=query.UniqueResult<TripInvoiceVO>();
+		   return tripInvoice;
 		}
 
 		[ManagedSession]
@@ -111,8 +111,8 @@ namespace Data.DAO.Trip
 	")
 			.SetParameter("id", saleInvoice.Id)
 			;
-			TripInvoiceVO b = query.UniqueResult<TripInvoiceVO>();
-			if (b.SaleInvoice.IsPost == Common.VO.YesNo.YES)
+			TripInvoiceVO tripInvoice = query.UniqueResult<TripInvoiceVO>();
+			if (tripInvoice.SaleInvoice.IsPost == Common.VO.YesNo.YES)
 				return true;
 			else return false;
 		}

@@ -36,8 +36,8 @@ namespace Data.DAO.Trip
 	")
             .SetParameterList("codeList", codes)
             .SetParameter("code", "%" + code + "%");
-            IList<tblCostsVO> tblCostss = query.List<tblCostsVO>();
-            return tblCostss;
+            IList<tblCostsVO> costs = query.List<tblCostsVO>();
+            return costs;
         }
         /// <summary>
         /// بازگرداندن هزینه های ایجاد شده  
@@ -62,8 +62,8 @@ namespace Data.DAO.Trip
 	")
             .SetParameter("code", "%" + code + "%")
             .SetParameter("kind", kind);
-            IList<tblCostsVO> tblCostss = query.List<tblCostsVO>();
-            return tblCostss;
+            IList<tblCostsVO> costs = query.List<tblCostsVO>();
+            return costs;
         }
         /// <summary>
         /// مشخص کردن اخرین شماره هزینه جاری
@@ -79,18 +79,18 @@ namespace Data.DAO.Trip
 	Order BY s.Id DESC
 	")
                 .SetMaxResults(1);
-            tblCostsVO tblCostss = query.UniqueResult<tblCostsVO>();
-            if (tblCostss == null) return "1";
+            tblCostsVO cost = query.UniqueResult<tblCostsVO>();
+            if (cost == null) return "1";
             try
             {
-                Int32 lastCid = Convert.ToInt32(tblCostss.CONo);
+                Int32 lastCid = Convert.ToInt32(cost.CONo);
                 lastCid++;
                 return lastCid.ToString();
             }
             catch (Exception )
             {
 
-                return tblCostss.CONo + tblCostss.Id;
+                return cost.CONo + cost.Id;
             }
         }
         [ManagedSession]
@@ -110,8 +110,8 @@ namespace Data.DAO.Trip
 	")
             .SetParameter("code", "%" + code + "%")
             .SetParameter("parentID", parentID);
-            IList<tblCostsVO> tblCostss = query.List<tblCostsVO>();
-            return tblCostss;
+            IList<tblCostsVO> costs = query.List<tblCostsVO>();
+            return costs;
         }
         [ManagedSession]
         public virtual IList<tblCostsVO> GetCostParent(string code)
@@ -130,8 +130,8 @@ namespace Data.DAO.Trip
 	")
             .SetParameter("code", "%" + code + "%");
 
-            IList<tblCostsVO> tblCostss = query.List<tblCostsVO>();
-            return tblCostss;
+            IList<tblCostsVO> costs = query.List<tblCostsVO>();
+            return costs;
         }
         [ManagedSession]
         public virtual bool CheckNumber(string number,bool isAdd)
@@ -143,16 +143,16 @@ namespace Data.DAO.Trip
 	s.CONo = :number
 	")
             .SetParameter("number", number);
-            IList<tblCostsVO> tblCostss = query.List<tblCostsVO>();
+            IList<tblCostsVO> costs = query.List<tblCostsVO>();
             if (isAdd)
             {
-                if (tblCostss.Count >= 1)
+                if (costs.Count >= 1)
                     return true;
                 return false;
             }
             else
             {
-                if (tblCostss.Count>1)
+                if (costs.Count>1)
                     return true;
                 return false;
             }
@@ -170,9 +170,9 @@ namespace Data.DAO.Trip
 	AND s.IsCost = 0
 	")
             .SetParameter("costNumber", costNumber.ToString());
-            tblCostsVO tblCostss = query.UniqueResult<tblCostsVO>();
-            if (tblCostss != null)
-                return tblCostss.Id;
+            tblCostsVO cost = query.UniqueResult<tblCostsVO>();
+            if (cost != null)
+                return cost.Id;
             return 0;
         }
 	}

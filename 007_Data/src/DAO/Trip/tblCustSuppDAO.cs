@@ -70,8 +70,8 @@ namespace Data.DAO.Trip
 		.SetParameter("mType", tblCustSuppVO.MTypes.Supplier)
             .SetParameter("code", "%" + code + "%");
 
-            IList<tblCustSuppVO> listCustomers = qry.List<tblCustSuppVO>();
-            return listCustomers;
+            IList<tblCustSuppVO> suppliers = qry.List<tblCustSuppVO>();
+            return suppliers;
         }
 
        

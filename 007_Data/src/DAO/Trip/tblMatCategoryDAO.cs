@@ -76,23 +76,23 @@ namespace Data.DAO.Trip
 	m.Id = :id
 	").SetParameter("id", id);
 
-			tblMatCategoryVO m = query.UniqueResult<tblMatCategoryVO>();
-			if(m == null)
+			tblMatCategoryVO category = query.UniqueResult<tblMatCategoryVO>();
+			if(category == null)
 			{
-				return m;
+				return category;
 			}
 			try
 			{
-				if(m.Branch.Id!=0)
+				if(category.Branch.Id!=0)
 				{
-					return m;
+					return category;
 				}
 			}
 			catch(Exception)
 			{
-				m.Branch = null;
+				category.Branch = null;
 			}
-			return m;
+			return category;
 		}
 		
 		[ManagedSession()]
@@ -105,17 +105,17 @@ namespace Data.DAO.Trip
 	Order BY b.Id DESC
 	").SetMaxResults(1).SetParameter("kind", kind);
 
-			tblMatCategoryVO branch = query.UniqueResult<tblMatCategoryVO>();
-			if (branch == null) return "1";
+			tblMatCategoryVO category = query.UniqueResult<tblMatCategoryVO>();
+			if (category == null) return "1";
 			try
 			{
-				int last = Convert.ToInt32(branch.CATNum);
+				int last = Convert.ToInt32(category.CATNum);
 				last++;
 				return last.ToString();
 			}
 			catch(Exception)
 			{
-				return branch.CATNum + branch.Id;
+				return category.CATNum + category.Id;
 			}
 		}
 	}

@@ -99,17 +99,17 @@ namespace Data.DAO.Trip
 	Order BY b.Id DESC
 	").SetMaxResults(1);
 
-			tblMatsVO branch = query.UniqueResult<tblMatsVO>();
-			if (branch == null) return "1";
+			tblMatsVO material = query.UniqueResult<tblMatsVO>();
+			if (material == null) return "1";
 			try
 			{
-				int last = Convert.ToInt32(branch.MNo);
+				int last = Convert.ToInt32(material.MNo);
 				last++;
 				return last.ToString();
 			}
 			catch(Exception)
 			{
-				return branch.MNo + branch.Id;
+				return material.MNo + material.Id;
 			}
 		}
 	}

@@ -17,8 +17,8 @@ namespace Data.DAO
 	WHERE pr.FormID = :formID
 	"
                 , new object[] { }).SetParameter("formID", formID);
-            PrintingOptionVO priningOptionVO = q.UniqueResult<PrintingOptionVO>();
-            return priningOptionVO;
+            PrintingOptionVO printingOption = q.UniqueResult<PrintingOptionVO>();
+            return printingOption;
         }
         [ManagedSession]
         public virtual string GetReportName(string formID)
@@ -28,9 +28,9 @@ namespace Data.DAO
 	WHERE pr.FormID = :formID
 	"
                 , new object[] { }).SetParameter("formID", formID);
-            PrintingOptionVO prininOption = q.UniqueResult<PrintingOptionVO>();
-            if (prininOption != null)
-                return prininOption.ReportName;
+            PrintingOptionVO printingOption = q.UniqueResult<PrintingOptionVO>();
+            if (printingOption != null)
+                return printingOption.ReportName;
             else
                 return "";
         }

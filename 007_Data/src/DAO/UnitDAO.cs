@@ -77,17 +77,17 @@ namespace Data.DAO
 	"
                 , new object[] { })
                 .SetMaxResults(1);
-            UnitVO c = q.UniqueResult<UnitVO>();
-            if (c == null) return "1";
+            UnitVO unit = q.UniqueResult<UnitVO>();
+            if (unit == null) return "1";
             try
             {
-                int num = Convert.ToInt32(c.UNo);
-                num++;
-                return num.ToString();
+                int number = Convert.ToInt32(unit.UNo);
+                number++;
+                return number.ToString();
             }
             catch (Exception e)
             {
-                return c.UNo + c.Id.ToString();
+                return unit.UNo + unit.Id.ToString();
             }
         }
     }

@@ -27,7 +27,7 @@ namespace FormData
 
         public IList<PropertyDetailsVO> GetPropertyDetialsBy(PropertiesVO property)
         {
-            return SessionHolder.Create<PropertiesDAO>().GetPropertyDetialsBy(property);
+            return SessionHolder.Create<PropertiesDAO>().GetPropertyDetailsBy(property);
         }
 
         public void Persist(PropertyDetailsVO propertyDetails)

@@ -45,7 +45,7 @@ namespace Business.Lists
 
             tblMatCategoryVO tblMatCategory;
             tblMatCategory = new tblMatCategoryVO();
-            tblMatCategory.CATNum = tblMatCategoryDAO.GetlastNumber(kind);
+            tblMatCategory.CATNum = tblMatCategoryDAO.GetLastNumber(kind);
 
             return tblMatCategory;
         }

@@ -13,7 +13,7 @@ namespace Business.Projects
             this.Session.Clear();
             AnalysCostDAO analysCostDAO;
             analysCostDAO = SessionHolder.Create<AnalysCostDAO>(this.Session);
-            if (analysCostDAO.CheckAnalyCostExist(analys, cost))
+            if (analysCostDAO.CheckAnalysCostExist(analys, cost))
             {
                 return;
             }

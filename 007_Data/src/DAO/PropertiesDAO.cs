@@ -134,7 +134,7 @@ namespace Data.DAO
             return query.List<PropertiesVO>();
         }
         [ManagedSession]
-        public virtual IList<PropertyDetailsVO> GetPropertyDetialsBy(PropertiesVO property)
+        public virtual IList<PropertyDetailsVO> GetPropertyDetailsBy(PropertiesVO property)
         {
             var query = CreateQuery(@"
 	FROM PropertyDetailsVO as pro

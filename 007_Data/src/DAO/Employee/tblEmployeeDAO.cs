@@ -17,7 +17,7 @@ namespace Data.DAO.Employee
         }
 
         [ManagedSession]
-        public virtual IList<tblEmployeeVO> GetAlla()
+        public virtual IList<tblEmployeeVO> GetAllEmployees()
         {
             IQuery query = CreateQuery
                 (@"

@@ -12,7 +12,7 @@ namespace Data.DAO.Projects
         protected AnalysCostDAO() : base() { }
 
         [ManagedSession]
-        public virtual bool CheckAnalyCostExist(ProjectAnalysVO analys, tblCostsVO cost)
+        public virtual bool CheckAnalysCostExist(ProjectAnalysVO analys, tblCostsVO cost)
         {
             IQuery query = CreateQuery(@"
 	FROM AnalysCostVO as pro 

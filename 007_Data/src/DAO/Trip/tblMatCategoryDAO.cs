@@ -96,7 +96,7 @@ namespace Data.DAO.Trip
 		}
 		
 		[ManagedSession()]
-		public virtual string GetlastNumber(tblMatCategoryVO.Kinds kind) 
+		public virtual string GetLastNumber(tblMatCategoryVO.Kinds kind) 
 		{
 			IQuery query = this.CreateQuery(@"
 	FROM tblMatCategoryVO as b

@@ -42,7 +42,7 @@ namespace Data.DAO.Trip
             }
             else
             {
-                id = Convert.ToInt32(infoinvoices[0].Id);
+                id = infoinvoices[0].Id;
                 id++;
                 return id;
             }

@@ -23,7 +23,7 @@ namespace Data.DAO
         [ManagedSession]
         public virtual IList<PropertiesVO> GetBy(string code,UserVO user)
         {
-            if (user.IsMain == 1)
+            if (user.IsMain == Common.VO.YesNo.YES)
             {
                 user = null;
             }

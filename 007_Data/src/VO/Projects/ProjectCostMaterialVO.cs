@@ -50,7 +50,7 @@ namespace Data.VO.Projects
 		}
 
         #endregion
-        #region Cost    
+        #region EstimatedCost    
 
         private decimal _estimatedCost;
   
@@ -64,7 +64,7 @@ namespace Data.VO.Projects
 		}
 
         #endregion
-        #region CostPercent    
+        #region EstimatedCostPercent    
 
         private decimal _estimatedCostPercent;
   
@@ -92,7 +92,7 @@ namespace Data.VO.Projects
 		}
 
         #endregion
-        #region CostPercent    
+        #region CompletionCostPercent    
 
         private decimal _completionCostPercent;
   

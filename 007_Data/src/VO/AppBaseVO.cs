@@ -12,10 +12,10 @@ namespace Data.VO
     {
         public static string GetClassName(BaseVO entity)
         {
-            ClassNameAttribute[] c = entity.GetType().GetCustomAttributes(typeof(ClassNameAttribute), true) as ClassNameAttribute[];
-            if (c.Length > 0)
+            ClassNameAttribute[] attributes = entity.GetType().GetCustomAttributes(typeof(ClassNameAttribute), true) as ClassNameAttribute[];
+            if (attributes.Length > 0)
             {
-                return c[0].Name;
+                return attributes[0].Name;
             }
             return null;
         }

@@ -23,7 +23,7 @@ namespace Data.DAO
         [ManagedSession]
         public virtual IList<PropertiesVO> GetBy(string code,UserVO user)
         {
-            if (user.IsMain == 1)
+            if (user.IsMain == Common.VO.YesNo.YES)
             {
                 user = null;
             }
@@ -134,7 +134,7 @@ namespace Data.DAO
             return query.List<PropertiesVO>();
         }
         [ManagedSession]
-        public virtual IList<PropertyDetailsVO> GetPropertyDetialsBy(PropertiesVO property)
+        public virtual IList<PropertyDetailsVO> GetPropertyDetailsBy(PropertiesVO property)
         {
             var query = CreateQuery(@"
 	FROM PropertyDetailsVO as pro

@@ -100,7 +100,7 @@ namespace Common.Forms
         private Keys _insertKey = Keys.Insert;
         private Keys _deleteKey = Keys.Delete;
         private Keys _enterKey = Keys.Return;
-        private Keys _editKey = Keys.Control | Keys.LButton | Keys.MButton | Keys.Back;
+        private Keys _editKey = Keys.Control | Keys.Return;
         private Keys _findKey = Keys.F7;
         private Keys _findNextKey = Keys.F7 | Keys.Shift;
         private Color _selectedRowColor;
@@ -487,7 +487,7 @@ namespace Common.Forms
 
         [Description("")]
         [Category("!XPGRID2_Keys")]
-        [DefaultValue(Keys.Control | Keys.LButton | Keys.MButton | Keys.Back)]
+        [DefaultValue(Keys.Control | Keys.Return)]
         public Keys EditKey
         {
             get { return _editKey; }

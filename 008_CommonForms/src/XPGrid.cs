@@ -89,7 +89,7 @@ namespace Common.Forms
                     {
                         var formBase = FindForm() as FormBase;
                         Width = formBase.ClientSize.Width - 2;
-                        Height = formBase.Height - 61 - 5;
+                        Height = formBase.Height - FormBase.BottomBarHeight - 5;
                         Top = 1;
                         Left = 1;
                     }

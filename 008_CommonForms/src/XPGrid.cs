@@ -226,22 +226,22 @@ namespace Common.Forms
             base.OnParentChanged(e);
             if (Utils.IsDesignMode()) return;
             if (ButtonEdit != null)
-                ButtonEdit.Click += delegate { RiseEdit(); };
+                ButtonEdit.Click += delegate { RaiseEdit(); };
 
             if (ButtonInsert != null)
-                ButtonInsert.Click += delegate { RiseInsert(); };
+                ButtonInsert.Click += delegate { RaiseInsert(); };
 
             if (ButtonEnter != null)
-                ButtonEnter.Click += delegate { RiseSelect(); };
+                ButtonEnter.Click += delegate { RaiseSelect(); };
 
             if (ButtonDelete != null)
-                ButtonDelete.Click += delegate { RiseDelete(); };
+                ButtonDelete.Click += delegate { RaiseDelete(); };
 
             if (ButtonFind != null)
-                ButtonFind.Click += delegate { RiseFind(); };
+                ButtonFind.Click += delegate { RaiseFind(); };
 
             if (ButtonFindNext != null)
-                ButtonFindNext.Click += delegate { RiseFindNext(); };
+                ButtonFindNext.Click += delegate { RaiseFindNext(); };
 
             if (ButtonEnter != null && FindForm() is FormBase)
                 if ((FindForm() as FormBase).FormMode != FormBase.FormModes.Select) ButtonEnter.Visible = false;
@@ -250,14 +250,14 @@ namespace Common.Forms
         protected override void OnKeyDown(KeyEventArgs e)
         {
             if (e.KeyData == FindKey)
-                RiseFind();
+                RaiseFind();
             else if (e.KeyData == FindNextKey)
-                RiseFindNext();
+                RaiseFindNext();
             else
                 base.OnKeyDown(e);
         }
 
-        private void RiseEdit()
+        private void RaiseEdit()
         {
             if (XPGridEdit == null || SelectedCells.Count == 0) return;
             DataGridViewRowCancelEventArgs eventArgs = new DataGridViewRowCancelEventArgs(Rows[SelectedCells[0].RowIndex]);
@@ -265,14 +265,14 @@ namespace Common.Forms
             XPGridEdit(this, eventArgs);
         }
 
-        private void RiseInsert()
+        private void RaiseInsert()
         {
             if (XPGridInsert == null) return;
             DataGridViewRowCancelEventArgs eventArgs = new DataGridViewRowCancelEventArgs(new DataGridViewRow());
             XPGridInsert(this, eventArgs);
         }
 
-        private void RiseSelect()
+        private void RaiseSelect()
         {
             if (XPGridSelect == null || SelectedCells.Count == 0) return;
             if (XPGridSelect != null)
@@ -287,21 +287,21 @@ namespace Common.Forms
             }
         }
 
-        private void RiseFind()
+        private void RaiseFind()
         {
             if (SelectedCells.Count == 0) return;
             DataGridViewRowCancelEventArgs eventArgs = new DataGridViewRowCancelEventArgs(Rows[SelectedCells[0].RowIndex]);
             XPGridFind(this, eventArgs);
         }
 
-        private void RiseFindNext()
+        private void RaiseFindNext()
         {
             if (SelectedCells.Count == 0) return;
             DataGridViewRowCancelEventArgs eventArgs = new DataGridViewRowCancelEventArgs(Rows[SelectedCells[0].RowIndex]);
             XPGridNextFind(this, eventArgs);
         }
 
-        private void RiseDelete()
+        private void RaiseDelete()
         {
             if (SelectedCells.Count == 0) return;
             if (XPGridDelete != null)

@@ -192,7 +192,7 @@ namespace Common.Forms {
     /// Stores the designer container so EndEdit can find its BindingSource components; until this
     /// is called, EndEdit does nothing.
     /// </summary>
-    protected void InitBindngSources(System.ComponentModel.IContainer components) {
+    protected void InitBindingSources(System.ComponentModel.IContainer components) {
       _nestedFormComponents = components;
     }
 

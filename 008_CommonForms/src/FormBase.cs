@@ -178,10 +178,10 @@ namespace Common.Forms {
       if (listBindingData != null && listBindingData.Count == 0) {
         Type listItemType = ListBindingHelper.GetListItemType(listBindingData);
 
-        Type XPBindingListType = typeof(XPBindingList<>).MakeGenericType(new Type[] { listItemType });
-        var XPBindingList = Activator.CreateInstance(XPBindingListType, new object[] { listBindingData});
+        Type bindingListType = typeof(XPBindingList<>).MakeGenericType(new Type[] { listItemType });
+        var bindingList = Activator.CreateInstance(bindingListType, new object[] { listBindingData});
 
-        bindingSource.DataSource = XPBindingList;
+        bindingSource.DataSource = bindingList;
       } else {
         bindingSource.DataSource = data;
         bindingSource.ResetBindings(false);
@@ -311,11 +311,11 @@ namespace Common.Forms {
     /// </summary>
     private void ReloadEntities() {
       if (!_OwnSession) return;
-      IList<MemberInfo> slaveMInfos = GetEntityMembers();
-      foreach (MemberInfo slaveMInfo in slaveMInfos) {
+      IList<MemberInfo> entityMembers = GetEntityMembers();
+      foreach (MemberInfo entityMember in entityMembers) {
 
-        if (slaveMInfo is PropertyInfo) {
-          var info = slaveMInfo as PropertyInfo;
+        if (entityMember is PropertyInfo) {
+          var info = entityMember as PropertyInfo;
           if (typeof(IList).IsAssignableFrom(info.PropertyType)) {
             ReloadList(info.GetValue(this, null) as IList);
           }
@@ -325,8 +325,8 @@ namespace Common.Forms {
           else throw new Exception("Only property of type `BaseVO` and IList<BaseVO> can be marked with `Entity` attribute.");
         }
 
-        if (slaveMInfo is FieldInfo) {
-          FieldInfo info = slaveMInfo as FieldInfo;
+        if (entityMember is FieldInfo) {
+          FieldInfo info = entityMember as FieldInfo;
           if (typeof(IList).IsAssignableFrom(info.FieldType)) {
             ReloadList(info.GetValue(this) as IList);
           }

@@ -10,25 +10,25 @@ namespace Common.Forms
 	[DesignTimeVisible(false), Designer("System.Windows.Forms.Design.DataGridViewColumnDesigner, System.Design, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a"), ToolboxItem(false)]
 	public class XPGrid2SelectTextBoxColumn : DataGridViewColumn
 	{
-		private string _dataValueMember;
+		private string _displayPropertyName;
 
 		[Editor("System.Windows.Forms.Design.DataGridViewColumnDataPropertyNameEditor, System.Design, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a", typeof(UITypeEditor)), Browsable(true), Category("Data"), TypeConverter("System.Windows.Forms.Design.DataMemberFieldConverter, System.Design, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a"), DefaultValue("")]
 		public string DisplayPropertyName
 		{
 			get
 			{
-				return _dataValueMember;
+				return _displayPropertyName;
 			}
 			set
 			{
-				_dataValueMember = value;
+				_displayPropertyName = value;
 			}
 		}
 		
 		public override object Clone()
 		{
 			XPGrid2SelectTextBoxColumn col = base.Clone() as XPGrid2SelectTextBoxColumn;
-		    col.DisplayPropertyName = _dataValueMember;
+		    col.DisplayPropertyName = _displayPropertyName;
             return col;
 		}
 

@@ -64,10 +64,10 @@ namespace Common.Forms
 		protected override void OnMouseMove(DataGridViewCellMouseEventArgs e)
 		{
 			base.OnMouseMove(e);
-			Point m = e.Location;
+			Point location = e.Location;
 			if (RowIndex >= 0)
 			{
-				if (m.X > Size.Width - 17)
+				if (location.X > Size.Width - 17)
 				{
 					Cursor.Current = Cursors.Hand;
 				}
@@ -92,10 +92,10 @@ namespace Common.Forms
 			}
 			if (DataGridView.Rows[rowIndex].DataBoundItem != null)
 			{
-				string valMember = (OwningColumn as XPGrid2SelectTextBoxColumn).DisplayPropertyName;
-				if (valMember != "" && valMember != null)
+				string displayPropertyName = (OwningColumn as XPGrid2SelectTextBoxColumn).DisplayPropertyName;
+				if (displayPropertyName != "" && displayPropertyName != null)
 				{
-					object val = Reflector.TryGetPropertyValue<object>(DataGridView.Rows[rowIndex].DataBoundItem, valMember);
+					object val = Reflector.TryGetPropertyValue<object>(DataGridView.Rows[rowIndex].DataBoundItem, displayPropertyName);
 					return val;
 				}
 				return defaultValue;
@@ -107,20 +107,20 @@ namespace Common.Forms
 		{
 			formattedValue = TryGetFormattedValue(formattedValue, rowIndex);
 			base.Paint(graphics, clipBounds, cellBounds, rowIndex, cellState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts);
-			Rectangle rectangle = BorderWidths(advancedBorderStyle);
-			Rectangle rectangle2 = cellBounds;
-			rectangle2.Offset(rectangle.X + cellBounds.Width - 17, rectangle.Y);
-			rectangle2.Width -= rectangle.Right;
-			rectangle2.Height -= rectangle.Bottom;
-			Rectangle rectangle3 = new Rectangle(0, 0, rectangle2.Width, rectangle2.Height);
-			if (rectangle3.Width > 0 && rectangle3.Height > 0)
+			Rectangle borderWidths = BorderWidths(advancedBorderStyle);
+			Rectangle innerBounds = cellBounds;
+			innerBounds.Offset(borderWidths.X + cellBounds.Width - 17, borderWidths.Y);
+			innerBounds.Width -= borderWidths.Right;
+			innerBounds.Height -= borderWidths.Bottom;
+			Rectangle innerArea = new Rectangle(0, 0, innerBounds.Width, innerBounds.Height);
+			if (innerArea.Width > 0 && innerArea.Height > 0)
 			{
-				Rectangle rec = new Rectangle(cellBounds.Left + rectangle3.Width - 15, cellBounds.Top, 15, rectangle3.Height);
-				using (LinearGradientBrush lgb = new LinearGradientBrush(rec, Color.FromArgb(250, 250, 248), Color.FromArgb(230, 230, 224), 90f, false))
+				Rectangle buttonBounds = new Rectangle(cellBounds.Left + innerArea.Width - 15, cellBounds.Top, 15, innerArea.Height);
+				using (LinearGradientBrush lgb = new LinearGradientBrush(buttonBounds, Color.FromArgb(250, 250, 248), Color.FromArgb(230, 230, 224), 90f, false))
 				{
-					graphics.FillRectangle(lgb, rec);
-					graphics.DrawLine(new Pen(DataGridView.GridColor), cellBounds.Left + rectangle3.Width - 15, cellBounds.Top, cellBounds.Left + rectangle3.Width - 15, cellBounds.Top + rectangle3.Height);
-					graphics.DrawString("...", DataGridView.DefaultCellStyle.Font, new SolidBrush(Color.DarkGray), cellBounds.Left + rectangle3.Width - 15 + 1, cellBounds.Top + 5);
+					graphics.FillRectangle(lgb, buttonBounds);
+					graphics.DrawLine(new Pen(DataGridView.GridColor), cellBounds.Left + innerArea.Width - 15, cellBounds.Top, cellBounds.Left + innerArea.Width - 15, cellBounds.Top + innerArea.Height);
+					graphics.DrawString("...", DataGridView.DefaultCellStyle.Font, new SolidBrush(Color.DarkGray), cellBounds.Left + innerArea.Width - 15 + 1, cellBounds.Top + 5);
 				}
 			}
 		}
@@ -141,8 +141,8 @@ namespace Common.Forms
 
         private void SelectButtonClick(object sender, DataGridViewCellEventArgs e)
         {
-            XPGrid2SelectEventsArguments m = new XPGrid2SelectEventsArguments(e.ColumnIndex, e.RowIndex);
-            (OwningColumn as XPGrid2SelectTextBoxColumn).RaiseSelectButtonClick(sender, m);
+            XPGrid2SelectEventsArguments args = new XPGrid2SelectEventsArguments(e.ColumnIndex, e.RowIndex);
+            (OwningColumn as XPGrid2SelectTextBoxColumn).RaiseSelectButtonClick(sender, args);
         }
 	}
 }

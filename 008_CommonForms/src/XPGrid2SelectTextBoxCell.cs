@@ -78,8 +78,7 @@ namespace Common.Forms
 		{
             if (e.Location.X > Size.Width - 17)
             {
-                Keys keyData = Keys.F4;
-                KeyEventArgs kda = new KeyEventArgs(keyData);
+                KeyEventArgs kda = new KeyEventArgs(Keys.F4);
                 OnKeyDown(kda, RowIndex);
             }
 		}

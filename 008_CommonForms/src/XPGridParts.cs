@@ -15,7 +15,7 @@ namespace Common.Forms
         }
     }
 
-    /// <summary>The grid's state icons: placeholders of one colour each (the art is missing).</summary>
+    /// <summary>The grid's state icons: squares of one colour each.</summary>
     internal static class Resources
     {
         public static readonly Icon Added = Placeholder(Color.Green);

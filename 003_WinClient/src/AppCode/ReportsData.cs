@@ -1,7 +1,8 @@
 /*
  * The main part of the typed DataSet ReportsData, which the print handlers fill through
- * ReporterBase.SetData and hand to the report viewer. ReportsData.Designer.cs holds the TripVO table
- * and ReportsData.2.Designer.cs the columns of the TripInvoiceDetailsVO table; this part holds the
+ * ReporterBase.SetData and hand to the report viewer. ReportsData.TripVO.Designer.cs holds the
+ * TripVO table and ReportsData.TripInvoiceDetailsVO.Designer.cs the columns of the
+ * TripInvoiceDetailsVO table; this part holds the
  * DataSet itself (its tables and their properties), the column fields and constructors those two
  * tables lack, their row and row-change event types, and the whole TripSearchOption, TripInvoiceVO
  * and ProjectVO tables. Every column name is a property path of the object put in the table (for

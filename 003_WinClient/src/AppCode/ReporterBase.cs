@@ -4,7 +4,7 @@
  * matching each column name to a property expression on the object. ShowReport builds the path,
  * and SetToPrint blocks until the viewer closes. After that, the printing option for the screen is
  * loaded or created, updated and persisted. SetData writes the rows through SetRow, then
- * PocessFunctions fills columns named like words(X) from column X. The static _applicationPath is
+ * ProcessFunctions fills columns named like words(X) from column X. The static _applicationPath is
  * shared by every instance and is overwritten by both the constructor and ShowReport.
  */
 using System;
@@ -107,7 +107,7 @@ namespace WinClient.AppCode
             }
 
             // Runs over every row in the table, including rows that were there before this call.
-            PocessFunctions(table);
+            ProcessFunctions(table);
         }
 
 
@@ -162,19 +162,19 @@ namespace WinClient.AppCode
         /// Any column name that contains "(" is treated as a call. For example, "words(Total)"
         /// gives the function name "words".
         /// </summary>
-        private static void PocessFunctions(DataTable table)
+        private static void ProcessFunctions(DataTable table)
         {
             foreach (DataColumn dc in table.Columns)
             {
                 if (dc.ColumnName.IndexOf("(") >= 0)
                 {
                     string funcName = dc.ColumnName.Substring(0, dc.ColumnName.IndexOf("("));
-                    PocessFunction(table, funcName, dc.ColumnName);
+                    ProcessFunction(table, funcName, dc.ColumnName);
                 }
             }
         }
 
-        private static void PocessFunction(DataTable table, string functionName, string columnName)
+        private static void ProcessFunction(DataTable table, string functionName, string columnName)
         {
             // Takes the text between the first "(" and the next ")", so "words(Total)" yields
             // "Total". If no ")" follows, IndexOf returns -1 and Substring throws
@@ -187,7 +187,7 @@ namespace WinClient.AppCode
             switch (functionName.ToLower())
             {
                 case "words":
-                    PocessFunctionWords(table, columnName, sourceColumn);
+                    ProcessFunctionWords(table, columnName, sourceColumn);
                     break;
             } 
         }
@@ -196,7 +196,7 @@ namespace WinClient.AppCode
         /// Writes the source value of every row into the target column as words. A row whose source
         /// cell is empty is left as it is.
         /// </summary>
-        private static void PocessFunctionWords(DataTable table, string columnName, string sourceColumn)
+        private static void ProcessFunctionWords(DataTable table, string columnName, string sourceColumn)
         {
             foreach (DataRow dr in table.Rows)
             {

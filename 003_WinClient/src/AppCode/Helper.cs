@@ -211,8 +211,7 @@ namespace WinClient.AppCode
         /// </summary>
         public static void setLabels(Control.ControlCollection controlCollection, string formID)
         {
-            IList<TranslationVO> arr = new List<TranslationVO>();
-            arr = SessionHolder.Create<TranslationDAO>().GetByFormID(formID);
+            IList<TranslationVO> arr = SessionHolder.Create<TranslationDAO>().GetByFormID(formID);
             Control[] ctrl;
             // With no stored rows for the form, nothing is changed.
             if (arr.Count == 0)

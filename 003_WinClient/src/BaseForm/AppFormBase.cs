@@ -129,7 +129,7 @@ namespace WinClient.BaseForm
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            this.SetOnKeDownRecursive(this);
+            this.SetOnKeyDownRecursive(this);
 
             try
             {
@@ -151,7 +151,7 @@ namespace WinClient.BaseForm
             AppCode.Helper.setLabels(this.Controls, this.Name);
         }
 
-        private void SetOnKeDownRecursive(Control control)
+        private void SetOnKeyDownRecursive(Control control)
         {
             foreach (Control item in control.Controls)
             {
@@ -160,7 +160,7 @@ namespace WinClient.BaseForm
                     item.KeyDown += this.control_KeyDown;
                     if (item.Controls.Count > 0)
                     {
-                        this.SetOnKeDownRecursive(item);
+                        this.SetOnKeyDownRecursive(item);
                     }
                 }
 
@@ -173,13 +173,13 @@ namespace WinClient.BaseForm
 
                     if (((item as ToolStrip).Items["btnTranslation"] != null) && ((item as ToolStrip).Items["btnTranslation"].Name == "btnTranslation"))
                     {
-                        item.Click += this.c_Click;
+                        item.Click += this.toolStrip_Click;
                     }
                 }
             }
         }
 
-        private void c_Click(object sender, EventArgs e)
+        private void toolStrip_Click(object sender, EventArgs e)
         {
             if ((sender as ToolStrip).Items["btnTranslation"].Pressed)
             {
@@ -198,8 +198,8 @@ namespace WinClient.BaseForm
                 this.Close();
             }
 
-            ToolStrip toolstripe1 = (ToolStrip)AppCode.Helper.GetToolStripItm(this.Controls);
-            if (toolstripe1 == null)
+            ToolStrip toolStrip = AppCode.Helper.GetToolStripItm(this.Controls);
+            if (toolStrip == null)
             {
                 return;
             }
@@ -210,61 +210,61 @@ namespace WinClient.BaseForm
             }
             else if (e.KeyCode == Keys.F9)
             {
-                if (!toolstripe1.Items.ContainsKey("btnSave"))
+                if (!toolStrip.Items.ContainsKey("btnSave"))
                 {
                     return;
                 }
 
-                toolstripe1.Items["btnSave"].PerformClick();
+                toolStrip.Items["btnSave"].PerformClick();
             }
             else if (e.KeyCode == Keys.F3)
             {
-                if (!toolstripe1.Items.ContainsKey("btnAdd"))
+                if (!toolStrip.Items.ContainsKey("btnAdd"))
                 {
                     return;
                 }
 
-                toolstripe1.Items["btnAdd"].PerformClick();
+                toolStrip.Items["btnAdd"].PerformClick();
             }
             else if (e.KeyCode == Keys.F4)
             {
-                if (!toolstripe1.Items.ContainsKey("btnEdit"))
+                if (!toolStrip.Items.ContainsKey("btnEdit"))
                 {
                     return;
                 }
 
-                toolstripe1.Items["btnEdit"].PerformClick();
+                toolStrip.Items["btnEdit"].PerformClick();
             }
             else if (e.KeyCode == Keys.F5)
             {
-                if (!toolstripe1.Items.ContainsKey("btnPrint"))
+                if (!toolStrip.Items.ContainsKey("btnPrint"))
                 {
                     return;
                 }
 
-                toolstripe1.Items["btnPrint"].PerformClick();
+                toolStrip.Items["btnPrint"].PerformClick();
             }
             else if (e.KeyCode == Keys.F6)
             {
-                if (!toolstripe1.Items.ContainsKey("btnRefresh"))
+                if (!toolStrip.Items.ContainsKey("btnRefresh"))
                 {
                     return;
                 }
 
-                toolstripe1.Items["btnRefresh"].PerformClick();
+                toolStrip.Items["btnRefresh"].PerformClick();
             }
             else if (e.KeyCode == Keys.Delete && !(sender is TextBoxBase))
             {
-                if (!toolstripe1.Items.ContainsKey("btnDelete"))
+                if (!toolStrip.Items.ContainsKey("btnDelete"))
                 {
                     return;
                 }
 
-                toolstripe1.Items["btnDelete"].PerformClick();
+                toolStrip.Items["btnDelete"].PerformClick();
             }
             else if (e.Control && (e.KeyCode == Keys.F11))
             {
-                if (!toolstripe1.Items.ContainsKey("btnTranslation") || !toolstripe1.Items["btnTranslation"].Available)
+                if (!toolStrip.Items.ContainsKey("btnTranslation") || !toolStrip.Items["btnTranslation"].Available)
                 {
                     return;
                 }

@@ -37,8 +37,8 @@ namespace WinClient.BaseForm
         {
             switch (cbDBType.SelectedIndex)
             {
-                case 0: OracelConfig(); break;
-                case 1: SQlServerConfig(); break;
+                case 0: OracleConfig(); break;
+                case 1: SQLServerConfig(); break;
                 case 2: PostgreSQLConfig(); break;
                 case 3: SQLiteConfig(); break;
                 case 4: MySqlConfig(); break;
@@ -335,7 +335,7 @@ namespace WinClient.BaseForm
         }
 
         //Панель MS SQl
-        void SQlServerConfig()
+        void SQLServerConfig()
         {
             _connection = new WinClient.AppCode.Connection();
             _connection.DBType = cbDBType.SelectedIndex;
@@ -393,7 +393,7 @@ namespace WinClient.BaseForm
         }
 
         //Панель ORACLE
-        void OracelConfig()
+        void OracleConfig()
         {
             _connection = new WinClient.AppCode.Connection();
             _connection.DBType = cbDBType.SelectedIndex;

@@ -16,7 +16,7 @@ namespace Hospital
     {
         public static HospitalAppServer AppServer { get; internal set; }
 
-        public void Application_Start(Connection sender, EventArgs e)
+        public void Application_Start(Connection connection, EventArgs e)
         {
             AppDomain.CurrentDomain.SetData("SQLServerCompactEditionUnderWebHosting", true);
 
@@ -25,12 +25,12 @@ namespace Hospital
             HbmSerializer.Default.HbmNamespace = "nhibernate-mapping-2.2";
             HbmSerializer.Default.HbmNamespaceIsSpecified = true;
 
-            AppServer.Dialect = sender.Dialect;
-            AppServer.Driver = sender.Driver;
-            if (sender.DataBaseKind == Connection.DataBaseKinds.SQLServer || sender.DataBaseKind == Connection.DataBaseKinds.MySql)
+            AppServer.Dialect = connection.Dialect;
+            AppServer.Driver = connection.Driver;
+            if (connection.DataBaseKind == Connection.DataBaseKinds.SQLServer || connection.DataBaseKind == Connection.DataBaseKinds.MySql)
             {
                 // MySQL5Dialect keeps a Guid in BINARY(16), which MySql.Data writes as such only with OldGuids.
-                AppServer.StartRealServerSQL(sender.ConnectionString + (sender.DataBaseKind == Connection.DataBaseKinds.MySql ? ";OldGuids=true" : ""), String.Format("{0}", System.Windows.Forms.Application.StartupPath), false, Assembly.GetAssembly(typeof(tblEmployeeVO)), null);
+                AppServer.StartRealServerSQL(connection.ConnectionString + (connection.DataBaseKind == Connection.DataBaseKinds.MySql ? ";OldGuids=true" : ""), String.Format("{0}", System.Windows.Forms.Application.StartupPath), false, Assembly.GetAssembly(typeof(tblEmployeeVO)), null);
             }
 
             XmlConfigurator.Configure();

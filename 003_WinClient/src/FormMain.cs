@@ -186,8 +186,7 @@ namespace WinClient
         {
             this.CreateRibbonBar();
             this.LoadIcons();
-            StatusBar sb=null;
-            sb=this.CommandBars.StatusBar;
+            StatusBar sb=this.CommandBars.StatusBar;
             sb.Visible = true;
             // The status bar panes are added with Ids 0, 57, 58 and 59 in this order.
             sb.AddPane(0);
@@ -236,10 +235,9 @@ namespace WinClient
             tbRibbonBar.EnableDocking(XTPToolBarFlags.xtpFlagStretched);
 
 
-           CommandBarPopup popupSystem = null;
             // System menu items 48, 49 and 54 and the About button 40 have no screen of their own:
             // CommandBars_Execute does nothing for them.
-            popupSystem = tbRibbonBar.AddSystemButton();
+            CommandBarPopup popupSystem = tbRibbonBar.AddSystemButton();
             popupSystem.IconId=66;
             popupSystem.CommandBar.Controls.Add(XTPControlType.xtpControlButton, 48, "&New", false, false);
             popupSystem.CommandBar.Controls.Add(XTPControlType.xtpControlButton, 49, "&Open...", false, false);
@@ -253,8 +251,7 @@ namespace WinClient
 
 
 
-            CommandBarControl btnControl = null;
-            btnControl = tbRibbonBar.Controls.Add(XTPControlType.xtpControlButton, 40, "&About", false, false);
+            CommandBarControl btnControl = tbRibbonBar.Controls.Add(XTPControlType.xtpControlButton, 40, "&About", false, false);
             btnControl.Flags = XTPControlFlags.xtpFlagRightAlign;
 
          
@@ -337,8 +334,7 @@ namespace WinClient
             // Setting button.
             objRibbonTab2.Id = 79;
 
-            RibbonGroup objRibbonGroup3 = null;
-            objRibbonGroup3 = objRibbonTab2.Groups.AddGroup("&Projects", 75);
+            RibbonGroup objRibbonGroup3 = objRibbonTab2.Groups.AddGroup("&Projects", 75);
 
             if (Helper.RightToLeft)
             {
@@ -360,8 +356,7 @@ namespace WinClient
             }
             objRibbonTab3.Id = 63;
 
-            RibbonGroup objRibbonGroup4 = null;
-            objRibbonGroup4 = objRibbonTab3.Groups.AddGroup("&Tools", 70);
+            RibbonGroup objRibbonGroup4 = objRibbonTab3.Groups.AddGroup("&Tools", 70);
 
             if (Helper.RightToLeft)
             {
@@ -376,8 +371,7 @@ namespace WinClient
             }
 
 
-            RibbonGroup objRibbonGroup7 = null;
-            objRibbonGroup7 = objRibbonTab3.Groups.AddGroup("&Language", 73);
+            RibbonGroup objRibbonGroup7 = objRibbonTab3.Groups.AddGroup("&Language", 73);
 
             // Button 74 is the same in both languages and toggles between them in
             // CommandBars_Execute.
@@ -397,8 +391,7 @@ namespace WinClient
             objRibbonTab4.Id = 81;
 
 
-            RibbonGroup objRibbonGroup6 = null;
-            objRibbonGroup6 = objRibbonTab4.Groups.AddGroup("&Lists", 82);
+            RibbonGroup objRibbonGroup6 = objRibbonTab4.Groups.AddGroup("&Lists", 82);
 
             if (Helper.RightToLeft)
             {                
@@ -453,8 +446,7 @@ namespace WinClient
             // Start Icon Manager SECTION
 
             // Path to where your Icons are installed/stored
-            string IconPath;
-            IconPath = Path.GetDirectoryName(Application.ExecutablePath) + @"\images\";
+            string IconPath = Path.GetDirectoryName(Application.ExecutablePath) + @"\images\";
 
             // Load an application "Browse" Icons.
             this.CommandBars.Icons.LoadBitmap(IconPath + @"visualnet_icon.png", 
@@ -525,11 +517,9 @@ namespace WinClient
 
             // End Icon Manager SECTION
 
-            ToolTipContext toolTipContext = null;
-
             // Tooltips show a title and a description without an icon, with small margins, and
             // wrap at 180 pixels.
-            toolTipContext = this.CommandBars.ToolTipContext;
+            ToolTipContext toolTipContext = this.CommandBars.ToolTipContext;
 
             toolTipContext.Style = XTPToolTipStyle.xtpToolTipResource;
             toolTipContext.ShowTitleAndDescription(true, XTPToolTipIcon.xtpToolTipIconNone);

@@ -1,6 +1,5 @@
-// The original art of these images is missing: every image here is a blank placeholder made in
-// code (transparent for icons and pictures, a plain light fill for backgrounds). Replace the
-// bodies with real images when the art is available; the names are what the forms use.
+// Every image here is a blank made in code (transparent for icons and pictures, a plain light
+// fill for backgrounds); the names are what the forms use.
 using System.Drawing;
 
 namespace WinClient.Properties

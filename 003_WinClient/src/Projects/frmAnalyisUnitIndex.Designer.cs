@@ -66,7 +66,7 @@ namespace WinClient.Projects
             this.dgAnalys.ShowStateColumn = false;
             this.dgAnalys.Size = new System.Drawing.Size(560, 377);
             this.dgAnalys.TabIndex = 5;
-            this.dgAnalys.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgProjects_CellDoubleClick);
+            this.dgAnalys.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgAnalys_CellDoubleClick);
             // 
             // tsInfo
             // 
@@ -94,7 +94,7 @@ namespace WinClient.Projects
             this.Controls.Add(this.tsProjects);
             this.Name = "frmAnalyisUnitIndex";
             this.Text = "Analys index";
-            this.Load += new System.EventHandler(this.frmProjectIndex_Load);
+            this.Load += new System.EventHandler(this.frmAnalyisUnitIndex_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dgAnalys)).EndInit();
             this.tsInfo.ResumeLayout(false);
             this.tsInfo.PerformLayout();

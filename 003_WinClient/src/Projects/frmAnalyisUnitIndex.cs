@@ -40,12 +40,12 @@ namespace WinClient.Projects
 
             dgAnalys.Rows.Clear();
             int i = 0;
-            foreach (Data.VO.Projects.ProjectAnalysVO n in _list)
+            foreach (Data.VO.Projects.ProjectAnalysVO unit in _list)
             {
                 dgAnalys.Rows.Add();
-                dgAnalys.Rows[i].Cells["id"].Value = n.Id;
-                dgAnalys.Rows[i].Cells["number"].Value = n.Code;
-                dgAnalys.Rows[i].Cells["Name"].Value = n.Name;
+                dgAnalys.Rows[i].Cells["id"].Value = unit.Id;
+                dgAnalys.Rows[i].Cells["number"].Value = unit.Code;
+                dgAnalys.Rows[i].Cells["Name"].Value = unit.Name;
                 i++;
             }
             tsItemTotal.Text = "Item Total = " + _list.Count;
@@ -66,7 +66,7 @@ namespace WinClient.Projects
                     break;
                 case "btnEdit":
                     {
-                        projectEdit();
+                        unitEdit();
                     }
                     break;
                 case "btnDelete":
@@ -93,7 +93,7 @@ namespace WinClient.Projects
             }
         }
 
-        private void projectEdit()
+        private void unitEdit()
         {
             if (dgAnalys.CurrentRow == null || dgAnalys.CurrentRow.Cells["id"].Value == null)
             {
@@ -104,14 +104,14 @@ namespace WinClient.Projects
             refreshGrid();
         }
 
-        private void frmProjectIndex_Load(object sender, EventArgs e)
+        private void frmAnalyisUnitIndex_Load(object sender, EventArgs e)
         {
             refreshGrid();
         }
 
-        private void dgProjects_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        private void dgAnalys_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            projectEdit();
+            unitEdit();
         }
     }
 }

@@ -293,8 +293,8 @@ namespace WinClient.Projects
                 {
                     dgEntry.Rows[index].Cells["Credit"].Value = decimal.Round(re.Total,2);
                 }
-                dgEntry.Rows[index].Cells["AccountName"].Value = getAccuntName(re);
-                dgEntry.Rows[index].Cells["AccountNumber"].Value = getAccuntNumber(re);
+                dgEntry.Rows[index].Cells["AccountName"].Value = getAccountName(re);
+                dgEntry.Rows[index].Cells["AccountNumber"].Value = getAccountNumber(re);
                 dgEntry.Rows[index].Cells["Note"].Value = re.Note;
                 dgEntry.Rows[index].Cells["CostCenter"].Value = re.ProjID == 0 ? null : _fdm.GetCostCenterById(re.ProjID).CONo;
 
@@ -303,14 +303,14 @@ namespace WinClient.Projects
             }
         }
 
-        private object getAccuntNumber(EntryDetailsVO re)
+        private object getAccountNumber(EntryDetailsVO re)
         {
             if (re.AIDCredit != 0)
                 return _fdm.GetAccountById(re.AIDCredit).ANo;
             return _fdm.GetAccountById(re.AIDDebt).ANo;
         }
 
-        private string getAccuntName(EntryDetailsVO re)
+        private string getAccountName(EntryDetailsVO re)
         {
             if (re.AIDCredit != 0)
                 return _fdm.GetAccountById(re.AIDCredit).Name;

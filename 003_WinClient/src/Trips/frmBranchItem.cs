@@ -132,7 +132,7 @@ namespace WinClient.Trips
             this.MinimizeBox = false;
             this.Name = "frmBranchItem";
             this.Text = "Branch Item";
-            this.Load += new System.EventHandler(this.frmProjectItem_Load);
+            this.Load += new System.EventHandler(this.frmBranchItem_Load);
             this.xpGrouper1.ResumeLayout(false);
             this.xpGrouper1.PerformLayout();
             this.ResumeLayout(false);
@@ -148,7 +148,7 @@ namespace WinClient.Trips
             this.InitializeComponent();
         }
 
-        private void frmProjectItem_Load(object sender, EventArgs e)
+        private void frmBranchItem_Load(object sender, EventArgs e)
         {
             this._branch = this._fdm.GetById(Helper.Id);
             if (this._branch == null)

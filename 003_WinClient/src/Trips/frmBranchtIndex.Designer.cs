@@ -81,7 +81,7 @@ namespace WinClient.Trips
             this.Controls.Add(this.tsProjects);
             this.Name = "frmBranchtIndex";
             this.Text = "Branch index";
-            this.Load += new System.EventHandler(this.frmProjectIndex_Load);
+            this.Load += new System.EventHandler(this.frmBranchtIndex_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dgProjects)).EndInit();
             this.tsInfo.ResumeLayout(false);
             this.tsInfo.PerformLayout();

@@ -20,7 +20,7 @@ namespace WinClient.Trips
     {
         BranchFDM _fdm = new BranchFDM();       
         IList<BranchVO> _list = new List<BranchVO>();
-        BranchVO _region = new BranchVO();
+        BranchVO _branch = new BranchVO();
         TripFDM.Search _search = new TripFDM.Search();
       
 
@@ -73,18 +73,18 @@ namespace WinClient.Trips
             {
                 case "btnExit": Close(); break;
                 case "btnAdd": this.ShowFormDialog<frmBranchItem>(); refreshGrid();  break;
-                case "btnEdit": projectEdit(); break;
+                case "btnEdit": branchEdit(); break;
                 case "btnDelete":
                     if (dgProjects.CurrentRow == null || dgProjects.CurrentRow.Cells["id"].Value == null)
                         return;
                     if (DialogResult.No == MessageBox.Show("هل انت متاكد من حذف الرحلة", "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation))
                         return;
                     int id = Convert.ToInt32(dgProjects.CurrentRow.Cells["id"].Value);
-                    _region =_fdm.GetById(id);
-                    if (_region == null)
+                    _branch =_fdm.GetById(id);
+                    if (_branch == null)
                         return;
-                    _region.SetState(VOState.Delete);
-                    _fdm.Persist(_region);
+                    _branch.SetState(VOState.Delete);
+                    _fdm.Persist(_branch);
                     refreshGrid(); 
                     break;
 
@@ -97,7 +97,7 @@ namespace WinClient.Trips
             }
         }
 
-        void projectEdit()
+        void branchEdit()
         {
             if (dgProjects.CurrentRow == null)
                 return;
@@ -108,14 +108,14 @@ namespace WinClient.Trips
             refreshGrid();
         }
 
-        private void frmProjectIndex_Load(object sender, EventArgs e)
+        private void frmBranchtIndex_Load(object sender, EventArgs e)
         {
             refreshGrid();
         }
 
         private void dgProjects_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            projectEdit();
+            branchEdit();
         }
     }
 }

@@ -65,7 +65,7 @@ namespace WinClient.Trips
             tsSubCount.Text = "Sub Count : " + _list.Count.ToString();
         }
 
-        private void tsCosts_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        private void tsProjects_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
             switch (e.ClickedItem.Name)
             {
@@ -137,7 +137,7 @@ namespace WinClient.Trips
             refreshGrid(Helper.CurrentId(dgParent));
         }
 
-        private void frmCostIndex_Load(object sender, EventArgs e)
+        private void frmCostCenterIndex_Load(object sender, EventArgs e)
         {
             refreshParentGrid();
         }
@@ -178,7 +178,7 @@ namespace WinClient.Trips
             tsMainCount.Text = "Main Count : " + _listParent.Count.ToString();
         }
 
-        private void dgCost_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        private void dgCosts_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             CostEdit();
         }

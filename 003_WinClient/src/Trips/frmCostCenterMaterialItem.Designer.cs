@@ -74,7 +74,7 @@ namespace WinClient.Trips
             this.stbMaterial.Name = "stbMaterial";
             this.stbMaterial.Size = new System.Drawing.Size(145, 20);
             this.stbMaterial.TabIndex = 7;
-            this.stbMaterial.SelectClick += new System.EventHandler(this.stbParent_SelectClick);
+            this.stbMaterial.SelectClick += new System.EventHandler(this.stbMaterial_SelectClick);
             // 
             // tbEstimatedCost
             // 
@@ -136,7 +136,7 @@ namespace WinClient.Trips
             this.Controls.Add(this.tbProjectItem);
             this.Name = "frmCostCenterMaterialItem";
             this.Text = "Cost Center / Material";
-            this.Load += new System.EventHandler(this.frmProjectItem_Load);
+            this.Load += new System.EventHandler(this.frmCostCenterMaterialItem_Load);
             this.xpGrouper1.ResumeLayout(false);
             this.xpGrouper1.PerformLayout();
             this.ResumeLayout(false);

@@ -24,7 +24,7 @@ namespace WinClient.Trips
 
         #region Methods
 
-        private void frmProjectItem_Load(object sender, EventArgs e)
+        private void frmCostCenterMaterialItem_Load(object sender, EventArgs e)
         {
         }
 
@@ -84,7 +84,7 @@ namespace WinClient.Trips
 
         #endregion
 
-        private void stbParent_SelectClick(object sender, EventArgs e)
+        private void stbMaterial_SelectClick(object sender, EventArgs e)
         {
             AppCode.Helper.Code = stbMaterial.Text;
 

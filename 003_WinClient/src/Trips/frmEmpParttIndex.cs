@@ -25,7 +25,7 @@ namespace WinClient.Trips
         private ToolStripStatusLabel tsItemTotal;
         private EmployeePartFDM _fdm = new EmployeePartFDM();
         IList<tblEmpPartsVO> _list = new List<tblEmpPartsVO>();
-        tblEmpPartsVO _unit = new tblEmpPartsVO();
+        tblEmpPartsVO _department = new tblEmpPartsVO();
         FormData.Trip.TripFDM.Search _search = new FormData.Trip.TripFDM.Search();
         public frmEmpParttIndex()
         {
@@ -84,7 +84,7 @@ namespace WinClient.Trips
                     break;
 
                 case "btnEdit":
-                    projectEdit();
+                    departmentEdit();
 
                     break;
                 case "btnDelete":
@@ -95,12 +95,12 @@ namespace WinClient.Trips
                                     , MessageBoxButtons.YesNo, MessageBoxIcon.Warning))
                             return;
                         int id = Convert.ToInt32(dgDepartement.CurrentRow.Cells["id"].Value);
-                        _unit = _fdm.GetById(id);
-                        if (_unit == null)
+                        _department = _fdm.GetById(id);
+                        if (_department == null)
                             return;
-                        _unit.SetState(Common.VO.VOState.Deleted);
+                        _department.SetState(Common.VO.VOState.Deleted);
 
-                        _fdm.Persist(_unit);
+                        _fdm.Persist(_department);
                         refreshGrid();
                     }
                     break;
@@ -125,7 +125,7 @@ namespace WinClient.Trips
 
         }
 
-        private void projectEdit()
+        private void departmentEdit()
         {
             if (dgDepartement.CurrentRow == null || dgDepartement.CurrentRow.Cells["id"].Value == null)
                 return;
@@ -136,14 +136,14 @@ namespace WinClient.Trips
             refreshGrid();
         }
 
-        private void frmProjectIndex_Load(object sender, EventArgs e)
+        private void frmEmpParttIndex_Load(object sender, EventArgs e)
         {
             refreshGrid();
         }
 
-        private void dgProjects_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        private void dgDepartement_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            projectEdit();
+            departmentEdit();
         }
 
         protected override void Dispose(bool disposing)
@@ -187,7 +187,7 @@ namespace WinClient.Trips
             this.dgDepartement.ShowStateColumn = false;
             this.dgDepartement.Size = new Size(560, 0x179);
             this.dgDepartement.TabIndex = 5;
-            this.dgDepartement.CellDoubleClick += new DataGridViewCellEventHandler(this.dgProjects_CellDoubleClick);
+            this.dgDepartement.CellDoubleClick += new DataGridViewCellEventHandler(this.dgDepartement_CellDoubleClick);
             this.tsInfo.Items.AddRange(new ToolStripItem[] { this.tsItemTotal });
             this.tsInfo.Location = new Point(0, 0x1a6);
             this.tsInfo.Name = "tsInfo";
@@ -205,7 +205,7 @@ namespace WinClient.Trips
             base.Controls.Add(this.tsProjects);
             base.Name = "frmEmpParttIndex";
             this.Text = "Department index";
-            base.Load += new EventHandler(this.frmProjectIndex_Load);
+            base.Load += new EventHandler(this.frmEmpParttIndex_Load);
             ((ISupportInitialize)this.dgDepartement).EndInit();
             this.tsInfo.ResumeLayout(false);
             this.tsInfo.PerformLayout();

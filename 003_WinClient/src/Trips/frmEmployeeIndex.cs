@@ -80,7 +80,7 @@ namespace WinClient.Trips
             tsSubCount.Text = "Sub Count : " + _list.Count.ToString();
         }
 
-        private void tsCosts_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        private void tsProjects_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
 
             switch (e.ClickedItem.Name)
@@ -159,7 +159,7 @@ namespace WinClient.Trips
             refreshGrid(Helper.CurrentId(dgParent));
         }
 
-        private void frmCostIndex_Load(object sender, EventArgs e)
+        private void frmEmployeeIndex_Load(object sender, EventArgs e)
         {
             refreshParentGrid();
 
@@ -200,7 +200,7 @@ namespace WinClient.Trips
             tsMainCount.Text = "Main Count : " + _listParent.Count.ToString();
         }
 
-        private void dgCost_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        private void dgChilds_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             employeeEdit();
         }
@@ -226,7 +226,7 @@ namespace WinClient.Trips
                     break;
 
                 case "btnEdit":
-                    groupEdit();
+                    departmentEdit();
 
                     break;
                 case "btnDelete":
@@ -267,7 +267,7 @@ namespace WinClient.Trips
 
         }
 
-        private void groupEdit()
+        private void departmentEdit()
         {
             if (dgParent.CurrentRow == null || dgParent.CurrentRow.Cells["id"].Value == null)
                 return;
@@ -324,7 +324,7 @@ namespace WinClient.Trips
             this.tsProjects.Size = new System.Drawing.Size(474, 38);
             this.tsProjects.TabIndex = 1;
             this.tsProjects.Text = "xpToolStripIndex1";
-            this.tsProjects.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.tsCosts_ItemClicked);
+            this.tsProjects.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.tsProjects_ItemClicked);
             // 
             // dgChilds
             // 
@@ -343,7 +343,7 @@ namespace WinClient.Trips
             this.dgChilds.ShowStateColumn = false;
             this.dgChilds.Size = new System.Drawing.Size(560, 376);
             this.dgChilds.TabIndex = 5;
-            this.dgChilds.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgCost_CellDoubleClick);
+            this.dgChilds.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgChilds_CellDoubleClick);
             // 
             // dgParent
             // 
@@ -418,7 +418,7 @@ namespace WinClient.Trips
             this.Controls.Add(this.tsProjects);
             this.Name = "frmEmployeeIndex";
             this.Text = "Employee Index";
-            this.Load += new System.EventHandler(this.frmCostIndex_Load);
+            this.Load += new System.EventHandler(this.frmEmployeeIndex_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dgChilds)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgParent)).EndInit();
             this.statusStrip1.ResumeLayout(false);

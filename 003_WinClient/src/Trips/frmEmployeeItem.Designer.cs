@@ -137,7 +137,7 @@ namespace WinClient.Trips
             this.Controls.Add(this.tbProjectItem);
             this.Name = "frmEmployeeItem";
             this.Text = "Employee Item";
-            this.Load += new System.EventHandler(this.frmProjectItem_Load);
+            this.Load += new System.EventHandler(this.frmEmployeeItem_Load);
             this.xpGrouper1.ResumeLayout(false);
             this.xpGrouper1.PerformLayout();
             this.ResumeLayout(false);

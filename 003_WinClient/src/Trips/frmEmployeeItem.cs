@@ -28,7 +28,7 @@ namespace WinClient.Trips
 
         #region Methods
 
-        private void frmProjectItem_Load(object sender, EventArgs e)
+        private void frmEmployeeItem_Load(object sender, EventArgs e)
         {
             _employee = _fdm.GetById(AppCode.Helper.Id);
 

@@ -18,7 +18,7 @@ namespace WinClient.Trips
     {
       InitializeComponent();
     }
-    private void frmProjectItem_Load(object sender, EventArgs e)
+    private void frmEmployeePartItem_Load(object sender, EventArgs e)
     {
       _part = _fdm.GetById(Helper.Id);
       if (_part == null)
@@ -181,7 +181,7 @@ namespace WinClient.Trips
             this.MinimizeBox = false;
             this.Name = "frmEmployeePartItem";
             this.Text = "Departement Item";
-            this.Load += new System.EventHandler(this.frmProjectItem_Load);
+            this.Load += new System.EventHandler(this.frmEmployeePartItem_Load);
             this.xpGrouper1.ResumeLayout(false);
             this.xpGrouper1.PerformLayout();
             this.ResumeLayout(false);

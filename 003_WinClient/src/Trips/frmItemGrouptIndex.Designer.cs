@@ -91,7 +91,7 @@ namespace WinClient.Trips
             this.Controls.Add(this.tsProjects);
             this.Name = "frmItemGrouptIndex";
             this.Text = "Groups index";
-            this.Load += new System.EventHandler(this.frmProjectIndex_Load);
+            this.Load += new System.EventHandler(this.frmItemGrouptIndex_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dgProjects)).EndInit();
             this.tsInfo.ResumeLayout(false);
             this.tsInfo.PerformLayout();

@@ -39,12 +39,12 @@ namespace WinClient.Trips
 
             dgProjects.Rows.Clear();
             int i = 0;
-            foreach (Data.VO.Trip.tblMatCategoryVO n in _list)
+            foreach (Data.VO.Trip.tblMatCategoryVO category in _list)
             {
                 dgProjects.Rows.Add();
-                dgProjects.Rows[i].Cells["id"].Value = n.Id;
-                dgProjects.Rows[i].Cells["number"].Value = n.CATNum;
-                dgProjects.Rows[i].Cells["Name"].Value = n.Name;
+                dgProjects.Rows[i].Cells["id"].Value = category.Id;
+                dgProjects.Rows[i].Cells["number"].Value = category.CATNum;
+                dgProjects.Rows[i].Cells["Name"].Value = category.Name;
                 i++;
             }
             tsItemTotal.Text = "Item Total = " + _list.Count;
@@ -65,7 +65,7 @@ namespace WinClient.Trips
                     break;
                 case "btnEdit":
                     {
-                        projectEdit();
+                        groupEdit();
                     }
                     break;
                 case "btnDelete":
@@ -94,7 +94,7 @@ namespace WinClient.Trips
             }
         }
 
-        private void projectEdit()
+        private void groupEdit()
         {
             if (dgProjects.CurrentRow == null || dgProjects.CurrentRow.Cells["id"].Value == null)
             {
@@ -105,14 +105,14 @@ namespace WinClient.Trips
             refreshGrid();
         }
 
-        private void frmProjectIndex_Load(object sender, EventArgs e)
+        private void frmItemGrouptIndex_Load(object sender, EventArgs e)
         {
             refreshGrid();
         }
 
         private void dgProjects_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            projectEdit();
+            groupEdit();
         }
 
     }

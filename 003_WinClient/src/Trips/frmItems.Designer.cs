@@ -148,7 +148,7 @@ namespace WinClient.Trips
             this.Controls.Add(this.tbProjectItem);
             this.Name = "frmItems";
             this.Text = "Mat Item";
-            this.Load += new System.EventHandler(this.frmProjectItem_Load);
+            this.Load += new System.EventHandler(this.frmItems_Load);
             this.xpGrouper1.ResumeLayout(false);
             this.xpGrouper1.PerformLayout();
             this.ResumeLayout(false);

@@ -23,7 +23,7 @@ namespace WinClient.Trips
 
         #region Functions
 
-        private void frmProjectItem_Load(object sender, EventArgs e)
+        private void frmItems_Load(object sender, EventArgs e)
         {
 
             _mat = _fdm.GetById(Helper.Id);
@@ -47,8 +47,8 @@ namespace WinClient.Trips
                     this.Close();
                     break;
                 case "btnPrint":
-                    ReportsData frm = new ReportsData();
-                    this.ShowPrintDialog<Reports.frmReportSelect>(frm);
+                    ReportsData data = new ReportsData();
+                    this.ShowPrintDialog<Reports.frmReportSelect>(data);
                     break;
                 default:
                     break;

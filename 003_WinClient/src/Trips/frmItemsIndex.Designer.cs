@@ -37,7 +37,7 @@ namespace WinClient.Trips
             this.tsProjects.Size = new System.Drawing.Size(474, 38);
             this.tsProjects.TabIndex = 1;
             this.tsProjects.Text = "xpToolStripIndex1";
-            this.tsProjects.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.tsCosts_ItemClicked);
+            this.tsProjects.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.tsProjects_ItemClicked);
             // 
             // dgCosts
             // 
@@ -56,7 +56,7 @@ namespace WinClient.Trips
             this.dgCosts.ShowStateColumn = false;
             this.dgCosts.Size = new System.Drawing.Size(560, 376);
             this.dgCosts.TabIndex = 5;
-            this.dgCosts.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgCost_CellDoubleClick);
+            this.dgCosts.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgCosts_CellDoubleClick);
             // 
             // dgParent
             // 
@@ -131,7 +131,7 @@ namespace WinClient.Trips
             this.Controls.Add(this.tsProjects);
             this.Name = "frmItemsIndex";
             this.Text = "Items Index";
-            this.Load += new System.EventHandler(this.frmCostIndex_Load);
+            this.Load += new System.EventHandler(this.frmItemsIndex_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dgCosts)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgParent)).EndInit();
             this.statusStrip1.ResumeLayout(false);

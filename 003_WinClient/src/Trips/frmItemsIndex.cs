@@ -75,7 +75,7 @@ namespace WinClient.Trips
             tsSubCount.Text = "Sub Count : " + _list.Count.ToString();
         }
 
-        private void tsCosts_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        private void tsProjects_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
             switch (e.ClickedItem.Name)
             {
@@ -89,16 +89,16 @@ namespace WinClient.Trips
                         _category = _fdm.GetCategoryById(id);
                     }
 
-                    var costItemsList = new frmItems(_category)
+                    var itemForm = new frmItems(_category)
                     {
                         StartPosition = FormStartPosition.CenterScreen
                     };
-                    costItemsList.ShowDialog();
+                    itemForm.ShowDialog();
 
                     refreshGrid(WinClient.AppCode.Helper.CurrentId(dgParent));
                     break;
                 case "btnEdit":
-                    CostEdit();
+                    itemEdit();
                     break;
                 case "btnDelete":
                     if (dgCosts.CurrentRow == null || dgCosts.CurrentRow.Cells["id"].Value == null)
@@ -107,8 +107,8 @@ namespace WinClient.Trips
                     {
                         return;
                     }
-                    int ftId = Convert.ToInt32(dgCosts.CurrentRow.Cells["id"].Value);
-                    _mat = _fdm.GetById(ftId);
+                    int matId = Convert.ToInt32(dgCosts.CurrentRow.Cells["id"].Value);
+                    _mat = _fdm.GetById(matId);
                     if (_mat == null)
                         return;
                     _mat.SetState(VOState.Deleted);
@@ -116,8 +116,8 @@ namespace WinClient.Trips
                     refreshGrid(WinClient.AppCode.Helper.CurrentId(dgParent));
                     break;
                 case "btnPrint":
-                    var projectData = new AppCode.ReportsData();
-                    this.ShowPrintDialog<Reports.frmReportSelect>(projectData);
+                    var data = new AppCode.ReportsData();
+                    this.ShowPrintDialog<Reports.frmReportSelect>(data);
                     break;
                 case "btnRefresh":
                     refreshGrid(WinClient.AppCode.Helper.CurrentId(dgParent));
@@ -125,21 +125,21 @@ namespace WinClient.Trips
             }
         }
 
-        private void CostEdit()
+        private void itemEdit()
         {
             if (dgCosts.CurrentRow == null || dgCosts.CurrentRow.Cells["id"].Value == null)
                 return;
             WinClient.AppCode.Helper.Id = Convert.ToInt32(dgCosts.CurrentRow.Cells["id"].Value);
 
-            var costItemsList = new frmItems(_category)
+            var itemForm = new frmItems(_category)
             {
                 StartPosition = FormStartPosition.CenterScreen
             };
-            costItemsList.ShowDialog();
+            itemForm.ShowDialog();
             refreshGrid(WinClient.AppCode.Helper.CurrentId(dgParent));
         }
 
-        private void frmCostIndex_Load(object sender, EventArgs e)
+        private void frmItemsIndex_Load(object sender, EventArgs e)
         {
             refreshParentGrid();
 
@@ -184,9 +184,9 @@ namespace WinClient.Trips
             tsMainCount.Text = "Main Count : " + _listParent.Count.ToString();
         }
 
-        private void dgCost_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        private void dgCosts_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            CostEdit();
+            itemEdit();
         }
 
         private void dgParent_CellClick(object sender, DataGridViewCellEventArgs e)
@@ -218,8 +218,8 @@ namespace WinClient.Trips
                     {
                         return;
                     }
-                    int ftId = Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value);
-                    _matCategory = _fdm.GetCategoryById(ftId);
+                    int categoryId = Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value);
+                    _matCategory = _fdm.GetCategoryById(categoryId);
                     if (_matCategory == null)
                         return;
                     _matCategory.SetState(VOState.Deleted);
@@ -227,8 +227,8 @@ namespace WinClient.Trips
                     refreshParentGrid();
                     break;
                 case "btnPrint":
-                    var projectData = new AppCode.ReportsData();
-                    this.ShowPrintDialog<Reports.frmReportSelect>(projectData);
+                    var data = new AppCode.ReportsData();
+                    this.ShowPrintDialog<Reports.frmReportSelect>(data);
                     break;
                 case "btnRefresh":
                     _search.Code = tsMain.Items["tbSearch"].Text;

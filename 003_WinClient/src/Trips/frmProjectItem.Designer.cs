@@ -862,7 +862,7 @@ namespace WinClient.Trips
             this.dgAnalysCosts.ShowStateColumn = false;
             this.dgAnalysCosts.Size = new System.Drawing.Size(429, 135);
             this.dgAnalysCosts.TabIndex = 16;
-            this.dgAnalysCosts.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgCosts_CellClick);
+            this.dgAnalysCosts.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgAnalysCosts_CellClick);
             // 
             // gbCostMaterial
             // 
@@ -1012,7 +1012,7 @@ namespace WinClient.Trips
             this.tsUsers.Size = new System.Drawing.Size(200, 25);
             this.tsUsers.TabIndex = 10;
             this.tsUsers.Text = "xpToolStripIndex1";
-            this.tsUsers.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.tabUsers_ItemClicked);
+            this.tsUsers.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.tsUsers_ItemClicked);
             // 
             // dgUsers
             // 

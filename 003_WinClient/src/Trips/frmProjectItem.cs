@@ -402,7 +402,7 @@ namespace WinClient.Trips
                 i++;
             }
 
-            refreshProjectCostMaterialtGrid();
+            refreshProjectCostMaterialGrid();
         }
 
         private void refreshAnalysGrid()
@@ -543,7 +543,7 @@ namespace WinClient.Trips
                     AnalysCostVO analysCost = _fdm.GetAnalysCostBy(costId);
                     frmCostCenterMaterialItem _frm = new frmCostCenterMaterialItem();
                     _frm.ShowDialogNew(analysCost, _project);
-                    refreshProjectCostMaterialtGrid();
+                    refreshProjectCostMaterialGrid();
                     break;
                 case "btnEdit":
                     CostMaterialEdit();
@@ -557,14 +557,14 @@ namespace WinClient.Trips
                     ProjectCostMaterialVO pCostMaterial = _fdm.GetCostCenterMaterialById(Convert.ToInt32(dgMaterials.CurrentRow.Cells["id"].Value));
                     pCostMaterial.SetState(VOState.Remove);
                     _fdm.PersistCostMaterial(pCostMaterial);
-                    refreshProjectCostMaterialtGrid();
+                    refreshProjectCostMaterialGrid();
                     break;
                 case "btnPrint":
                     ReportsData data = new ReportsData();
                     this.ShowPrintDialog<Reports.frmReportSelect>(data);
                     break;
                 case "btnRefresh":
-                    refreshProjectCostMaterialtGrid();
+                    refreshProjectCostMaterialGrid();
                     break;
 
             }
@@ -579,10 +579,10 @@ namespace WinClient.Trips
                 (Convert.ToInt32(dgMaterials.CurrentRow.Cells["id"].Value));
             frmCostCenterMaterialItem _frm = new frmCostCenterMaterialItem();
             _frm.ShowDialogEdit(pCostMaterial);
-            refreshProjectCostMaterialtGrid();
+            refreshProjectCostMaterialGrid();
         }
 
-        private void refreshProjectCostMaterialtGrid()
+        private void refreshProjectCostMaterialGrid()
         {
             if (dgAnalysCosts.CurrentRow == null || dgAnalysCosts.CurrentRow.Cells["id"].Value == null)
             { dgMaterials.Rows.Clear(); return; }
@@ -629,9 +629,9 @@ namespace WinClient.Trips
 
         }
 
-        private void dgCosts_CellClick(object sender, DataGridViewCellEventArgs e)
+        private void dgAnalysCosts_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            refreshProjectCostMaterialtGrid();
+            refreshProjectCostMaterialGrid();
         }
 
         #endregion
@@ -700,7 +700,7 @@ namespace WinClient.Trips
             }
         }
 
-        private void tabUsers_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        private void tsUsers_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
             switch (e.ClickedItem.Name)
             {

@@ -97,7 +97,7 @@ namespace WinClient.Trips
             this.Controls.Add(this.tsProjects);
             this.Name = "frmRegiogtIndex";
             this.Text = "Regions index";
-            this.Load += new System.EventHandler(this.frmProjectIndex_Load);
+            this.Load += new System.EventHandler(this.frmRegiogtIndex_Load);
             ((System.ComponentModel.ISupportInitialize)this.dgProjects).EndInit();
             this.tsInfo.ResumeLayout(false);
             this.tsInfo.PerformLayout();
@@ -142,12 +142,12 @@ namespace WinClient.Trips
 
             this.dgProjects.Rows.Clear();
             int i = 0;
-            foreach (Data.VO.Employee.RegionVO s in this._list)
+            foreach (Data.VO.Employee.RegionVO region in this._list)
             {
                 this.dgProjects.Rows.Add();
-                this.dgProjects.Rows[i].Cells["id"].Value = s.Id;
-                this.dgProjects.Rows[i].Cells["number"].Value = s.Num;
-                this.dgProjects.Rows[i].Cells["Name"].Value = s.Name;
+                this.dgProjects.Rows[i].Cells["id"].Value = region.Id;
+                this.dgProjects.Rows[i].Cells["number"].Value = region.Num;
+                this.dgProjects.Rows[i].Cells["Name"].Value = region.Name;
                 i++;
             }
 
@@ -169,7 +169,7 @@ namespace WinClient.Trips
                     break;
 
                 case "btnEdit":
-                    this.projectEdit();
+                    this.regionEdit();
                     break;
 
                 case "btnDelete":
@@ -213,7 +213,7 @@ namespace WinClient.Trips
             }
         }
 
-        private void projectEdit()
+        private void regionEdit()
         {
             if ((this.dgProjects.CurrentRow == null) || (this.dgProjects.CurrentRow.Cells["id"].Value == null))
             {
@@ -225,14 +225,14 @@ namespace WinClient.Trips
             this.refreshGrid();
         }
 
-        private void frmProjectIndex_Load(object sender, EventArgs e)
+        private void frmRegiogtIndex_Load(object sender, EventArgs e)
         {
             this.refreshGrid();
         }
 
         private void dgProjects_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            this.projectEdit();
+            this.regionEdit();
         }
     }
 }

@@ -95,7 +95,7 @@ namespace WinClient.Trips
                     break;
                 case "btnEdit":
 
-                    projectEdit();
+                    unitEdit();
                     break;
                 case "btnDelete":
 
@@ -133,7 +133,7 @@ namespace WinClient.Trips
                 default: break;
             }             
         }
-        private void projectEdit()
+        private void unitEdit()
         {
             if (dgUnit.CurrentRow == null || dgUnit.CurrentRow.Cells["id"].Value == null)
                 return;
@@ -144,14 +144,14 @@ namespace WinClient.Trips
             refreshGrid();
         }    
 
-        private void frmProjectIndex_Load(object sender, EventArgs e)
+        private void frmUnitIndex_Load(object sender, EventArgs e)
         {
             refreshGrid();
         }
 
-        private void dgProjects_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        private void dgUnit_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            projectEdit();
+            unitEdit();
         }
 
         protected override void Dispose(bool disposing)
@@ -201,7 +201,7 @@ namespace WinClient.Trips
             this.dgUnit.ShowStateColumn = false;
             this.dgUnit.Size = new Size(560, 377);
             this.dgUnit.TabIndex = 5;
-            this.dgUnit.CellDoubleClick += new DataGridViewCellEventHandler(this.dgProjects_CellDoubleClick);
+            this.dgUnit.CellDoubleClick += new DataGridViewCellEventHandler(this.dgUnit_CellDoubleClick);
             // 
             // tsInfo
             // 
@@ -228,7 +228,7 @@ namespace WinClient.Trips
             this.Controls.Add(this.tsProjects);
             this.Name = "frmUnitIndex";
             this.Text = "Unit index";
-            this.Load += new EventHandler(this.frmProjectIndex_Load);
+            this.Load += new EventHandler(this.frmUnitIndex_Load);
             ((ISupportInitialize)(this.dgUnit)).EndInit();
             this.tsInfo.ResumeLayout(false);
             this.tsInfo.PerformLayout();

@@ -19,7 +19,7 @@ namespace WinClient.Trips
             InitializeComponent();
         }
 
-        private void frmProjectItem_Load(object sender, EventArgs e)
+        private void frmUnitItem_Load(object sender, EventArgs e)
         {
             _unit = _fdm.GetById(WinClient.AppCode.Helper.Id);
             if (_unit == null)

@@ -19,7 +19,7 @@ namespace WinClient.Trips
   {
     private UserFDM _fdm = new UserFDM();
     private IList<UserVO> _list = new List<UserVO>();
-    private UserVO _unit = new UserVO();
+    private UserVO _user = new UserVO();
     private TripFDM.Search _search = new TripFDM.Search();
     private System.ComponentModel.IContainer components;
     private XPControls.xpToolStripIndex tsProjects;
@@ -85,18 +85,18 @@ namespace WinClient.Trips
             if (DialogResult.No == MessageBox.Show("هل انت متاكد من حذف الرحلة", "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Warning))
               return;
             int id = Convert.ToInt32(dgUsers.CurrentRow.Cells["id"].Value);
-            _unit = _fdm.GetById(id);
-            if (_unit == null)
+            _user = _fdm.GetById(id);
+            if (_user == null)
               return;
-            _unit.SetState(VOState.Delete);
-            _fdm.Persist(_unit);
+            _user.SetState(VOState.Delete);
+            _fdm.Persist(_user);
             refreshGrid();
           }
           break;
         case "btnPrint":
-          ReportsData t = new ReportsData();
-          ReporterBase.SetData(_list, t.ProjectVO);
-          this.ShowPrintDialog<frmReportSelect>(t);
+          ReportsData data = new ReportsData();
+          ReporterBase.SetData(_list, data.ProjectVO);
+          this.ShowPrintDialog<frmReportSelect>(data);
           break;
         case "btnRefresh":
           refreshGrid();
@@ -113,12 +113,12 @@ namespace WinClient.Trips
       ShowFormDialog<frmUserItem>();
       refreshGrid();
     }
-    private void frmProjectIndex_Load(object sender, EventArgs e)
+    private void frmUserIndex_Load(object sender, EventArgs e)
     {
       refreshGrid();
     }
 
-    private void dgProjects_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+    private void dgUsers_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
     {
       userEdit();
     }
@@ -176,7 +176,7 @@ namespace WinClient.Trips
       this.dgUsers.ShowStateColumn = false;
       this.dgUsers.Size = new System.Drawing.Size(560, 377);
       this.dgUsers.TabIndex = 5;
-      this.dgUsers.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgProjects_CellDoubleClick);
+      this.dgUsers.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgUsers_CellDoubleClick);
       // 
       // tsInfo
       // 
@@ -204,7 +204,7 @@ namespace WinClient.Trips
       this.Controls.Add(this.tsProjects);
       this.Name = "frmUserIndex";
       this.Text = "User index";
-      this.Load += new System.EventHandler(this.frmProjectIndex_Load);
+      this.Load += new System.EventHandler(this.frmUserIndex_Load);
       ((System.ComponentModel.ISupportInitialize)(this.dgUsers)).EndInit();
       this.tsInfo.ResumeLayout(false);
       this.tsInfo.PerformLayout();

@@ -111,7 +111,7 @@ namespace WinClient.Trips
             this.MinimizeBox = false;
             this.Name = "frmUserItem";
             this.Text = "Unit Item";
-            this.Load += new System.EventHandler(this.frmProjectItem_Load);
+            this.Load += new System.EventHandler(this.frmUserItem_Load);
             this.xpGrouper1.ResumeLayout(false);
             this.xpGrouper1.PerformLayout();
             this.ResumeLayout(false);

@@ -23,7 +23,7 @@ namespace WinClient.Trips
         }
      
 
-        private void frmProjectItem_Load(object sender, EventArgs e)
+        private void frmUserItem_Load(object sender, EventArgs e)
         {
             _user = _fdm.GetById(Helper.Id);
             if (_user == null)

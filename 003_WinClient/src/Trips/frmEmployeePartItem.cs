@@ -76,8 +76,8 @@ namespace WinClient.Trips
     }
     private void EndEdit()
     {
-      ((AppNameBaseVO)_part).ANa = tbLocalName.Text;
-      ((AppNameBaseVO)_part).ENa = tbEnglishName.Text;
+      _part.ANa = tbLocalName.Text;
+      _part.ENa = tbEnglishName.Text;
       _part.Num = tbNumber.Text;
       _part.Note = tbNote.Text;
     }

@@ -246,7 +246,7 @@ namespace Tests
                 types.SetItemChecked(types.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == type.Name), true);
             });
             Ui.Click(index, "btnAdd");
-            Assert.Equal(new[] { "scr-quarry" }, Lookup(new frmSelect(frmSelect.Kinds.Region) { Propery = type }));
+            Assert.Equal(new[] { "scr-quarry" }, Lookup(new frmSelect(frmSelect.Kinds.Region) { Property = type }));
 
             Select(Grid(index, null), "scr-quarry");
             Answer(typeof(frmRegionItem), f => Fill(f, "scr-port"));
@@ -256,7 +256,7 @@ namespace Tests
             Select(Grid(index, null), "scr-port");
             Ui.CloseMessageBox();
             Ui.Click(index, "btnDelete");
-            Assert.Empty(Lookup(new frmSelect(frmSelect.Kinds.Region) { Propery = type }));
+            Assert.Empty(Lookup(new frmSelect(frmSelect.Kinds.Region) { Property = type }));
             index.Close();
         }
 

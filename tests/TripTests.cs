@@ -162,7 +162,7 @@ namespace Tests
                     grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => ((AppNameBaseVO)r.DataBoundItem).ENa == row.ENa).Cells[1];
                     Raise(grid, "OnKeyDown", new KeyEventArgs(Keys.Return));
                 });
-                new frmSelect(kind == frmSelect.Kinds.Supplier ? frmSelect.Kinds.Customer : kind) { Propery = w.Type, User = w.User, Show = frmSelect.WhatShow.CustomerSupplier }.ShowDialog();
+                new frmSelect(kind == frmSelect.Kinds.Supplier ? frmSelect.Kinds.Customer : kind) { Property = w.Type, User = w.User, Show = frmSelect.WhatShow.CustomerSupplier }.ShowDialog();
                 Assert.True(row.GetType() == Helper.Obj.GetType() && row.Id == ((AppNameBaseVO)Helper.Obj).Id, kind.ToString());
             }
 

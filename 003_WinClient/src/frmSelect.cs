@@ -4,7 +4,7 @@
  * customer/supplier radio buttons, decides which query search runs. Load, the search button, every
  * keystroke in the search box and the radio buttons all lead into search, which rebinds the grid
  * and trims it to the code and name columns. Double-click or Enter stores the bound row object in
- * Helper.Obj and frmTripItem._object and closes the form. Show, Propery and User must be set
+ * Helper.Obj and frmTripItem._object and closes the form. Show, Property and User must be set
  * before the form is shown, because Load runs the first search.
  */
 using System;
@@ -23,7 +23,7 @@ namespace WinClient
     {
         /// <summary>
         /// Selects the query search runs; Project and Region are the narrowed forms of AllProject
-        /// and AllRegion, filtered by User and Propery.
+        /// and AllRegion, filtered by User and Property.
         /// </summary>
         public enum Kinds
         {
@@ -65,7 +65,7 @@ namespace WinClient
 
         private Kinds _kind;
         private WhatShow _show;
-        private PropertiesVO _propery;
+        private PropertiesVO _property;
         private UserVO _user;
 
 
@@ -101,10 +101,10 @@ namespace WinClient
             get { return _show; }
             set { _show = value; }
         }
-        public PropertiesVO Propery
+        public PropertiesVO Property
         {
-            get { return _propery; }
-            set { _propery = value; }
+            get { return _property; }
+            set { _property = value; }
         }
 
         public UserVO User
@@ -202,9 +202,9 @@ namespace WinClient
                     dgData.DataSource = _propEntries;
                     break;
                 case Kinds.Region:
-                    // Region results are narrowed by _propery, while AllRegion filters by the text
+                    // Region results are narrowed by _property, while AllRegion filters by the text
                     // alone.
-                    IList<Data.VO.Employee.RegionVO> _regions = _fdm.GetRegions(tbSearch.Text,_propery);
+                    IList<Data.VO.Employee.RegionVO> _regions = _fdm.GetRegions(tbSearch.Text,_property);
                     dgData.DataSource = _regions;
                     break;
                 case Kinds.AllRegion:
@@ -224,8 +224,8 @@ namespace WinClient
                     dgData.DataSource = _cats;
                     break;
                 case Kinds.Branch:
-                    IList<Data.VO.Account.BranchVO> _brances = _fdm.GetBranches(tbSearch.Text);
-                    dgData.DataSource = _brances;
+                    IList<Data.VO.Account.BranchVO> _branches = _fdm.GetBranches(tbSearch.Text);
+                    dgData.DataSource = _branches;
                     break;
                 case Kinds.EmpPart:
                     IList<Data.VO.Employee.tblEmpPartsVO> _parts = _fdm.GetEmpParts(tbSearch.Text);

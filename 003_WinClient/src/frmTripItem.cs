@@ -229,8 +229,8 @@ namespace WinClient
                 tbInvoiceNumber.Text = _fdm.GetSaleInvoiceInum(_trip);
             if (_trip.Entry != null)
             {
-                IList<EntryDetailsVO> l = _fdm.GetTripEntryDetails(_trip.Entry);
-                foreach (EntryDetailsVO ed in l)
+                IList<EntryDetailsVO> details = _fdm.GetTripEntryDetails(_trip.Entry);
+                foreach (EntryDetailsVO ed in details)
                 {
                     if (ed.EDtype == (short)EntryDetailsVO.EntryDetailsType.DEBT)
                     {
@@ -447,7 +447,7 @@ namespace WinClient
         private void stbRegionFrom_SelectClick(object sender, EventArgs e)
         {
             Helper.Code = stbRegionFrom.Text;
-            frmSelect f = new frmSelect(frmSelect.Kinds.Region) { Propery = _property };
+            frmSelect f = new frmSelect(frmSelect.Kinds.Region) { Property = _property };
             f.ShowDialog();
             _trip.RegionFrom = Helper.Obj as RegionVO;
             if (_trip.RegionFrom == null)
@@ -459,7 +459,7 @@ namespace WinClient
         private void stbRegionTo_SelectClick(object sender, EventArgs e)
         {
             Helper.Code = stbRegionTo.Text;
-            frmSelect f = new frmSelect(frmSelect.Kinds.Region) { Propery = _property };
+            frmSelect f = new frmSelect(frmSelect.Kinds.Region) { Property = _property };
             f.ShowDialog();
             _trip.RegionTo = Helper.Obj as RegionVO;
             if (_trip.RegionTo == null)

@@ -127,50 +127,50 @@ namespace WinClient
             decimal TotalSumTripPrice = 0;
             decimal TotalSumDriverPrice = 0;
 
-            foreach (TripVO a in _trips)
+            foreach (TripVO trip in _trips)
             {
                 dgTrips.Rows.Add();
-                dgTrips.Rows[i].Cells["ID"].Value = a.Id;
-                dgTrips.Rows[i].Cells["code"].Value = a.Code;
-                dgTrips.Rows[i].Cells["Number"].Value = a.Number;
+                dgTrips.Rows[i].Cells["ID"].Value = trip.Id;
+                dgTrips.Rows[i].Cells["code"].Value = trip.Code;
+                dgTrips.Rows[i].Cells["Number"].Value = trip.Number;
 
-                if (a.COID != null)
+                if (trip.COID != null)
                 {
-                    dgTrips.Rows[i].Cells["Car"].Value = a.COID.Name;
+                    dgTrips.Rows[i].Cells["Car"].Value = trip.COID.Name;
                 }
 
-                if (a.EmpID != null)
+                if (trip.EmpID != null)
                 {
-                    dgTrips.Rows[i].Cells["Employee"].Value = a.EmpID.Name;
+                    dgTrips.Rows[i].Cells["Employee"].Value = trip.EmpID.Name;
                 }
 
-                if (a.MID != null)
+                if (trip.MID != null)
                 {
-                    dgTrips.Rows[i].Cells["Customer"].Value = a.MID.Name;
+                    dgTrips.Rows[i].Cells["Customer"].Value = trip.MID.Name;
                 }
 
-                if (a.MaterialId != null)
+                if (trip.MaterialId != null)
                 {
-                    dgTrips.Rows[i].Cells["Trip"].Value = a.MaterialId.Name;
+                    dgTrips.Rows[i].Cells["Trip"].Value = trip.MaterialId.Name;
                 }
 
-                if (a.UID != null)
+                if (trip.UID != null)
                 {
-                    dgTrips.Rows[i].Cells["Unit"].Value = a.UID.Name;
+                    dgTrips.Rows[i].Cells["Unit"].Value = trip.UID.Name;
                 }
 
-                dgTrips.Rows[i].Cells["Quantity"].Value = a.Quantity;
-                dgTrips.Rows[i].Cells["TripDate"].Value = a.TripDate;
-                dgTrips.Rows[i].Cells["TripPrice"].Value = a.TripPrice;
-                dgTrips.Rows[i].Cells["DriverPrice"].Value = a.DriverPrice;
-                dgTrips.Rows[i].Cells["TotalBillPrice"].Value = a.TotalBillPrice;
-                dgTrips.Rows[i].Cells["IsPosted"].Value = a.IsPosted;
+                dgTrips.Rows[i].Cells["Quantity"].Value = trip.Quantity;
+                dgTrips.Rows[i].Cells["TripDate"].Value = trip.TripDate;
+                dgTrips.Rows[i].Cells["TripPrice"].Value = trip.TripPrice;
+                dgTrips.Rows[i].Cells["DriverPrice"].Value = trip.DriverPrice;
+                dgTrips.Rows[i].Cells["TotalBillPrice"].Value = trip.TotalBillPrice;
+                dgTrips.Rows[i].Cells["IsPosted"].Value = trip.IsPosted;
 
-                TotalSumTripPrice += a.TripPrice;
-                TotalSum += a.TotalBillPrice;
-                TotalSumDriverPrice += a.DriverPrice;
+                TotalSumTripPrice += trip.TripPrice;
+                TotalSum += trip.TotalBillPrice;
+                TotalSumDriverPrice += trip.DriverPrice;
 
-                if (a.IsPosted == TripVO.InvoicePostStatuses.InvoicePosted)
+                if (trip.IsPosted == TripVO.InvoicePostStatuses.InvoicePosted)
                 {
                     dgTrips.Rows[i].DefaultCellStyle.BackColor = Color.Pink;
                 }
@@ -413,12 +413,12 @@ namespace WinClient
         private void refreshGridEmployeeWS()
         {
             _trips = _trips.Where(o => o.EmpID != null).ToList();
-            IEnumerable<IGrouping<int, TripVO>> listbalanceVOs = _trips.OrderBy(a => a.TripDate).ToList().GroupBy(o => o.EmpID.Id);
+            IEnumerable<IGrouping<int, TripVO>> tripsByEmployee = _trips.OrderBy(a => a.TripDate).ToList().GroupBy(o => o.EmpID.Id);
 
             EmployeeMonAddDelVO _employeeWS = new EmployeeMonAddDelVO();
             _employeesWS = new List<EmployeeMonAddDelVO>();
 
-            foreach (IGrouping<int, TripVO> item in listbalanceVOs)
+            foreach (IGrouping<int, TripVO> item in tripsByEmployee)
             {
                 _employeeWS = _fdm.GetEmployeeWS(item.Key);
 
@@ -437,9 +437,9 @@ namespace WinClient
 
                 foreach (TripVO trip in item)
                 {
-                    int i = trip.TripDate.Month;
+                    int month = trip.TripDate.Month;
 
-                    switch (i)
+                    switch (month)
                     {
                         case 1:
                             _employeeWS.Mon1 += trip.DriverPrice;
@@ -536,24 +536,24 @@ namespace WinClient
 
             int count = 0;
 
-            foreach (EmployeeMonAddDelVO a in _employeesWS)
+            foreach (EmployeeMonAddDelVO employeeWS in _employeesWS)
             {
                 dgTrips.Rows.Add();
-                dgTrips.Rows[count].Cells["EmpID"].Value = a.Employee.Id;
-                dgTrips.Rows[count].Cells["EmployeeCode"].Value = a.Employee.Num;
-                dgTrips.Rows[count].Cells["EmployeeName"].Value = a.Employee.Name;
-                dgTrips.Rows[count].Cells["TotalManth1"].Value = decimal.Round(a.Mon1, 2);
-                dgTrips.Rows[count].Cells["TotalManth2"].Value = decimal.Round(a.Mon2, 2);
-                dgTrips.Rows[count].Cells["TotalManth3"].Value = decimal.Round(a.Mon3, 2);
-                dgTrips.Rows[count].Cells["TotalManth4"].Value = decimal.Round(a.Mon4, 2);
-                dgTrips.Rows[count].Cells["TotalManth5"].Value = decimal.Round(a.Mon5, 2);
-                dgTrips.Rows[count].Cells["TotalManth6"].Value = decimal.Round(a.Mon6, 2);
-                dgTrips.Rows[count].Cells["TotalManth7"].Value = decimal.Round(a.Mon7, 2);
-                dgTrips.Rows[count].Cells["TotalManth8"].Value = decimal.Round(a.Mon8, 2);
-                dgTrips.Rows[count].Cells["TotalManth9"].Value = decimal.Round(a.Mon9, 2);
-                dgTrips.Rows[count].Cells["TotalManth10"].Value = decimal.Round(a.Mon10, 2);
-                dgTrips.Rows[count].Cells["TotalManth11"].Value = decimal.Round(a.Mon11, 2);
-                dgTrips.Rows[count].Cells["TotalManth12"].Value = decimal.Round(a.Mon12, 2);
+                dgTrips.Rows[count].Cells["EmpID"].Value = employeeWS.Employee.Id;
+                dgTrips.Rows[count].Cells["EmployeeCode"].Value = employeeWS.Employee.Num;
+                dgTrips.Rows[count].Cells["EmployeeName"].Value = employeeWS.Employee.Name;
+                dgTrips.Rows[count].Cells["TotalManth1"].Value = decimal.Round(employeeWS.Mon1, 2);
+                dgTrips.Rows[count].Cells["TotalManth2"].Value = decimal.Round(employeeWS.Mon2, 2);
+                dgTrips.Rows[count].Cells["TotalManth3"].Value = decimal.Round(employeeWS.Mon3, 2);
+                dgTrips.Rows[count].Cells["TotalManth4"].Value = decimal.Round(employeeWS.Mon4, 2);
+                dgTrips.Rows[count].Cells["TotalManth5"].Value = decimal.Round(employeeWS.Mon5, 2);
+                dgTrips.Rows[count].Cells["TotalManth6"].Value = decimal.Round(employeeWS.Mon6, 2);
+                dgTrips.Rows[count].Cells["TotalManth7"].Value = decimal.Round(employeeWS.Mon7, 2);
+                dgTrips.Rows[count].Cells["TotalManth8"].Value = decimal.Round(employeeWS.Mon8, 2);
+                dgTrips.Rows[count].Cells["TotalManth9"].Value = decimal.Round(employeeWS.Mon9, 2);
+                dgTrips.Rows[count].Cells["TotalManth10"].Value = decimal.Round(employeeWS.Mon10, 2);
+                dgTrips.Rows[count].Cells["TotalManth11"].Value = decimal.Round(employeeWS.Mon11, 2);
+                dgTrips.Rows[count].Cells["TotalManth12"].Value = decimal.Round(employeeWS.Mon12, 2);
                 count += 1;
             }
 
@@ -728,11 +728,11 @@ namespace WinClient
 
             CheckBox item = new CheckBox();
 
-            foreach (PropertiesVO a in _properties)
+            foreach (PropertiesVO property in _properties)
             {
                 item = new CheckBox();
-                item.Name = a.Id.ToString();
-                item.Text = a.Name;
+                item.Name = property.Id.ToString();
+                item.Text = property.Name;
                 cbListProperties.Items.Add(item, true);
             }
 

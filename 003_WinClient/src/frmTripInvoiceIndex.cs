@@ -188,7 +188,7 @@ namespace WinClient
             this.tsTripInvoiceIndex.Size = new Size(997, 38);
             this.tsTripInvoiceIndex.TabIndex = 0;
             this.tsTripInvoiceIndex.Text = "xpToolStripIndex1";
-            this.tsTripInvoiceIndex.ItemClicked += new ToolStripItemClickedEventHandler(this.xpToolStripIndex1_ItemClicked);
+            this.tsTripInvoiceIndex.ItemClicked += new ToolStripItemClickedEventHandler(this.tsTripInvoiceIndex_ItemClicked);
             this.dgTripsInvoice.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.dgTripsInvoice.ButtonDelete = null;
             this.dgTripsInvoice.ButtonEdit = null;
@@ -603,7 +603,7 @@ namespace WinClient
             }
         }
 
-        private void xpToolStripIndex1_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        private void tsTripInvoiceIndex_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
             string name = e.ClickedItem.Name;
             switch (name)

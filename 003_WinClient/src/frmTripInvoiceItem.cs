@@ -1,7 +1,7 @@
 /*
  * Builds a new trip invoice or reopens a saved one, lists its trips in a grid and totals them. On
  * load, beginEdit either fetches the invoice for a nonzero Helper.Id or builds one from the
- * List<TripVO> in Helper.Obj, then refreshFrid draws the rows and status totals. Save runs
+ * List<TripVO> in Helper.Obj, then refreshGrid draws the rows and status totals. Save runs
  * endEdit, which for a new invoice asks for a PropInvoiceVO through frmSelect, copies the header
  * fields into _tripInvoice and hands both to _fdm.Persist. Print copies the same _tripInvoice into
  * a ReportsData set and opens frmReportSelect.
@@ -130,7 +130,7 @@ namespace WinClient
             }
             else if (Helper.Obj != null)
             {
-                // Helper.Obj must be a List<TripVO>. An empty list returns before refreshFrid,
+                // Helper.Obj must be a List<TripVO>. An empty list returns before refreshGrid,
                 // leaving the grid and totals unset.
                 IList<TripVO> _list = Helper.Obj as System.Collections.Generic.List<TripVO>;
                 if (_list.Count == 0)
@@ -156,7 +156,7 @@ namespace WinClient
                 }
               
             }
-            refreshFrid();
+            refreshGrid();
             // A trip with no stored note shows its generated note instead. The note is written
             // back to every trip only on save.
             if (_tripInvoice.TripInvoiceDetails.Count > 0 && _tripInvoice.TripInvoiceDetails[0].Trip.MatMovesNote == null)
@@ -165,7 +165,7 @@ namespace WinClient
             }
         }
 
-        private void refreshFrid()
+        private void refreshGrid()
         {
             // Columns are cleared first, so the count check below always passes and the columns
             // are rebuilt on every call.

@@ -159,15 +159,15 @@ namespace WinClient.frmProperties
                     ff.ShowDialog();
                     if (Helper.Obj == null)
                         return;
-                    Data.VO.PropertyDetailsVO property = new PropertyDetailsVO();
-                    property.Property = _property;
-                    property.User = Helper.Obj as UserVO;
+                    Data.VO.PropertyDetailsVO detail = new PropertyDetailsVO();
+                    detail.Property = _property;
+                    detail.User = Helper.Obj as UserVO;
                     // Counts the details that already hold this user's Id, and the user is added
                     // only when the count is zero; if user 7 is already listed, t is 1 and nothing
                     // is added.
-                    int t = _property.PropertyDetails.Where(o => o.User.Id == property.User.Id).ToList().Count;
+                    int t = _property.PropertyDetails.Where(o => o.User.Id == detail.User.Id).ToList().Count;
                     if (t < 1)
-                        _property.PropertyDetails.Add(property);
+                        _property.PropertyDetails.Add(detail);
                     
                     refreshUserGrid();
                     break;

@@ -415,7 +415,7 @@ namespace WinClient
             _trips = _trips.Where(o => o.EmpID != null).ToList();
             IEnumerable<IGrouping<int, TripVO>> tripsByEmployee = _trips.OrderBy(a => a.TripDate).ToList().GroupBy(o => o.EmpID.Id);
 
-            EmployeeMonAddDelVO _employeeWS = new EmployeeMonAddDelVO();
+            EmployeeMonAddDelVO _employeeWS;
             _employeesWS = new List<EmployeeMonAddDelVO>();
 
             foreach (IGrouping<int, TripVO> item in tripsByEmployee)
@@ -726,7 +726,7 @@ namespace WinClient
 
             _properties = _fdm.GetTripProperties();
 
-            CheckBox item = new CheckBox();
+            CheckBox item;
 
             foreach (PropertiesVO property in _properties)
             {

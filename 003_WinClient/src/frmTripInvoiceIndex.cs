@@ -590,7 +590,7 @@ namespace WinClient
             if (this.cbListProperties.Items.Count == 0)
             {
                 this._properties = this._fdm.GetInvoicesProperties();
-                CheckBox item = new CheckBox();
+                CheckBox item;
                 foreach (PropInvoiceVO vo in this._properties)
                 {
                     item = new CheckBox {
@@ -605,8 +605,7 @@ namespace WinClient
 
         private void tsTripInvoiceIndex_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
-            string name = e.ClickedItem.Name;
-            switch (name)
+            switch (e.ClickedItem.Name)
             {
                 case "btnExit":
                     base.Close();

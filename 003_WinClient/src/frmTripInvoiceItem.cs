@@ -137,7 +137,7 @@ namespace WinClient
                 {
                     return;
                 }
-                TripInvoiceDetailsVO tripInvoiceDetails = new TripInvoiceDetailsVO();
+                TripInvoiceDetailsVO tripInvoiceDetails;
                
                 // The first trip's MID supplies the invoice customer, the note text and the
                 // customer box.

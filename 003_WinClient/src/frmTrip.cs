@@ -306,7 +306,7 @@ namespace WinClient
                     try
                     {
                       //Trip Locked UnPost
-                      if (_trip.Entry!=null && _trip.Entry.IsPost == 1)
+                      if (_trip.Entry!=null && _trip.Entry.IsPost == (int)Data.VO.Account.EntryVO.PostStatuses.Posted)
                       {
                             MessageBox.Show("Firstly UnPOst Voucher No : " + _trip.Entry.Enum);
                             return;

@@ -111,7 +111,7 @@ namespace WinClient.Projects
             _entryDetailItem.Ltotal = _balance;
             _entryDetailItem.Mtotal = _balance / 3.6m;
             _entryDetailItem.Ord = 1;
-            _entryDetailItem.EDtype = 1;
+            _entryDetailItem.EDtype = (int)EntryDetailsVO.EntryDetailsType.DEBT;
             _entryDetailItem.EID = _entry;
             _entryDetails.Add(_entryDetailItem);
 
@@ -123,7 +123,7 @@ namespace WinClient.Projects
             _entryDetailItem.Ltotal = _balance;
             _entryDetailItem.Mtotal = _balance / 3.6m;
             _entryDetailItem.Ord = 2;
-            _entryDetailItem.EDtype = 2;
+            _entryDetailItem.EDtype = (int)EntryDetailsVO.EntryDetailsType.CREDIT;
             _entryDetailItem.EID = _entry;
             _entryDetails.Add(_entryDetailItem);
 
@@ -180,7 +180,7 @@ namespace WinClient.Projects
                              _entryDetailItem.Etype = 1;
                              _entryDetailItem.AIDCredit = 0;
                              _entryDetailItem.Ord = index + 1;
-                             _entryDetailItem.EDtype = 1;
+                             _entryDetailItem.EDtype = (int)EntryDetailsVO.EntryDetailsType.DEBT;
                              _entryDetailItem.ProjID = _fdm.GetCostCenterBy(dgEntry.Rows[index].Cells["CostCenter"].Value);
                              _entryDetailItem.EID = _entry;
                              _entryDetails.Add(_entryDetailItem);
@@ -198,7 +198,7 @@ namespace WinClient.Projects
                              _entryDetailItem.Etype = 1;
                              _entryDetailItem.AIDDebt =  0;
                              _entryDetailItem.Ord =  index + 1;
-                             _entryDetailItem.EDtype =  2;
+                             _entryDetailItem.EDtype =  (int)EntryDetailsVO.EntryDetailsType.CREDIT;
                              _entryDetailItem.ProjID = _fdm.GetCostCenterBy(dgEntry.Rows[index].Cells["CostCenter"].Value);
                              _entryDetailItem.EID = _entry;
                              _entryDetails.Add(_entryDetailItem);

@@ -823,7 +823,7 @@ namespace WinClient.Trips
                     if (result == DialogResult.No) { return; }
                     EntryVO entry = _fdm.GetEntryById(Convert.ToInt32(dgEntry.CurrentRow.Cells["id"].Value));
                     if (entry == null) { return; }
-                    if (entry.IsPost == 1)
+                    if (entry.IsPost == (int)EntryVO.PostStatuses.Posted)
                     {
                         PopItUp.Pop(this, PopItUpType.Info, "to Delete this Voucher you have " +
                         "to UnPost Entry Voucher No : " + entry.Enum, 3);

@@ -253,9 +253,7 @@ namespace WinClient
 
             WinClient.AppCode.Helper.IsEdit = false;
 
-            int _id = Convert.ToInt32(dgTrips.CurrentRow.Cells["ID"].Value);
-
-            frmTripItem._id = _id;
+            frmTripItem._id = Convert.ToInt32(dgTrips.CurrentRow.Cells["ID"].Value);
 
             this.ShowFormDialog<frmTripItem>();
 

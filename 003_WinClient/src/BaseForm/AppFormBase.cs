@@ -183,11 +183,11 @@ namespace WinClient.BaseForm
         {
             if ((sender as ToolStrip).Items["btnTranslation"].Pressed)
             {
-                var form1 = new frmTranslat(this)
+                var translationForm = new frmTranslat(this)
                 {
                     StartPosition = FormStartPosition.CenterScreen
                 };
-                form1.ShowDialog();
+                translationForm.ShowDialog();
             }
         }
 

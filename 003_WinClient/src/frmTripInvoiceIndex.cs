@@ -188,7 +188,7 @@ namespace WinClient
             this.tsTripInvoiceIndex.Size = new Size(997, 38);
             this.tsTripInvoiceIndex.TabIndex = 0;
             this.tsTripInvoiceIndex.Text = "xpToolStripIndex1";
-            this.tsTripInvoiceIndex.ItemClicked += new ToolStripItemClickedEventHandler(this.xpToolStripIndex1_ItemClicked);
+            this.tsTripInvoiceIndex.ItemClicked += new ToolStripItemClickedEventHandler(this.tsTripInvoiceIndex_ItemClicked);
             this.dgTripsInvoice.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.dgTripsInvoice.ButtonDelete = null;
             this.dgTripsInvoice.ButtonEdit = null;
@@ -590,7 +590,7 @@ namespace WinClient
             if (this.cbListProperties.Items.Count == 0)
             {
                 this._properties = this._fdm.GetInvoicesProperties();
-                CheckBox item = new CheckBox();
+                CheckBox item;
                 foreach (PropInvoiceVO vo in this._properties)
                 {
                     item = new CheckBox {
@@ -603,10 +603,9 @@ namespace WinClient
             }
         }
 
-        private void xpToolStripIndex1_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        private void tsTripInvoiceIndex_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
-            string name = e.ClickedItem.Name;
-            switch (name)
+            switch (e.ClickedItem.Name)
             {
                 case "btnExit":
                     base.Close();

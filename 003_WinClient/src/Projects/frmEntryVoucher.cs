@@ -111,7 +111,7 @@ namespace WinClient.Projects
             _entryDetailItem.Ltotal = _balance;
             _entryDetailItem.Mtotal = _balance / 3.6m;
             _entryDetailItem.Ord = 1;
-            _entryDetailItem.EDtype = 1;
+            _entryDetailItem.EDtype = (int)EntryDetailsVO.EntryDetailsType.DEBT;
             _entryDetailItem.EID = _entry;
             _entryDetails.Add(_entryDetailItem);
 
@@ -123,7 +123,7 @@ namespace WinClient.Projects
             _entryDetailItem.Ltotal = _balance;
             _entryDetailItem.Mtotal = _balance / 3.6m;
             _entryDetailItem.Ord = 2;
-            _entryDetailItem.EDtype = 2;
+            _entryDetailItem.EDtype = (int)EntryDetailsVO.EntryDetailsType.CREDIT;
             _entryDetailItem.EID = _entry;
             _entryDetails.Add(_entryDetailItem);
 
@@ -180,7 +180,7 @@ namespace WinClient.Projects
                              _entryDetailItem.Etype = 1;
                              _entryDetailItem.AIDCredit = 0;
                              _entryDetailItem.Ord = index + 1;
-                             _entryDetailItem.EDtype = 1;
+                             _entryDetailItem.EDtype = (int)EntryDetailsVO.EntryDetailsType.DEBT;
                              _entryDetailItem.ProjID = _fdm.GetCostCenterBy(dgEntry.Rows[index].Cells["CostCenter"].Value);
                              _entryDetailItem.EID = _entry;
                              _entryDetails.Add(_entryDetailItem);
@@ -198,7 +198,7 @@ namespace WinClient.Projects
                              _entryDetailItem.Etype = 1;
                              _entryDetailItem.AIDDebt =  0;
                              _entryDetailItem.Ord =  index + 1;
-                             _entryDetailItem.EDtype =  2;
+                             _entryDetailItem.EDtype =  (int)EntryDetailsVO.EntryDetailsType.CREDIT;
                              _entryDetailItem.ProjID = _fdm.GetCostCenterBy(dgEntry.Rows[index].Cells["CostCenter"].Value);
                              _entryDetailItem.EID = _entry;
                              _entryDetails.Add(_entryDetailItem);
@@ -293,8 +293,8 @@ namespace WinClient.Projects
                 {
                     dgEntry.Rows[index].Cells["Credit"].Value = decimal.Round(re.Total,2);
                 }
-                dgEntry.Rows[index].Cells["AccountName"].Value = getAccuntName(re);
-                dgEntry.Rows[index].Cells["AccountNumber"].Value = getAccuntNumber(re);
+                dgEntry.Rows[index].Cells["AccountName"].Value = getAccountName(re);
+                dgEntry.Rows[index].Cells["AccountNumber"].Value = getAccountNumber(re);
                 dgEntry.Rows[index].Cells["Note"].Value = re.Note;
                 dgEntry.Rows[index].Cells["CostCenter"].Value = re.ProjID == 0 ? null : _fdm.GetCostCenterById(re.ProjID).CONo;
 
@@ -303,14 +303,14 @@ namespace WinClient.Projects
             }
         }
 
-        private object getAccuntNumber(EntryDetailsVO re)
+        private object getAccountNumber(EntryDetailsVO re)
         {
             if (re.AIDCredit != 0)
                 return _fdm.GetAccountById(re.AIDCredit).ANo;
             return _fdm.GetAccountById(re.AIDDebt).ANo;
         }
 
-        private string getAccuntName(EntryDetailsVO re)
+        private string getAccountName(EntryDetailsVO re)
         {
             if (re.AIDCredit != 0)
                 return _fdm.GetAccountById(re.AIDCredit).Name;

@@ -61,7 +61,7 @@ namespace WinClient
             // 
             // tbEmployeeSection
             // 
-            this.tbEmployeeSection.DecmailRound = 2;
+            this.tbEmployeeSection.DecimalRound = 2;
             this.tbEmployeeSection.Label = "Drivers Department";
             this.tbEmployeeSection.LabelArabic = "قسم السائقين";
             this.tbEmployeeSection.Location = new System.Drawing.Point(121, 30);
@@ -71,7 +71,7 @@ namespace WinClient
             // 
             // stbCostParent
             // 
-            this.stbCostParent.DecmailRound = 2;
+            this.stbCostParent.DecimalRound = 2;
             this.stbCostParent.Label = "Cars Cost Centres";
             this.stbCostParent.LabelArabic = "مراكز كلفة السيارات";
             this.stbCostParent.Location = new System.Drawing.Point(121, 56);
@@ -82,7 +82,7 @@ namespace WinClient
             // 
             // stbMatCategory
             // 
-            this.stbMatCategory.DecmailRound = 2;
+            this.stbMatCategory.DecimalRound = 2;
             this.stbMatCategory.Label = "Items Group";
             this.stbMatCategory.LabelArabic = "مجموعة المواد";
             this.stbMatCategory.Location = new System.Drawing.Point(411, 30);
@@ -93,7 +93,7 @@ namespace WinClient
             // 
             // stbAccount
             // 
-            this.stbAccount.DecmailRound = 2;
+            this.stbAccount.DecimalRound = 2;
             this.stbAccount.Label = "Debit Account";
             this.stbAccount.LabelArabic = "الحساب المدين";
             this.stbAccount.Location = new System.Drawing.Point(411, 56);

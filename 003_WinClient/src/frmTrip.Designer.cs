@@ -158,7 +158,7 @@ namespace WinClient
             // 
             // tbToCode
             // 
-            this.tbToCode.DecmailRound = 2;
+            this.tbToCode.DecimalRound = 2;
             this.tbToCode.Label = "To T.S";
             this.tbToCode.LabelArabic = "To T.S";
             this.tbToCode.Location = new System.Drawing.Point(76, 123);
@@ -168,7 +168,7 @@ namespace WinClient
             // 
             // tbFromCode
             // 
-            this.tbFromCode.DecmailRound = 2;
+            this.tbFromCode.DecimalRound = 2;
             this.tbFromCode.Label = "From T.S";
             this.tbFromCode.LabelArabic = "From T.S";
             this.tbFromCode.Location = new System.Drawing.Point(76, 97);
@@ -178,7 +178,7 @@ namespace WinClient
             // 
             // dtToDate
             // 
-            this.dtToDate.DecmailRound = 2;
+            this.dtToDate.DecimalRound = 2;
             this.dtToDate.Label = "To Date";
             this.dtToDate.LabelArabic = "الى تاريخ";
             this.dtToDate.Location = new System.Drawing.Point(76, 71);
@@ -189,7 +189,7 @@ namespace WinClient
             // 
             // dtbFrom
             // 
-            this.dtbFrom.DecmailRound = 2;
+            this.dtbFrom.DecimalRound = 2;
             this.dtbFrom.Label = "FromDate";
             this.dtbFrom.LabelArabic = "من تاريخ";
             this.dtbFrom.Location = new System.Drawing.Point(76, 45);
@@ -243,7 +243,7 @@ namespace WinClient
             // 
             // tbTrip
             // 
-            this.tbTrip.DecmailRound = 2;
+            this.tbTrip.DecimalRound = 2;
             this.tbTrip.Label = "Trip";
             this.tbTrip.LabelArabic = "الرحلة";
             this.tbTrip.Location = new System.Drawing.Point(76, 31);
@@ -254,7 +254,7 @@ namespace WinClient
             // 
             // tbEmployee
             // 
-            this.tbEmployee.DecmailRound = 2;
+            this.tbEmployee.DecimalRound = 2;
             this.tbEmployee.Label = "Employee";
             this.tbEmployee.LabelArabic = "السائق";
             this.tbEmployee.Location = new System.Drawing.Point(76, 58);
@@ -265,7 +265,7 @@ namespace WinClient
             // 
             // tbCustomer
             // 
-            this.tbCustomer.DecmailRound = 2;
+            this.tbCustomer.DecimalRound = 2;
             this.tbCustomer.Label = "Customer";
             this.tbCustomer.LabelArabic = "العميل";
             this.tbCustomer.Location = new System.Drawing.Point(76, 84);
@@ -276,7 +276,7 @@ namespace WinClient
             // 
             // tbCar
             // 
-            this.tbCar.DecmailRound = 2;
+            this.tbCar.DecimalRound = 2;
             this.tbCar.Label = "Car";
             this.tbCar.LabelArabic = "السيارة";
             this.tbCar.Location = new System.Drawing.Point(76, 110);
@@ -287,7 +287,7 @@ namespace WinClient
             // 
             // stbProperty
             // 
-            this.stbProperty.DecmailRound = 2;
+            this.stbProperty.DecimalRound = 2;
             this.stbProperty.Label = "Property";
             this.stbProperty.LabelArabic = "خصائص";
             this.stbProperty.Location = new System.Drawing.Point(76, 214);
@@ -298,7 +298,7 @@ namespace WinClient
             // 
             // tbLoadTo
             // 
-            this.tbLoadTo.DecmailRound = 2;
+            this.tbLoadTo.DecimalRound = 2;
             this.tbLoadTo.Label = "Loadto";
             this.tbLoadTo.LabelArabic = "الى موقع";
             this.tbLoadTo.Location = new System.Drawing.Point(76, 188);
@@ -309,7 +309,7 @@ namespace WinClient
             // 
             // tbLoadFrom
             // 
-            this.tbLoadFrom.DecmailRound = 2;
+            this.tbLoadFrom.DecimalRound = 2;
             this.tbLoadFrom.Label = "LoadFrom";
             this.tbLoadFrom.LabelArabic = "من موقع";
             this.tbLoadFrom.Location = new System.Drawing.Point(76, 162);
@@ -320,7 +320,7 @@ namespace WinClient
             // 
             // tbProject
             // 
-            this.tbProject.DecmailRound = 2;
+            this.tbProject.DecimalRound = 2;
             this.tbProject.Label = "Project";
             this.tbProject.LabelArabic = "المشروع";
             this.tbProject.Location = new System.Drawing.Point(76, 136);

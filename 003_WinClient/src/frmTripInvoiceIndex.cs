@@ -254,7 +254,7 @@ namespace WinClient
             this.panelOption.ToolTipTextCloseIcon = null;
             this.panelOption.ToolTipTextExpandIconPanelCollapsed = null;
             this.panelOption.ToolTipTextExpandIconPanelExpanded = null;
-            this.dtToDate.DecmailRound = 2;
+            this.dtToDate.DecimalRound = 2;
             this.dtToDate.Label = "to Date";
             this.dtToDate.LabelArabic = "الى تاريخ";
             this.dtToDate.Location = new Point(0x49, 0x40);
@@ -262,7 +262,7 @@ namespace WinClient
             this.dtToDate.Size = new Size(120, 20);
             this.dtToDate.TabIndex = 672;
             this.dtToDate.SelectClick += new EventHandler(this.dtToDate_SelectClick);
-            this.dtbFrom.DecmailRound = 2;
+            this.dtbFrom.DecimalRound = 2;
             this.dtbFrom.Label = "from Date";
             this.dtbFrom.LabelArabic = "من تاريخ";
             this.dtbFrom.Location = new Point(0x49, 0x26);
@@ -270,14 +270,14 @@ namespace WinClient
             this.dtbFrom.Size = new Size(120, 20);
             this.dtbFrom.TabIndex = 671;
             this.dtbFrom.SelectClick += new EventHandler(this.dtbFrom_SelectClick);
-            this.tbToCode.DecmailRound = 2;
+            this.tbToCode.DecimalRound = 2;
             this.tbToCode.Label = "To T.S";
             this.tbToCode.LabelArabic = "الى رقم";
             this.tbToCode.Location = new Point(0x49, 0x72);
             this.tbToCode.Name = "tbToCode";
             this.tbToCode.Size = new Size(120, 20);
             this.tbToCode.TabIndex = 0x278;
-            this.tbFromCode.DecmailRound = 2;
+            this.tbFromCode.DecimalRound = 2;
             this.tbFromCode.Label = "From T.S";
             this.tbFromCode.LabelArabic = "من رقم";
             this.tbFromCode.Location = new Point(0x49, 88);

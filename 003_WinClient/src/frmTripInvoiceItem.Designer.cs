@@ -97,7 +97,7 @@ namespace WinClient
             // tbNumber
             // 
             this.tbNumber.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(235)))), ((int)(((byte)(235)))));
-            this.tbNumber.DecmailRound = 2;
+            this.tbNumber.DecimalRound = 2;
             this.tbNumber.Label = "Number";
             this.tbNumber.LabelArabic = "الرقم";
             this.tbNumber.Location = new System.Drawing.Point(298, 24);
@@ -108,7 +108,7 @@ namespace WinClient
             // 
             // tbMatMovesNote
             // 
-            this.tbMatMovesNote.DecmailRound = 2;
+            this.tbMatMovesNote.DecimalRound = 2;
             this.tbMatMovesNote.Label = "Details Note";
             this.tbMatMovesNote.LabelArabic = "Details Note";
             this.tbMatMovesNote.Location = new System.Drawing.Point(90, 76);
@@ -118,7 +118,7 @@ namespace WinClient
             // 
             // tbNote
             // 
-            this.tbNote.DecmailRound = 2;
+            this.tbNote.DecimalRound = 2;
             this.tbNote.Label = "Note";
             this.tbNote.LabelArabic = "البيان";
             this.tbNote.Location = new System.Drawing.Point(298, 50);
@@ -128,7 +128,7 @@ namespace WinClient
             // 
             // tbCustomer
             // 
-            this.tbCustomer.DecmailRound = 2;
+            this.tbCustomer.DecimalRound = 2;
             this.tbCustomer.Label = "Customer";
             this.tbCustomer.LabelArabic = "الزبون";
             this.tbCustomer.Location = new System.Drawing.Point(553, 50);
@@ -139,7 +139,7 @@ namespace WinClient
             // tbCode
             // 
             this.tbCode.BackColor = System.Drawing.SystemColors.Window;
-            this.tbCode.DecmailRound = 2;
+            this.tbCode.DecimalRound = 2;
             this.tbCode.Label = "Code";
             this.tbCode.LabelArabic = "كود";
             this.tbCode.Location = new System.Drawing.Point(553, 23);

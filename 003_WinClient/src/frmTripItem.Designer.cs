@@ -82,7 +82,7 @@ namespace WinClient
             // 
             // tbInvoiceNumber
             // 
-            this.tbInvoiceNumber.DecmailRound = 2;
+            this.tbInvoiceNumber.DecimalRound = 2;
             this.tbInvoiceNumber.Label = "Invoice No";
             this.tbInvoiceNumber.LabelArabic = "رقم الفاتورة";
             this.tbInvoiceNumber.Location = new System.Drawing.Point(88, 45);
@@ -93,7 +93,7 @@ namespace WinClient
             // tbNumber
             // 
             this.tbNumber.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(235)))), ((int)(((byte)(235)))));
-            this.tbNumber.DecmailRound = 2;
+            this.tbNumber.DecimalRound = 2;
             this.tbNumber.Label = "Number";
             this.tbNumber.LabelArabic = "رقم";
             this.tbNumber.Location = new System.Drawing.Point(89, 19);
@@ -105,7 +105,7 @@ namespace WinClient
             // tbTotalBillPrice
             // 
             this.tbTotalBillPrice.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(235)))), ((int)(((byte)(235)))));
-            this.tbTotalBillPrice.DecmailRound = 2;
+            this.tbTotalBillPrice.DecimalRound = 2;
             this.tbTotalBillPrice.Label = "TotalBill Price";
             this.tbTotalBillPrice.LabelArabic = "المجموع";
             this.tbTotalBillPrice.Location = new System.Drawing.Point(447, 96);
@@ -116,7 +116,7 @@ namespace WinClient
             // 
             // tbDriverPrice
             // 
-            this.tbDriverPrice.DecmailRound = 2;
+            this.tbDriverPrice.DecimalRound = 2;
             this.tbDriverPrice.Label = "DriverPrice";
             this.tbDriverPrice.LabelArabic = "نسبة السائق";
             this.tbDriverPrice.Location = new System.Drawing.Point(448, 70);
@@ -127,7 +127,7 @@ namespace WinClient
             // 
             // stbRegionTo
             // 
-            this.stbRegionTo.DecmailRound = 2;
+            this.stbRegionTo.DecimalRound = 2;
             this.stbRegionTo.Label = "LoadTo";
             this.stbRegionTo.LabelArabic = "تحميل الى";
             this.stbRegionTo.Location = new System.Drawing.Point(87, 96);
@@ -139,7 +139,7 @@ namespace WinClient
             // 
             // stbRegionFrom
             // 
-            this.stbRegionFrom.DecmailRound = 2;
+            this.stbRegionFrom.DecimalRound = 2;
             this.stbRegionFrom.Label = "Load From";
             this.stbRegionFrom.LabelArabic = "تحميل من";
             this.stbRegionFrom.Location = new System.Drawing.Point(87, 70);
@@ -151,7 +151,7 @@ namespace WinClient
             // 
             // tbQuantity
             // 
-            this.tbQuantity.DecmailRound = 3;
+            this.tbQuantity.DecimalRound = 3;
             this.tbQuantity.Label = "Quantity";
             this.tbQuantity.LabelArabic = "الكمية";
             this.tbQuantity.Location = new System.Drawing.Point(448, 44);
@@ -161,7 +161,7 @@ namespace WinClient
             // 
             // tbTripPrice
             // 
-            this.tbTripPrice.DecmailRound = 2;
+            this.tbTripPrice.DecimalRound = 2;
             this.tbTripPrice.Label = "TripPrice";
             this.tbTripPrice.LabelArabic = "السعر";
             this.tbTripPrice.Location = new System.Drawing.Point(448, 18);
@@ -171,7 +171,7 @@ namespace WinClient
             // 
             // dtbDateTrip
             // 
-            this.dtbDateTrip.DecmailRound = 2;
+            this.dtbDateTrip.DecimalRound = 2;
             this.dtbDateTrip.Label = "Date";
             this.dtbDateTrip.LabelArabic = "Date";
             this.dtbDateTrip.Location = new System.Drawing.Point(448, 23);
@@ -202,7 +202,7 @@ namespace WinClient
             // 
             // tbLocalName
             // 
-            this.tbLocalName.DecmailRound = 2;
+            this.tbLocalName.DecimalRound = 2;
             this.tbLocalName.Label = "LocalName";
             this.tbLocalName.LabelArabic = "الاسم";
             this.tbLocalName.Location = new System.Drawing.Point(87, 50);
@@ -212,7 +212,7 @@ namespace WinClient
             // 
             // tbCode
             // 
-            this.tbCode.DecmailRound = 2;
+            this.tbCode.DecimalRound = 2;
             this.tbCode.Label = "Time Sheet";
             this.tbCode.LabelArabic = "كود";
             this.tbCode.Location = new System.Drawing.Point(89, 23);
@@ -223,7 +223,7 @@ namespace WinClient
             // 
             // tbNote
             // 
-            this.tbNote.DecmailRound = 2;
+            this.tbNote.DecimalRound = 2;
             this.tbNote.Label = "Note";
             this.tbNote.LabelArabic = "البيان";
             this.tbNote.Location = new System.Drawing.Point(89, 132);
@@ -233,7 +233,7 @@ namespace WinClient
             // 
             // tbCar
             // 
-            this.tbCar.DecmailRound = 2;
+            this.tbCar.DecimalRound = 2;
             this.tbCar.Label = "Car";
             this.tbCar.LabelArabic = "السيارة";
             this.tbCar.Location = new System.Drawing.Point(87, 104);
@@ -245,7 +245,7 @@ namespace WinClient
             // 
             // tbCustomer
             // 
-            this.tbCustomer.DecmailRound = 2;
+            this.tbCustomer.DecimalRound = 2;
             this.tbCustomer.Label = "Customer";
             this.tbCustomer.LabelArabic = "الزبون";
             this.tbCustomer.Location = new System.Drawing.Point(87, 76);
@@ -257,7 +257,7 @@ namespace WinClient
             // 
             // tbUnits
             // 
-            this.tbUnits.DecmailRound = 2;
+            this.tbUnits.DecimalRound = 2;
             this.tbUnits.Label = "Units";
             this.tbUnits.LabelArabic = "الوحدة";
             this.tbUnits.Location = new System.Drawing.Point(447, 135);
@@ -269,7 +269,7 @@ namespace WinClient
             // 
             // tbEmployee
             // 
-            this.tbEmployee.DecmailRound = 2;
+            this.tbEmployee.DecimalRound = 2;
             this.tbEmployee.Label = "Employee";
             this.tbEmployee.LabelArabic = "السائق";
             this.tbEmployee.Location = new System.Drawing.Point(447, 107);
@@ -281,7 +281,7 @@ namespace WinClient
             // 
             // tbTrip
             // 
-            this.tbTrip.DecmailRound = 2;
+            this.tbTrip.DecimalRound = 2;
             this.tbTrip.Label = "Trip";
             this.tbTrip.LabelArabic = "الرحلة";
             this.tbTrip.Location = new System.Drawing.Point(447, 79);
@@ -293,7 +293,7 @@ namespace WinClient
             // 
             // tbProject
             // 
-            this.tbProject.DecmailRound = 2;
+            this.tbProject.DecimalRound = 2;
             this.tbProject.Label = "Project";
             this.tbProject.LabelArabic = "المشروع";
             this.tbProject.Location = new System.Drawing.Point(447, 51);
@@ -373,7 +373,7 @@ namespace WinClient
             // 
             // stbAccountCredit
             // 
-            this.stbAccountCredit.DecmailRound = 2;
+            this.stbAccountCredit.DecimalRound = 2;
             this.stbAccountCredit.Label = "Acc Credit";
             this.stbAccountCredit.LabelArabic = "الدائن";
             this.stbAccountCredit.Location = new System.Drawing.Point(389, 66);
@@ -384,7 +384,7 @@ namespace WinClient
             // 
             // stbAcountDebit
             // 
-            this.stbAcountDebit.DecmailRound = 2;
+            this.stbAcountDebit.DecimalRound = 2;
             this.stbAcountDebit.Label = "Acc Debit";
             this.stbAcountDebit.LabelArabic = "المدين";
             this.stbAcountDebit.Location = new System.Drawing.Point(389, 40);
@@ -396,7 +396,7 @@ namespace WinClient
             // tbCredit
             // 
             this.tbCredit.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(235)))), ((int)(((byte)(235)))));
-            this.tbCredit.DecmailRound = 2;
+            this.tbCredit.DecimalRound = 2;
             this.tbCredit.Label = "Credit";
             this.tbCredit.LabelArabic = "دائن";
             this.tbCredit.Location = new System.Drawing.Point(189, 66);
@@ -408,7 +408,7 @@ namespace WinClient
             // tbDebit
             // 
             this.tbDebit.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(235)))), ((int)(((byte)(235)))));
-            this.tbDebit.DecmailRound = 2;
+            this.tbDebit.DecimalRound = 2;
             this.tbDebit.Label = "Debit";
             this.tbDebit.LabelArabic = "مدين";
             this.tbDebit.Location = new System.Drawing.Point(189, 40);

@@ -6,7 +6,7 @@ namespace XPControls
     public class XpTextBox : TextBox
     {
         private readonly XpCaption _caption;
-        private int _decmailRound = 2;
+        private int _decimalRound = 2;
 
         public XpTextBox()
         {
@@ -28,10 +28,10 @@ namespace XPControls
         }
 
         [Category("!XPControls"), DefaultValue(2), Description("Decimal places for numeric values")]
-        public int DecmailRound
+        public int DecimalRound
         {
-            get { return _decmailRound; }
-            set { _decmailRound = value; }
+            get { return _decimalRound; }
+            set { _decimalRound = value; }
         }
 
         protected override void SetVisibleCore(bool value)

@@ -59,7 +59,7 @@ namespace WinClient.BaseForm
             // 
             // tbPassword
             // 
-            this.tbPassword.DecmailRound = 2;
+            this.tbPassword.DecimalRound = 2;
             this.tbPassword.Label = "Password";
             this.tbPassword.LabelArabic = "كلمة السر";
             this.tbPassword.Location = new System.Drawing.Point(90, 52);
@@ -70,7 +70,7 @@ namespace WinClient.BaseForm
             // 
             // tbUserName
             // 
-            this.tbUserName.DecmailRound = 2;
+            this.tbUserName.DecimalRound = 2;
             this.tbUserName.Label = "UserName";
             this.tbUserName.LabelArabic = "اسم المستخدم";
             this.tbUserName.Location = new System.Drawing.Point(90, 26);

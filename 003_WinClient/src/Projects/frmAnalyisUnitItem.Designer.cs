@@ -63,7 +63,7 @@ namespace WinClient.Projects
             // 
             // tbLocalName
             // 
-            this.tbLocalName.DecmailRound = 2;
+            this.tbLocalName.DecimalRound = 2;
             this.tbLocalName.Label = "LocalName";
             this.tbLocalName.LabelArabic = "الاسم العربي";
             this.tbLocalName.Location = new System.Drawing.Point(111, 30);
@@ -73,7 +73,7 @@ namespace WinClient.Projects
             // 
             // tbEnglishName
             // 
-            this.tbEnglishName.DecmailRound = 2;
+            this.tbEnglishName.DecimalRound = 2;
             this.tbEnglishName.Label = "EnglishName";
             this.tbEnglishName.LabelArabic = "الاسم الانكليزي";
             this.tbEnglishName.Location = new System.Drawing.Point(111, 56);
@@ -83,7 +83,7 @@ namespace WinClient.Projects
             // 
             // stbProject
             // 
-            this.stbProject.DecmailRound = 2;
+            this.stbProject.DecimalRound = 2;
             this.stbProject.Label = "Project";
             this.stbProject.LabelArabic = "المشروع";
             this.stbProject.Location = new System.Drawing.Point(111, 82);
@@ -95,7 +95,7 @@ namespace WinClient.Projects
             // tbCode
             // 
             this.tbCode.BackColor = System.Drawing.SystemColors.Window;
-            this.tbCode.DecmailRound = 2;
+            this.tbCode.DecimalRound = 2;
             this.tbCode.Label = "Code";
             this.tbCode.LabelArabic = "الرقم";
             this.tbCode.Location = new System.Drawing.Point(371, 30);
@@ -105,7 +105,7 @@ namespace WinClient.Projects
             // 
             // tbNote
             // 
-            this.tbNote.DecmailRound = 2;
+            this.tbNote.DecimalRound = 2;
             this.tbNote.Label = "Note";
             this.tbNote.LabelArabic = "البيان";
             this.tbNote.Location = new System.Drawing.Point(371, 56);

@@ -117,7 +117,7 @@ namespace WinClient.Projects
             // 
             // tbNote
             // 
-            this.tbNote.DecmailRound = 2;
+            this.tbNote.DecimalRound = 2;
             this.tbNote.Label = "Note";
             this.tbNote.LabelArabic = "البيان";
             this.tbNote.Location = new System.Drawing.Point(81, 71);
@@ -127,7 +127,7 @@ namespace WinClient.Projects
             // 
             // tbCompletionRate
             // 
-            this.tbCompletionRate.DecmailRound = 2;
+            this.tbCompletionRate.DecimalRound = 2;
             this.tbCompletionRate.Label = "CompletionRate";
             this.tbCompletionRate.LabelArabic = "نسبة الانجاز";
             this.tbCompletionRate.Location = new System.Drawing.Point(544, 45);
@@ -137,7 +137,7 @@ namespace WinClient.Projects
             // 
             // tbBook
             // 
-            this.tbBook.DecmailRound = 2;
+            this.tbBook.DecimalRound = 2;
             this.tbBook.Label = "Book";
             this.tbBook.LabelArabic = "Book";
             this.tbBook.Location = new System.Drawing.Point(303, 45);
@@ -147,7 +147,7 @@ namespace WinClient.Projects
             // 
             // tbDocument
             // 
-            this.tbDocument.DecmailRound = 2;
+            this.tbDocument.DecimalRound = 2;
             this.tbDocument.Label = "Document";
             this.tbDocument.LabelArabic = "المستند";
             this.tbDocument.Location = new System.Drawing.Point(81, 45);
@@ -157,7 +157,7 @@ namespace WinClient.Projects
             // 
             // tbNumber
             // 
-            this.tbNumber.DecmailRound = 2;
+            this.tbNumber.DecimalRound = 2;
             this.tbNumber.Label = "Number";
             this.tbNumber.LabelArabic = "الرقم";
             this.tbNumber.Location = new System.Drawing.Point(81, 19);
@@ -167,7 +167,7 @@ namespace WinClient.Projects
             // 
             // stbVoucherDate
             // 
-            this.stbVoucherDate.DecmailRound = 2;
+            this.stbVoucherDate.DecimalRound = 2;
             this.stbVoucherDate.Label = "Date";
             this.stbVoucherDate.LabelArabic = "تاريخ";
             this.stbVoucherDate.Location = new System.Drawing.Point(303, 71);
@@ -178,7 +178,7 @@ namespace WinClient.Projects
             // 
             // stbBranch
             // 
-            this.stbBranch.DecmailRound = 2;
+            this.stbBranch.DecimalRound = 2;
             this.stbBranch.Label = "Branch";
             this.stbBranch.LabelArabic = "فرع";
             this.stbBranch.Location = new System.Drawing.Point(303, 19);
@@ -198,7 +198,7 @@ namespace WinClient.Projects
             // 
             // tbCompletionAmount
             // 
-            this.tbCompletionAmount.DecmailRound = 2;
+            this.tbCompletionAmount.DecimalRound = 2;
             this.tbCompletionAmount.Label = "Comp.Amount";
             this.tbCompletionAmount.LabelArabic = "مبلغ الانجاز";
             this.tbCompletionAmount.Location = new System.Drawing.Point(544, 19);
@@ -208,7 +208,7 @@ namespace WinClient.Projects
             // 
             // tbCode
             // 
-            this.tbCode.DecmailRound = 2;
+            this.tbCode.DecimalRound = 2;
             this.tbCode.Label = "Code";
             this.tbCode.LabelArabic = "كود";
             this.tbCode.Location = new System.Drawing.Point(544, 71);

@@ -63,7 +63,7 @@ namespace WinClient.Trips
             // 
             // tbLocalName
             // 
-            this.tbLocalName.DecmailRound = 2;
+            this.tbLocalName.DecimalRound = 2;
             this.tbLocalName.Label = "LocalName";
             this.tbLocalName.LabelArabic = "الاسم العربي";
             this.tbLocalName.Location = new System.Drawing.Point(111, 30);
@@ -73,7 +73,7 @@ namespace WinClient.Trips
             // 
             // tbEnglishName
             // 
-            this.tbEnglishName.DecmailRound = 2;
+            this.tbEnglishName.DecimalRound = 2;
             this.tbEnglishName.Label = "EnglishName";
             this.tbEnglishName.LabelArabic = "الاسم الانكليزي";
             this.tbEnglishName.Location = new System.Drawing.Point(111, 56);
@@ -83,7 +83,7 @@ namespace WinClient.Trips
             // 
             // stbParent
             // 
-            this.stbParent.DecmailRound = 2;
+            this.stbParent.DecimalRound = 2;
             this.stbParent.Label = "Main Centre";
             this.stbParent.LabelArabic = "المركز الرئيسي";
             this.stbParent.Location = new System.Drawing.Point(111, 82);
@@ -96,7 +96,7 @@ namespace WinClient.Trips
             // tbNumber
             // 
             this.tbNumber.BackColor = System.Drawing.SystemColors.Window;
-            this.tbNumber.DecmailRound = 2;
+            this.tbNumber.DecimalRound = 2;
             this.tbNumber.Label = "Number";
             this.tbNumber.LabelArabic = "رقم";
             this.tbNumber.Location = new System.Drawing.Point(371, 30);
@@ -106,7 +106,7 @@ namespace WinClient.Trips
             // 
             // tbCode
             // 
-            this.tbCode.DecmailRound = 2;
+            this.tbCode.DecimalRound = 2;
             this.tbCode.Label = "Code";
             this.tbCode.LabelArabic = "كود";
             this.tbCode.Location = new System.Drawing.Point(371, 56);

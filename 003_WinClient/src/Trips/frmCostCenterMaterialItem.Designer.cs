@@ -67,7 +67,7 @@ namespace WinClient.Trips
             // 
             // stbMaterial
             // 
-            this.stbMaterial.DecmailRound = 2;
+            this.stbMaterial.DecimalRound = 2;
             this.stbMaterial.Label = "Material";
             this.stbMaterial.LabelArabic = "مادة";
             this.stbMaterial.Location = new System.Drawing.Point(111, 82);
@@ -78,7 +78,7 @@ namespace WinClient.Trips
             // 
             // tbEstimatedCost
             // 
-            this.tbEstimatedCost.DecmailRound = 2;
+            this.tbEstimatedCost.DecimalRound = 2;
             this.tbEstimatedCost.Label = "EstimatedCost";
             this.tbEstimatedCost.LabelArabic = "كلفة تقديرية";
             this.tbEstimatedCost.Location = new System.Drawing.Point(111, 56);
@@ -88,7 +88,7 @@ namespace WinClient.Trips
             // 
             // tbQuantity
             // 
-            this.tbQuantity.DecmailRound = 2;
+            this.tbQuantity.DecimalRound = 2;
             this.tbQuantity.Label = "Quantity";
             this.tbQuantity.LabelArabic = "الكمية";
             this.tbQuantity.Location = new System.Drawing.Point(111, 30);
@@ -98,7 +98,7 @@ namespace WinClient.Trips
             // 
             // tbCompletionCost
             // 
-            this.tbCompletionCost.DecmailRound = 2;
+            this.tbCompletionCost.DecimalRound = 2;
             this.tbCompletionCost.Label = "CompletionCost";
             this.tbCompletionCost.LabelArabic = "كلفة الانجاز";
             this.tbCompletionCost.Location = new System.Drawing.Point(371, 56);
@@ -109,7 +109,7 @@ namespace WinClient.Trips
             // tbEstimatedCostPercent
             // 
             this.tbEstimatedCostPercent.BackColor = System.Drawing.SystemColors.Window;
-            this.tbEstimatedCostPercent.DecmailRound = 2;
+            this.tbEstimatedCostPercent.DecimalRound = 2;
             this.tbEstimatedCostPercent.Label = "EstimatedCostPercent";
             this.tbEstimatedCostPercent.LabelArabic = "نسبة كلفة الانجاز";
             this.tbEstimatedCostPercent.Location = new System.Drawing.Point(371, 30);
@@ -119,7 +119,7 @@ namespace WinClient.Trips
             // 
             // tbCompletionCostPercent
             // 
-            this.tbCompletionCostPercent.DecmailRound = 2;
+            this.tbCompletionCostPercent.DecimalRound = 2;
             this.tbCompletionCostPercent.Label = "CompletionCostPercent";
             this.tbCompletionCostPercent.LabelArabic = "نسبة كلفة الانجاز";
             this.tbCompletionCostPercent.Location = new System.Drawing.Point(371, 82);

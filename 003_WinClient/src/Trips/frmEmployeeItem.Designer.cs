@@ -67,7 +67,7 @@ namespace WinClient.Trips
             // 
             // stbAccount
             // 
-            this.stbAccount.DecmailRound = 2;
+            this.stbAccount.DecimalRound = 2;
             this.stbAccount.Label = "Account";
             this.stbAccount.LabelArabic = "الحساب";
             this.stbAccount.Location = new System.Drawing.Point(371, 82);
@@ -78,7 +78,7 @@ namespace WinClient.Trips
             // 
             // stbParent
             // 
-            this.stbParent.DecmailRound = 2;
+            this.stbParent.DecimalRound = 2;
             this.stbParent.Label = "Parent";
             this.stbParent.LabelArabic = "الاصل";
             this.stbParent.Location = new System.Drawing.Point(111, 82);
@@ -89,7 +89,7 @@ namespace WinClient.Trips
             // 
             // tbEnglishName
             // 
-            this.tbEnglishName.DecmailRound = 2;
+            this.tbEnglishName.DecimalRound = 2;
             this.tbEnglishName.Label = "EnglishName";
             this.tbEnglishName.LabelArabic = "الاسم الانكليزي";
             this.tbEnglishName.Location = new System.Drawing.Point(111, 56);
@@ -99,7 +99,7 @@ namespace WinClient.Trips
             // 
             // tbLocalName
             // 
-            this.tbLocalName.DecmailRound = 2;
+            this.tbLocalName.DecimalRound = 2;
             this.tbLocalName.Label = "LocalName";
             this.tbLocalName.LabelArabic = "الاسم العربي";
             this.tbLocalName.Location = new System.Drawing.Point(111, 30);
@@ -109,7 +109,7 @@ namespace WinClient.Trips
             // 
             // tbHNames
             // 
-            this.tbHNames.DecmailRound = 2;
+            this.tbHNames.DecimalRound = 2;
             this.tbHNames.Label = "Special";
             this.tbHNames.LabelArabic = "الاختصاص";
             this.tbHNames.Location = new System.Drawing.Point(371, 56);
@@ -120,7 +120,7 @@ namespace WinClient.Trips
             // tbNumber
             // 
             this.tbNumber.BackColor = System.Drawing.SystemColors.Window;
-            this.tbNumber.DecmailRound = 2;
+            this.tbNumber.DecimalRound = 2;
             this.tbNumber.Label = "Number";
             this.tbNumber.LabelArabic = "رقم";
             this.tbNumber.Location = new System.Drawing.Point(371, 30);

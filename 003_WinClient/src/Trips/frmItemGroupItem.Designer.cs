@@ -63,7 +63,7 @@ namespace WinClient.Trips
             // 
             // tbLocalName
             // 
-            this.tbLocalName.DecmailRound = 2;
+            this.tbLocalName.DecimalRound = 2;
             this.tbLocalName.Label = "LocalName";
             this.tbLocalName.LabelArabic = "الاسم العربي";
             this.tbLocalName.Location = new System.Drawing.Point(111, 30);
@@ -73,7 +73,7 @@ namespace WinClient.Trips
             // 
             // tbEnglishName
             // 
-            this.tbEnglishName.DecmailRound = 2;
+            this.tbEnglishName.DecimalRound = 2;
             this.tbEnglishName.Label = "EnglishName";
             this.tbEnglishName.LabelArabic = "الاسم الانكليزي";
             this.tbEnglishName.Location = new System.Drawing.Point(111, 56);
@@ -83,7 +83,7 @@ namespace WinClient.Trips
             // 
             // stbBranch
             // 
-            this.stbBranch.DecmailRound = 2;
+            this.stbBranch.DecimalRound = 2;
             this.stbBranch.Label = "Branch";
             this.stbBranch.LabelArabic = "الفرع";
             this.stbBranch.Location = new System.Drawing.Point(111, 82);
@@ -95,7 +95,7 @@ namespace WinClient.Trips
             // tbNumber
             // 
             this.tbNumber.BackColor = System.Drawing.SystemColors.Window;
-            this.tbNumber.DecmailRound = 2;
+            this.tbNumber.DecimalRound = 2;
             this.tbNumber.Label = "Number";
             this.tbNumber.LabelArabic = "رقم";
             this.tbNumber.Location = new System.Drawing.Point(371, 30);
@@ -105,7 +105,7 @@ namespace WinClient.Trips
             // 
             // tbNote
             // 
-            this.tbNote.DecmailRound = 2;
+            this.tbNote.DecimalRound = 2;
             this.tbNote.Label = "Note";
             this.tbNote.LabelArabic = "البيان";
             this.tbNote.Location = new System.Drawing.Point(371, 56);

@@ -78,7 +78,7 @@ namespace WinClient.Trips
             // 
             // stbParent
             // 
-            this.stbParent.DecmailRound = 2;
+            this.stbParent.DecimalRound = 2;
             this.stbParent.Label = "Parent";
             this.stbParent.LabelArabic = "الاصل";
             this.stbParent.Location = new System.Drawing.Point(111, 82);
@@ -89,7 +89,7 @@ namespace WinClient.Trips
             // 
             // tbEnglishName
             // 
-            this.tbEnglishName.DecmailRound = 2;
+            this.tbEnglishName.DecimalRound = 2;
             this.tbEnglishName.Label = "EnglishName";
             this.tbEnglishName.LabelArabic = "الاسم الانكليزي";
             this.tbEnglishName.Location = new System.Drawing.Point(111, 56);
@@ -99,7 +99,7 @@ namespace WinClient.Trips
             // 
             // tbLocalName
             // 
-            this.tbLocalName.DecmailRound = 2;
+            this.tbLocalName.DecimalRound = 2;
             this.tbLocalName.Label = "LocalName";
             this.tbLocalName.LabelArabic = "الاسم العربي";
             this.tbLocalName.Location = new System.Drawing.Point(111, 30);
@@ -109,7 +109,7 @@ namespace WinClient.Trips
             // 
             // tbCode
             // 
-            this.tbCode.DecmailRound = 2;
+            this.tbCode.DecimalRound = 2;
             this.tbCode.Label = "Code";
             this.tbCode.LabelArabic = "كود";
             this.tbCode.Location = new System.Drawing.Point(371, 56);
@@ -120,7 +120,7 @@ namespace WinClient.Trips
             // tbNumber
             // 
             this.tbNumber.BackColor = System.Drawing.SystemColors.Window;
-            this.tbNumber.DecmailRound = 2;
+            this.tbNumber.DecimalRound = 2;
             this.tbNumber.Label = "Number";
             this.tbNumber.LabelArabic = "رقم";
             this.tbNumber.Location = new System.Drawing.Point(371, 30);
@@ -130,7 +130,7 @@ namespace WinClient.Trips
             // 
             // stbUnit
             // 
-            this.stbUnit.DecmailRound = 2;
+            this.stbUnit.DecimalRound = 2;
             this.stbUnit.Label = "Unit";
             this.stbUnit.LabelArabic = "الوحدة";
             this.stbUnit.Location = new System.Drawing.Point(371, 82);

@@ -203,7 +203,7 @@ namespace WinClient.Trips
             // 
             // tbContractConditions
             // 
-            this.tbContractConditions.DecmailRound = 2;
+            this.tbContractConditions.DecimalRound = 2;
             this.tbContractConditions.Label = "Con.Conditions";
             this.tbContractConditions.LabelArabic = "شروط التعاقد";
             this.tbContractConditions.Location = new System.Drawing.Point(78, 52);
@@ -239,7 +239,7 @@ namespace WinClient.Trips
             // 
             // tbConsultantMobile
             // 
-            this.tbConsultantMobile.DecmailRound = 2;
+            this.tbConsultantMobile.DecimalRound = 2;
             this.tbConsultantMobile.Label = "Mobile";
             this.tbConsultantMobile.LabelArabic = "موبايل";
             this.tbConsultantMobile.Location = new System.Drawing.Point(78, 81);
@@ -249,7 +249,7 @@ namespace WinClient.Trips
             // 
             // tbConsultantPhone
             // 
-            this.tbConsultantPhone.DecmailRound = 2;
+            this.tbConsultantPhone.DecimalRound = 2;
             this.tbConsultantPhone.Label = "Phone";
             this.tbConsultantPhone.LabelArabic = "هاتف";
             this.tbConsultantPhone.Location = new System.Drawing.Point(78, 52);
@@ -259,7 +259,7 @@ namespace WinClient.Trips
             // 
             // tbConsultantEmail
             // 
-            this.tbConsultantEmail.DecmailRound = 2;
+            this.tbConsultantEmail.DecimalRound = 2;
             this.tbConsultantEmail.Label = "Email";
             this.tbConsultantEmail.LabelArabic = "Email";
             this.tbConsultantEmail.Location = new System.Drawing.Point(78, 110);
@@ -269,7 +269,7 @@ namespace WinClient.Trips
             // 
             // tbConsultantName
             // 
-            this.tbConsultantName.DecmailRound = 2;
+            this.tbConsultantName.DecimalRound = 2;
             this.tbConsultantName.Label = "Name";
             this.tbConsultantName.LabelArabic = "الاسم";
             this.tbConsultantName.Location = new System.Drawing.Point(78, 23);
@@ -304,7 +304,7 @@ namespace WinClient.Trips
             // 
             // tbAssistantMobile
             // 
-            this.tbAssistantMobile.DecmailRound = 2;
+            this.tbAssistantMobile.DecimalRound = 2;
             this.tbAssistantMobile.Label = "Mobile";
             this.tbAssistantMobile.LabelArabic = "موبايل";
             this.tbAssistantMobile.Location = new System.Drawing.Point(78, 81);
@@ -314,7 +314,7 @@ namespace WinClient.Trips
             // 
             // tbAssistantPhone
             // 
-            this.tbAssistantPhone.DecmailRound = 2;
+            this.tbAssistantPhone.DecimalRound = 2;
             this.tbAssistantPhone.Label = "Phone";
             this.tbAssistantPhone.LabelArabic = "هاتف";
             this.tbAssistantPhone.Location = new System.Drawing.Point(78, 52);
@@ -324,7 +324,7 @@ namespace WinClient.Trips
             // 
             // tbAssistantEmail
             // 
-            this.tbAssistantEmail.DecmailRound = 2;
+            this.tbAssistantEmail.DecimalRound = 2;
             this.tbAssistantEmail.Label = "Email";
             this.tbAssistantEmail.LabelArabic = "Email";
             this.tbAssistantEmail.Location = new System.Drawing.Point(78, 110);
@@ -334,7 +334,7 @@ namespace WinClient.Trips
             // 
             // tbAssistantName
             // 
-            this.tbAssistantName.DecmailRound = 2;
+            this.tbAssistantName.DecimalRound = 2;
             this.tbAssistantName.Label = "Name";
             this.tbAssistantName.LabelArabic = "الاسم";
             this.tbAssistantName.Location = new System.Drawing.Point(78, 23);
@@ -369,7 +369,7 @@ namespace WinClient.Trips
             // 
             // tbOwnerMobile
             // 
-            this.tbOwnerMobile.DecmailRound = 2;
+            this.tbOwnerMobile.DecimalRound = 2;
             this.tbOwnerMobile.Label = "Mobile";
             this.tbOwnerMobile.LabelArabic = "موبايل";
             this.tbOwnerMobile.Location = new System.Drawing.Point(78, 81);
@@ -379,7 +379,7 @@ namespace WinClient.Trips
             // 
             // tbOwnerPhone
             // 
-            this.tbOwnerPhone.DecmailRound = 2;
+            this.tbOwnerPhone.DecimalRound = 2;
             this.tbOwnerPhone.Label = "Phone";
             this.tbOwnerPhone.LabelArabic = "هاتف";
             this.tbOwnerPhone.Location = new System.Drawing.Point(78, 52);
@@ -389,7 +389,7 @@ namespace WinClient.Trips
             // 
             // tbOwnerEmail
             // 
-            this.tbOwnerEmail.DecmailRound = 2;
+            this.tbOwnerEmail.DecimalRound = 2;
             this.tbOwnerEmail.Label = "Email";
             this.tbOwnerEmail.LabelArabic = "Email";
             this.tbOwnerEmail.Location = new System.Drawing.Point(78, 110);
@@ -399,7 +399,7 @@ namespace WinClient.Trips
             // 
             // tbOwnerName
             // 
-            this.tbOwnerName.DecmailRound = 2;
+            this.tbOwnerName.DecimalRound = 2;
             this.tbOwnerName.Label = "Name";
             this.tbOwnerName.LabelArabic = "الاسم";
             this.tbOwnerName.Location = new System.Drawing.Point(78, 23);
@@ -434,7 +434,7 @@ namespace WinClient.Trips
             // 
             // tbManagerMobile
             // 
-            this.tbManagerMobile.DecmailRound = 2;
+            this.tbManagerMobile.DecimalRound = 2;
             this.tbManagerMobile.Label = "Mobile";
             this.tbManagerMobile.LabelArabic = "موبايل";
             this.tbManagerMobile.Location = new System.Drawing.Point(78, 81);
@@ -444,7 +444,7 @@ namespace WinClient.Trips
             // 
             // tbManagerPhone
             // 
-            this.tbManagerPhone.DecmailRound = 2;
+            this.tbManagerPhone.DecimalRound = 2;
             this.tbManagerPhone.Label = "Phone";
             this.tbManagerPhone.LabelArabic = "هاتف";
             this.tbManagerPhone.Location = new System.Drawing.Point(78, 52);
@@ -454,7 +454,7 @@ namespace WinClient.Trips
             // 
             // tbManagerEmail
             // 
-            this.tbManagerEmail.DecmailRound = 2;
+            this.tbManagerEmail.DecimalRound = 2;
             this.tbManagerEmail.Label = "Email";
             this.tbManagerEmail.LabelArabic = "Email";
             this.tbManagerEmail.Location = new System.Drawing.Point(78, 110);
@@ -464,7 +464,7 @@ namespace WinClient.Trips
             // 
             // tbManagerName
             // 
-            this.tbManagerName.DecmailRound = 2;
+            this.tbManagerName.DecimalRound = 2;
             this.tbManagerName.Label = "Name";
             this.tbManagerName.LabelArabic = "المدير";
             this.tbManagerName.Location = new System.Drawing.Point(78, 23);
@@ -506,7 +506,7 @@ namespace WinClient.Trips
             // 
             // stbFinishDate
             // 
-            this.stbFinishDate.DecmailRound = 2;
+            this.stbFinishDate.DecimalRound = 2;
             this.stbFinishDate.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.stbFinishDate.Label = "FinishDate";
             this.stbFinishDate.LabelArabic = "النهاية";
@@ -518,7 +518,7 @@ namespace WinClient.Trips
             // 
             // stbStartDate
             // 
-            this.stbStartDate.DecmailRound = 2;
+            this.stbStartDate.DecimalRound = 2;
             this.stbStartDate.Label = "StartDate";
             this.stbStartDate.LabelArabic = "البداية";
             this.stbStartDate.Location = new System.Drawing.Point(560, 23);
@@ -529,7 +529,7 @@ namespace WinClient.Trips
             // 
             // tbCustomer
             // 
-            this.tbCustomer.DecmailRound = 2;
+            this.tbCustomer.DecimalRound = 2;
             this.tbCustomer.Label = "Customer";
             this.tbCustomer.LabelArabic = "الزبون";
             this.tbCustomer.Location = new System.Drawing.Point(338, 83);
@@ -540,7 +540,7 @@ namespace WinClient.Trips
             // 
             // tbAddress
             // 
-            this.tbAddress.DecmailRound = 2;
+            this.tbAddress.DecimalRound = 2;
             this.tbAddress.Label = "Address";
             this.tbAddress.LabelArabic = "العنوان";
             this.tbAddress.Location = new System.Drawing.Point(78, 83);
@@ -550,7 +550,7 @@ namespace WinClient.Trips
             // 
             // tbNote
             // 
-            this.tbNote.DecmailRound = 2;
+            this.tbNote.DecimalRound = 2;
             this.tbNote.Label = "Note";
             this.tbNote.LabelArabic = "البيان";
             this.tbNote.Location = new System.Drawing.Point(560, 81);
@@ -560,7 +560,7 @@ namespace WinClient.Trips
             // 
             // tbEnglishName
             // 
-            this.tbEnglishName.DecmailRound = 2;
+            this.tbEnglishName.DecimalRound = 2;
             this.tbEnglishName.Label = "EnglishName";
             this.tbEnglishName.LabelArabic = "الاسم الانكليزي";
             this.tbEnglishName.Location = new System.Drawing.Point(78, 56);
@@ -570,7 +570,7 @@ namespace WinClient.Trips
             // 
             // tbLocalName
             // 
-            this.tbLocalName.DecmailRound = 2;
+            this.tbLocalName.DecimalRound = 2;
             this.tbLocalName.Label = "LocalName";
             this.tbLocalName.LabelArabic = "الاسم العربي";
             this.tbLocalName.Location = new System.Drawing.Point(78, 30);
@@ -580,7 +580,7 @@ namespace WinClient.Trips
             // 
             // tbPhone
             // 
-            this.tbPhone.DecmailRound = 2;
+            this.tbPhone.DecimalRound = 2;
             this.tbPhone.Label = "Phone";
             this.tbPhone.LabelArabic = "هاتف";
             this.tbPhone.Location = new System.Drawing.Point(78, 110);
@@ -591,7 +591,7 @@ namespace WinClient.Trips
             // tbNumber
             // 
             this.tbNumber.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(235)))), ((int)(((byte)(235)))));
-            this.tbNumber.DecmailRound = 2;
+            this.tbNumber.DecimalRound = 2;
             this.tbNumber.Label = "Number";
             this.tbNumber.LabelArabic = "رقم";
             this.tbNumber.Location = new System.Drawing.Point(338, 56);
@@ -602,7 +602,7 @@ namespace WinClient.Trips
             // 
             // tbFax
             // 
-            this.tbFax.DecmailRound = 2;
+            this.tbFax.DecimalRound = 2;
             this.tbFax.Label = "Fax";
             this.tbFax.LabelArabic = "فاكس";
             this.tbFax.Location = new System.Drawing.Point(338, 110);
@@ -612,7 +612,7 @@ namespace WinClient.Trips
             // 
             // tbCode
             // 
-            this.tbCode.DecmailRound = 2;
+            this.tbCode.DecimalRound = 2;
             this.tbCode.Label = "Code";
             this.tbCode.LabelArabic = "كود";
             this.tbCode.Location = new System.Drawing.Point(338, 30);
@@ -672,7 +672,7 @@ namespace WinClient.Trips
             // 
             // tbContractValue
             // 
-            this.tbContractValue.DecmailRound = 2;
+            this.tbContractValue.DecimalRound = 2;
             this.tbContractValue.Label = "Con.Value";
             this.tbContractValue.LabelArabic = "موبايل";
             this.tbContractValue.Location = new System.Drawing.Point(78, 50);
@@ -682,7 +682,7 @@ namespace WinClient.Trips
             // 
             // tbAdvancePercent
             // 
-            this.tbAdvancePercent.DecmailRound = 2;
+            this.tbAdvancePercent.DecimalRound = 2;
             this.tbAdvancePercent.Label = "AdvancePercent";
             this.tbAdvancePercent.LabelArabic = "نسبة الدفعة مقدما";
             this.tbAdvancePercent.Location = new System.Drawing.Point(575, 23);
@@ -692,7 +692,7 @@ namespace WinClient.Trips
             // 
             // tbAdvisoryDesignPercent
             // 
-            this.tbAdvisoryDesignPercent.DecmailRound = 2;
+            this.tbAdvisoryDesignPercent.DecimalRound = 2;
             this.tbAdvisoryDesignPercent.Label = "Advisory Design Percent";
             this.tbAdvisoryDesignPercent.LabelArabic = "نسبة الاستشاري للتصميم";
             this.tbAdvisoryDesignPercent.Location = new System.Drawing.Point(319, 23);
@@ -702,7 +702,7 @@ namespace WinClient.Trips
             // 
             // tbReservationMaintenance
             // 
-            this.tbReservationMaintenance.DecmailRound = 2;
+            this.tbReservationMaintenance.DecimalRound = 2;
             this.tbReservationMaintenance.Label = "ReservationMaintenance";
             this.tbReservationMaintenance.LabelArabic = "نسبة حجوزات الصيانة";
             this.tbReservationMaintenance.Location = new System.Drawing.Point(575, 50);
@@ -712,7 +712,7 @@ namespace WinClient.Trips
             // 
             // tbAdvisoryOverSeePercent
             // 
-            this.tbAdvisoryOverSeePercent.DecmailRound = 2;
+            this.tbAdvisoryOverSeePercent.DecimalRound = 2;
             this.tbAdvisoryOverSeePercent.Label = "AdvisoryOverSeePercent";
             this.tbAdvisoryOverSeePercent.LabelArabic = "نيبة الاستشاري للاشراف";
             this.tbAdvisoryOverSeePercent.Location = new System.Drawing.Point(319, 50);
@@ -722,7 +722,7 @@ namespace WinClient.Trips
             // 
             // tbBudget
             // 
-            this.tbBudget.DecmailRound = 2;
+            this.tbBudget.DecimalRound = 2;
             this.tbBudget.Label = "Budget";
             this.tbBudget.LabelArabic = "الميزانية";
             this.tbBudget.Location = new System.Drawing.Point(78, 23);
@@ -758,7 +758,7 @@ namespace WinClient.Trips
             // 
             // stbRetention
             // 
-            this.stbRetention.DecmailRound = 2;
+            this.stbRetention.DecimalRound = 2;
             this.stbRetention.Label = "Retention";
             this.stbRetention.LabelArabic = "احتجاز";
             this.stbRetention.Location = new System.Drawing.Point(575, 23);
@@ -769,7 +769,7 @@ namespace WinClient.Trips
             // 
             // stbCustomerAccount
             // 
-            this.stbCustomerAccount.DecmailRound = 2;
+            this.stbCustomerAccount.DecimalRound = 2;
             this.stbCustomerAccount.Label = "CustomerAccount";
             this.stbCustomerAccount.LabelArabic = "العميل";
             this.stbCustomerAccount.Location = new System.Drawing.Point(319, 50);
@@ -780,7 +780,7 @@ namespace WinClient.Trips
             // 
             // stbPrepayments
             // 
-            this.stbPrepayments.DecmailRound = 2;
+            this.stbPrepayments.DecimalRound = 2;
             this.stbPrepayments.Label = "Prepayments";
             this.stbPrepayments.LabelArabic = "مدفوعات";
             this.stbPrepayments.Location = new System.Drawing.Point(319, 23);
@@ -791,7 +791,7 @@ namespace WinClient.Trips
             // 
             // stbRevenues
             // 
-            this.stbRevenues.DecmailRound = 2;
+            this.stbRevenues.DecimalRound = 2;
             this.stbRevenues.Label = "Revenues";
             this.stbRevenues.LabelArabic = "الإيرادات";
             this.stbRevenues.Location = new System.Drawing.Point(84, 50);
@@ -802,7 +802,7 @@ namespace WinClient.Trips
             // 
             // stbExpenses
             // 
-            this.stbExpenses.DecmailRound = 2;
+            this.stbExpenses.DecimalRound = 2;
             this.stbExpenses.Label = "Expenses";
             this.stbExpenses.LabelArabic = "المصروفات";
             this.stbExpenses.Location = new System.Drawing.Point(84, 23);

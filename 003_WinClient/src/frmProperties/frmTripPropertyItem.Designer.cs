@@ -114,7 +114,7 @@ namespace WinClient.frmProperties
             // 
             // stbPropEntry
             // 
-            this.stbPropEntry.DecmailRound = 2;
+            this.stbPropEntry.DecimalRound = 2;
             this.stbPropEntry.Label = "PropEntry";
             this.stbPropEntry.LabelArabic = "السند";
             this.stbPropEntry.Location = new System.Drawing.Point(89, 131);
@@ -125,7 +125,7 @@ namespace WinClient.frmProperties
             // 
             // stbAccountDebit
             // 
-            this.stbAccountDebit.DecmailRound = 2;
+            this.stbAccountDebit.DecimalRound = 2;
             this.stbAccountDebit.Label = "Acc.Debit";
             this.stbAccountDebit.LabelArabic = "المدين";
             this.stbAccountDebit.Location = new System.Drawing.Point(89, 105);
@@ -136,7 +136,7 @@ namespace WinClient.frmProperties
             // 
             // tbLocalName
             // 
-            this.tbLocalName.DecmailRound = 2;
+            this.tbLocalName.DecimalRound = 2;
             this.tbLocalName.Label = "LocalName";
             this.tbLocalName.LabelArabic = "الاسم";
             this.tbLocalName.Location = new System.Drawing.Point(90, 52);
@@ -146,7 +146,7 @@ namespace WinClient.frmProperties
             // 
             // tbCode
             // 
-            this.tbCode.DecmailRound = 2;
+            this.tbCode.DecimalRound = 2;
             this.tbCode.Label = "Code";
             this.tbCode.LabelArabic = "كود";
             this.tbCode.Location = new System.Drawing.Point(90, 26);
@@ -156,7 +156,7 @@ namespace WinClient.frmProperties
             // 
             // tbEnglishName
             // 
-            this.tbEnglishName.DecmailRound = 2;
+            this.tbEnglishName.DecimalRound = 2;
             this.tbEnglishName.Label = "EnglishName";
             this.tbEnglishName.LabelArabic = "الاسم الاجنبي";
             this.tbEnglishName.Location = new System.Drawing.Point(90, 79);
